@@ -1,11 +1,12 @@
 using System;
 using System.Xml.Linq;
-using static Xamarin.Essentials.Permissions;
 
 using static CymeTor.clsInputDefinitions;
 using System.Data;
 using static System.Net.WebRequestMethods;
-using CymeTor.Service;
+using static CymeTor.Service;
+
+namespace MisaTec;
 
 internal partial class UsersInputfields
 {

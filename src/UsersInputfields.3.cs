@@ -1,6 +1,8 @@
 using CymeTor;
-using CymeTor.clsInputDefinitions;
-using CymeTor.Service;
+using static CymeTor.clsInputDefinitions;
+using static CymeTor.Service;
+
+namespace MisaTec;
 
 internal partial class UsersInputfields {
 

@@ -5,14 +5,28 @@ using System.Security.Cryptography;
 using System.Text;
 using CymeTor;
 using static CymeTor.clsInputDefinitions;
-using CymeTor.Service;
-using Android.App;
+using static CymeTor.Service;
 using System.Text.RegularExpressions;
 using System.Globalization;
+
+namespace MisaTec;
 
 internal partial class UsersInputfields
 {
     internal static CymeTor.Service.enmCountryLocalizationType CountryLocalization;
+
+    internal enum enmLanguageType
+    {
+        Dutch,
+        English
+    }
+
+    internal static enmLanguageType DefaultLanguage;
+
+    /// <summary>
+    /// The app's one set of inputs: loaded at start, read and changed by every page.
+    /// </summary>
+    internal static clsInputFields InputFields;
 
     internal static enmLanguageType RetrieveSelectedLanguage()
     {

@@ -175,7 +175,7 @@ namespace CymeTor
 						// Recurring premiums are limited to the premium duration and indexed. A
 						// single payment is charged in StartYear only and is zero in every other
 						// year.
-						if (catAnnuityInsurance.PremiumPayment == clsInputDefinitions.enmSinglePaymentOrRecurring.RecurringPremiums)
+						if (catAnnuityInsurance.PremiumPayment == enmPremiumPaymentType.RecurringPremiums)
 						{
 							s = this.objPlanningCalculations.PremiumDurationAdjustment(catAnnuityInsurance.StartYear, y, catAnnuityInsurance.PremiumDuration, catAnnuityInsurance.Premium);
 							s = this.objPlanningCalculations.ValueAfterIndexationAndInflation(catAnnuityInsurance.StartYear, y, this.objInputFields.PlanningProperties.PlanningStartYear, s, catAnnuityInsurance.PremiumIndexationRate, true, this.objInputFields.PlanningProperties.InflationRate, false);
@@ -223,7 +223,7 @@ namespace CymeTor
 								s = 0L;
 							}
 						}
-						if (catAnnuityInsurance.PremiumPayment == clsInputDefinitions.enmSinglePaymentOrRecurring.RecurringPremiums)
+						if (catAnnuityInsurance.PremiumPayment == enmPremiumPaymentType.RecurringPremiums)
 						{
 							// InsuredSumFound is reused here as a per-record flag. It is true only
 							// when a disability inside the insurance period hits the insured

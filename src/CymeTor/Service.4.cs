@@ -1,4 +1,3 @@
-using Android.OS;
 using System;
 using System.Linq;
 namespace CymeTor
@@ -270,7 +269,7 @@ namespace CymeTor
                         switch (xTaxableBalancingItem.Scenario)
                         {
                             case enmBalancingItemScenarioType.AllScenarios: { xWealthPartIsPartOfPlanning = true; break; }
-                            case enmBalancingItemScenarioType.Longevity: { if (objInputFields.PlanningProperties.PlanningType == enmPlanningType.Longevity) { xWealthPartIsPartOfPlanning = true; } break; }
+                            case enmBalancingItemScenarioType.Longevity: { if (objInputFields.PlanningProperties.PlanningType == enmPlanningCalculationType.Longevity) { xWealthPartIsPartOfPlanning = true; } break; }
                             // SinceDisability counts only once the owner is disabled. SinceDecease
                             // counts only after the owner's death, and TillDecease only while the
                             // owner is alive.
@@ -366,7 +365,7 @@ namespace CymeTor
                             switch (xTaxFreeBalancingItem.Scenario)
                             {
                                 case enmBalancingItemScenarioType.AllScenarios: { xWealthPartIsPartOfPlanning = true; break; }
-                                case enmBalancingItemScenarioType.Longevity: { if (objInputFields.PlanningProperties.PlanningType == enmPlanningType.Longevity) { xWealthPartIsPartOfPlanning = true; } break; }
+                                case enmBalancingItemScenarioType.Longevity: { if (objInputFields.PlanningProperties.PlanningType == enmPlanningCalculationType.Longevity) { xWealthPartIsPartOfPlanning = true; } break; }
                                 case enmBalancingItemScenarioType.SinceDisability: { if (xIsNotDisabled == false) { xWealthPartIsPartOfPlanning = true; } break; }
                                 case enmBalancingItemScenarioType.SinceDecease: { if (xIsNotDeceased == false) { xWealthPartIsPartOfPlanning = true; } break; }
                                 case enmBalancingItemScenarioType.TillDecease: { if (xIsNotDeceased == true) { xWealthPartIsPartOfPlanning = true; } break; }                               

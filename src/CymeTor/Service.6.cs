@@ -1,18 +1,5 @@
 using System;
-using Android.Content;
-using Android.Graphics;
-using Android.Hardware;
-using Android.OS;
-using Plugin.CurrentActivity;
 using System.Net.Http;
-using Xamarin.Essentials;
-using Android.Content.Res;
-using Android.App;
-using CymeTor.Model;
-using CymeTor.View;
-using CymeTor.ViewModel;
-using Syncfusion.Licensing;
-using Org.Json;
 
 namespace CymeTor
 {

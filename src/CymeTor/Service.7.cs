@@ -1,6 +1,4 @@
-using Plugin.CurrentActivity;
 using System;
-using CymeTor.clsSupplementaryFunctions;
 
 namespace CymeTor
 {

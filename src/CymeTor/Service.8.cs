@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using static CymeTor.clsOutputDefinitions;
-using static CymeTor.clsInvestmentCalculations;
-using static CymeTor.ClsFinanzberatungRechnerLib;
 using static CymeTor.clsInputDefinitions;
 using static CymeTor.Service;
 

@@ -7,6 +7,15 @@ namespace CymeTor
     {
         const float cMortgageInterestRateRaise = 0.25f;
 
+        // The state of one planning run: the inputs it reads, the results it writes and its helpers.
+        clsInputDefinitions.clsInputFields objInputFields;
+        clsOutputDefinitions.clsPlanningResults objPlanningResults = new clsOutputDefinitions.clsPlanningResults();
+        clsOutputDefinitions.clsFixedResults objFixedResults = new clsOutputDefinitions.clsFixedResults();
+        clsPlanningCalculations objPlanningCalculations = new clsPlanningCalculations();
+        clsOutputDefinitions.clsCollReinvestmentsOrWithdrawals objCollReinvestmentsOrWithdrawals;
+        clsOutputDefinitions.clsCollReinvestmentsOrWithdrawals objCollEnterprisesReinvestmentsOrWithdrawals;
+        clsOutputDefinitions.clsCollReinvestmentsOrWithdrawals objCollInvestmentContributions = new clsOutputDefinitions.clsCollReinvestmentsOrWithdrawals();
+
 
         internal clsOutputDefinitions.clsPlanningResults GetResultsOfFinancialPlanning(clsInputDefinitions.clsInputFields InputFields, enmCountryLocalizationType CountryLocalization, bool PersonalInjuryCalculation = false)
         {
@@ -42,6 +51,17 @@ namespace CymeTor
             FinancialPlanningCalculations(PartnerInCalculation, CountryLocalization, PersonalInjuryCalculation);
             Debugging(false);
             return objPlanningResults;
+        }
+        /// <summary>
+        /// Writes each planning year of the customer to the debug output when switched on.
+        /// </summary>
+        private void Debugging(bool DebugOutput)
+        {
+            if (!DebugOutput) return;
+            foreach (clsOutputDefinitions.clsAnnualPersonalPlanningResults Year in objPlanningResults.Customer)
+            {
+                System.Diagnostics.Debug.WriteLine(Year.CalculationYear + ": " + Year.TotalNetWealth);
+            }
         }
         private void ValidatePlanningEndYear(bool PartnerInCalculation)
         {

@@ -252,7 +252,7 @@ namespace CymeTor
 			// Whether the situation counts as joint depends only on the customer's civil status,
 			// and it applies to both persons. When it is joint, a loan linked to the property is
 			// deducted whatever its owner.
-			if (InputFields.Customer.CivilStatus != Service.enmBurgelijkeStaat.Ongehuwd) { //Gehuwd of Samenwonend
+			if (InputFields.Customer.CivilStatus != Service.enmCivilStatusType.SinglePerson) { //Gehuwd of Samenwonend
 				Gezamenlijk = true;
 			}
 			foreach (clsInputDefinitions.clsRealEstate objRealEstate in InputFields.CollRealEstates) {

@@ -14,11 +14,11 @@ namespace CymeTor
         /// </summary>
         private void DoTaxOptimazation(int PlanningYearIndex, clsInputDefinitions.clsInputFields InputFields, clsOutputDefinitions.clsPlanningResults PlanningResults, bool PersonalInjuryCalculation)
         {
-            if (this.PersoonlijkePlanningsresultaten(InputFields.Customer).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.InPlanning)
+            if (this.PersoonlijkePlanningsresultaten(InputFields.Customer).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 return;
             }
-            if (this.PersoonlijkePlanningsresultaten(InputFields.Partner).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.InPlanning)
+            if (this.PersoonlijkePlanningsresultaten(InputFields.Partner).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 return;
             }
@@ -142,7 +142,7 @@ namespace CymeTor
 
         private long BelastbareWinstUitOnderneming(clsInputDefinitions.clsPerson Persoon)
         {
-            if (this.PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.InPlanning)
+            if (this.PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 return 0L;
             }
@@ -155,7 +155,7 @@ namespace CymeTor
 
         private long ZvwBijdrageInkomen(clsInputDefinitions.clsPerson Persoon, clsInputDefinitions.clsInputFields InputFields)
         {
-            if (this.PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.InPlanning)
+            if (this.PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 return 0L;
             }
@@ -173,7 +173,7 @@ namespace CymeTor
 
         private long ZvwBijdrage(clsInputDefinitions.clsPerson Persoon)
         {
-            if (this.PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.InPlanning)
+            if (this.PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 return 0L;
             }
@@ -185,7 +185,7 @@ namespace CymeTor
 
         private long EigenWoningForfait(clsInputDefinitions.clsPerson Persoon, clsInputDefinitions.clsInputFields InputFields)
         {
-            if (this.PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.InPlanning)
+            if (this.PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 return 0L;
             }
@@ -194,7 +194,7 @@ namespace CymeTor
                 return 0L;
             }
             long EigenWoningForfait = 0L;
-            using (List<clsInputDefinitions.clsRealEstate>.Enumerator enumerator = InputFields.CollRealEstates.GetEnumerator())
+            using (IEnumerator<clsInputDefinitions.clsRealEstate> enumerator = InputFields.CollRealEstates.Cast<clsInputDefinitions.clsRealEstate>().GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
@@ -206,7 +206,7 @@ namespace CymeTor
                     {
                         long Waarde = 0L;
                         long Bedrag = 0L;
-                        using (List<clsInputDefinitions.clsAnnualValues>.Enumerator enumerator2 = RealEstate.AnnualValues.GetEnumerator())
+                        using (IEnumerator<clsInputDefinitions.clsAnnualValues> enumerator2 = RealEstate.AnnualValues.Cast<clsInputDefinitions.clsAnnualValues>().GetEnumerator())
                         {
                             while (enumerator2.MoveNext())
                             {
@@ -260,7 +260,7 @@ namespace CymeTor
         /// </summary>
         private long AftrekGeringeEigenwoningschuld(clsInputDefinitions.clsPerson Persoon)
         {
-            if (this.PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.InPlanning)
+            if (this.PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 return 0L;
             }
@@ -285,7 +285,7 @@ namespace CymeTor
         internal DateTime AowIngangsdatum(clsInputDefinitions.clsPerson Persoon, Service.enmPersonalPlanningStatusType PersonPlanningStatus)
         {
             DateTime AowIngangsdatum;
-            if (PersonPlanningStatus != Service.enmPersonalPlanningStatusType.InPlanning)
+            if (PersonPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 // Returns default(DateTime) when the person is not in planning. Callers that
                 // compare its Year then see year 1.
@@ -370,7 +370,7 @@ namespace CymeTor
 
         internal long FiscaleBijtellingZakenAuto(clsInputDefinitions.clsPerson Persoon, clsDutchIncomeTaxAndSocialSecurities.enmDienstverbandType DienstverbandType, clsInputDefinitions.clsInputFields InputFields, Service.enmPersonalPlanningStatusType PersonPlanningStatus, bool PersonIsDisabled, int PlanningsJaartal)
         {
-            if (PersonPlanningStatus != Service.enmPersonalPlanningStatusType.InPlanning)
+            if (PersonPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 return 0L;
             }
@@ -396,8 +396,8 @@ namespace CymeTor
                         // employment type not listed counts only for the self-employed kind.
                         switch (WorkIncome.EmploymentType)
                         {
-                            case Service.enmEmploymentSourceType.RegularEmployment:
-                            case Service.enmEmploymentSourceType.TemporaryEmployment:
+                            case Service.enmEmploymentSourceType.NormalEmployment:
+                            case Service.enmEmploymentSourceType.CivilServantEmployment:
                                 {
                                     if (DienstverbandType == clsDutchIncomeTaxAndSocialSecurities.enmDienstverbandType.Regulier)
                                     {
@@ -449,7 +449,7 @@ namespace CymeTor
 
         private long StartersAftrek(clsInputDefinitions.clsPerson Persoon)
         {
-            if (this.PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.InPlanning)
+            if (this.PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 return 0L;
             }
@@ -472,7 +472,7 @@ namespace CymeTor
 
         private long ZelfstandigenAftrek(clsInputDefinitions.clsPerson Persoon)
         {
-            if (this.PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.InPlanning)
+            if (this.PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 return 0L;
             }
@@ -592,7 +592,7 @@ namespace CymeTor
 
         private long MeewerkAftrek(clsInputDefinitions.clsPerson Persoon)
         {
-            if (this.PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.InPlanning)
+            if (this.PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 return 0L;
             }
@@ -620,7 +620,7 @@ namespace CymeTor
 
         internal long OudedagsreserveDotatieMaximum(clsInputDefinitions.clsPerson Persoon, Service.enmPersonalPlanningStatusType PersonPlanningStatus, bool PersonIsDisabled, long WinstUitOnderneming, int PlanningsJaartal, int AowStartJaar, long PensionSchemeContributionsOfPerson)
         {
-            if (PersonPlanningStatus != Service.enmPersonalPlanningStatusType.InPlanning)
+            if (PersonPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 return 0L;
             }
@@ -661,7 +661,7 @@ namespace CymeTor
 
         private long OudedagsreserveDotatie(clsInputDefinitions.clsPerson Persoon, clsInputDefinitions.clsInputFields InputFields, clsOutputDefinitions.clsPlanningResults PlanningsResultaten, int PlanningYearIndex)
         {
-            if (this.PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.InPlanning)
+            if (this.PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 return 0L;
             }
@@ -711,7 +711,7 @@ namespace CymeTor
 
         private long MkbWinstvrijstelling(clsInputDefinitions.clsPerson Persoon)
         {
-            if (this.PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.InPlanning)
+            if (this.PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 return 0L;
             }

@@ -8,7 +8,7 @@ namespace CymeTor
         {
             // Only a person whose planning status is Einde gets a result; every other status
             // yields 0, so callers cannot tell "no tax" from "not yet planned".
-            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != clsInputDefinitions.enmDutchPersonalPlanningStatus.Einde) return 0;
+            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) return 0;
 
             // Zero or negative taxable income returns 0 here, so the bracket helpers only ever see
             // a positive base.
@@ -126,7 +126,7 @@ namespace CymeTor
         {
             if (PlanningsJaar >= 2020) return Tariefsaanpassingen(Persoon, InputFields);
 
-            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != clsInputDefinitions.enmDutchPersonalPlanningStatus.Einde) return 0;
+            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) return 0;
 
             // The limit starts in 2014. Earlier years and persons without deductible interest
             // return 0.
@@ -180,7 +180,7 @@ namespace CymeTor
         /// </summary>
         private long Tariefsaanpassingen(clsInputDefinitions.clsPerson Persoon, clsInputDefinitions.clsInputFields InputFields)
         {
-            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != clsInputDefinitions.enmDutchPersonalPlanningStatus.Einde) return 0;
+            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) return 0;
 
             if (PlanningsJaar < 2020) return 0;
 
@@ -227,7 +227,7 @@ namespace CymeTor
         /// </summary>
         private long BelastbaarInkomenUitWerkEnWoning(clsInputDefinitions.clsPerson Persoon)
         {
-            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != clsInputDefinitions.enmDutchPersonalPlanningStatus.Einde) return 0;
+            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) return 0;
 
             var BelastbaarInkomen = PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.BelastbaarInkomenUitRegulierLoondienst + PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.BelastbaarInkomenUitDgaLoondienst + PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.BelastbareWinstUitOnderneming + PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.InkomenUitTerbeschikkingstelling - PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.Terbeschikkingstellingsvrijstelling + PersoonlijkeBelastingresultaten(Persoon).SocialeVerzekeringen.WiaUitkering + PersoonlijkeBelastingresultaten(Persoon).SocialeVerzekeringen.AowUitkering + PersoonlijkeBelastingresultaten(Persoon).SocialeVerzekeringen.AnwUitkering + PersoonlijkePlanningsresultaten(Persoon).SocialSecuritiesIndependentBenefits + PersoonlijkePlanningsresultaten(Persoon).PensionSchemeBenefits - PersoonlijkePlanningsresultaten(Persoon).PensionSchemeContributions + PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.EigenWoningForfait - PersoonlijkePlanningsresultaten(Persoon).MortgageTaxDeductableInterests - PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.AftrekGeringeEigenwoningschuld - PersoonlijkePlanningsresultaten(Persoon).DisabilityInsurancePremiums + PersoonlijkePlanningsresultaten(Persoon).DisabilityInsuranceBenefits - PersoonlijkePlanningsresultaten(Persoon).AnnuityInsurancePremiums + PersoonlijkePlanningsresultaten(Persoon).AnnuityInsuranceBenefits + PersoonlijkePlanningsresultaten(Persoon).BalancingItemsTaxableAmounts;
 
@@ -240,7 +240,7 @@ namespace CymeTor
         /// </summary>
         private long BelastbaarInkomenUitAanmerkelijkBelang(clsInputDefinitions.clsPerson Persoon)
         {
-            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != clsInputDefinitions.enmDutchPersonalPlanningStatus.Einde) return 0;
+            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) return 0;
 
             long BelastbaarInkomenUitAanmerkelijkBelang = 0;
 
@@ -251,7 +251,7 @@ namespace CymeTor
 
         private long Box2Belasting(clsInputDefinitions.clsPerson Persoon)
         {
-            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != clsInputDefinitions.enmDutchPersonalPlanningStatus.Einde) return 0;
+            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) return 0;
 
             if (PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.BelastbaarInkomenUitAanmerkelijkBelang <= 0) return 0;
 
@@ -278,19 +278,19 @@ namespace CymeTor
             long VrijstellingGroeneBeleggingen = 0;
             long AantalPersonen = 0;
 
-            if ((PersoonlijkePlanningsresultaten(Client).PersonalPlanningStatus == clsInputDefinitions.enmDutchPersonalPlanningStatus.Einde))
+            if ((PersoonlijkePlanningsresultaten(Client).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive))
                 Bezittingen += PersoonlijkePlanningsresultaten(Client).RealEstatesNonPrivateResidencePropertyTaxValues + PersoonlijkePlanningsresultaten(Client).CapitalSumLifeInsuranceTaxCashValues + PersoonlijkePlanningsresultaten(Client).AccountBalances0101 + PersoonlijkePlanningsresultaten(Client).ReceivableTaxAmounts;
 
-            if (PersoonlijkePlanningsresultaten(Partner).PersonalPlanningStatus == clsInputDefinitions.enmDutchPersonalPlanningStatus.Einde)
+            if (PersoonlijkePlanningsresultaten(Partner).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive)
                 Bezittingen += PersoonlijkePlanningsresultaten(Partner).RealEstatesNonPrivateResidencePropertyTaxValues + PersoonlijkePlanningsresultaten(Partner).CapitalSumLifeInsuranceTaxCashValues + PersoonlijkePlanningsresultaten(Partner).AccountBalances0101 + PersoonlijkePlanningsresultaten(Partner).ReceivableTaxAmounts;
 
-            if ((PersoonlijkePlanningsresultaten(Client).PersonalPlanningStatus == clsInputDefinitions.enmDutchPersonalPlanningStatus.Einde))
+            if ((PersoonlijkePlanningsresultaten(Client).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive))
             {
                 BezittingenGroeneBeleggingen = PersoonlijkePlanningsresultaten(Client).AccountBalancesGreenInvestments0101;
                 AantalPersonen = 1;
             }
 
-            if (PersoonlijkePlanningsresultaten(Partner).PersonalPlanningStatus == clsInputDefinitions.enmDutchPersonalPlanningStatus.Einde)
+            if (PersoonlijkePlanningsresultaten(Partner).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 BezittingenGroeneBeleggingen += PersoonlijkePlanningsresultaten(Partner).AccountBalancesGreenInvestments0101;
                 AantalPersonen += 1;
@@ -317,13 +317,13 @@ namespace CymeTor
             long Schuldendrempel = 0;
             long AantalPersonen = 0;
 
-            if ((PersoonlijkePlanningsresultaten(Client).PersonalPlanningStatus == clsInputDefinitions.enmDutchPersonalPlanningStatus.Einde))
+            if ((PersoonlijkePlanningsresultaten(Client).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive))
             {
                 Schulden = PersoonlijkePlanningsresultaten(Client).MortgageNotTaxDeductableDebts + PersoonlijkePlanningsresultaten(Client).ConsumerLoanDebts0101;
                 AantalPersonen = 1;
             }
 
-            if (PersoonlijkePlanningsresultaten(Partner).PersonalPlanningStatus == clsInputDefinitions.enmDutchPersonalPlanningStatus.Einde)
+            if (PersoonlijkePlanningsresultaten(Partner).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 Schulden += PersoonlijkePlanningsresultaten(Partner).MortgageNotTaxDeductableDebts + PersoonlijkePlanningsresultaten(Partner).ConsumerLoanDebts0101;
                 AantalPersonen += 1;
@@ -347,10 +347,10 @@ namespace CymeTor
             long HeffingsvrijVermogen = 0;
             var Rvp = objFiscaleCijfersVermogensrendement;
 
-            if (PersoonlijkePlanningsresultaten(Client).PersonalPlanningStatus == clsInputDefinitions.enmDutchPersonalPlanningStatus.Einde)
+            if (PersoonlijkePlanningsresultaten(Client).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive)
                 HeffingsvrijVermogen = Rvp.HeffingvrijVermogenPerPersoon;
 
-            if (PersoonlijkePlanningsresultaten(Partner).PersonalPlanningStatus == clsInputDefinitions.enmDutchPersonalPlanningStatus.Einde)
+            if (PersoonlijkePlanningsresultaten(Partner).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive)
                 HeffingsvrijVermogen += Rvp.HeffingvrijVermogenPerPersoon;
 
             return HeffingsvrijVermogen;
@@ -387,7 +387,7 @@ namespace CymeTor
                 // are applied to one half, and the result is doubled on the next steps. This makes
                 // each partner use the bracket limits once. Example: joint base 100,000 is taxed
                 // as 2 × return(50,000).
-                if (Client.CivilStatus != clsInputDefinitions.enmDutchCivilStatus.Alleenstaande) GrondslagBox3 /= 2;
+                if (Client.CivilStatus != Service.enmCivilStatusType.SinglePerson) GrondslagBox3 /= 2;
                 if (GrondslagBox3 < objFiscaleCijfersVermogensrendement.GrondslagSparenEnBeleggenSchijf1)
                     BelastbaarInkomenUitSparenEnBeleggen = (long)(objFiscaleCijfersVermogensrendement.GrondslagSparenEnBeleggenSchijf1Rendementspercentage / 100f * GrondslagBox3);
 
@@ -400,7 +400,7 @@ namespace CymeTor
                     BelastbaarInkomenUitSparenEnBeleggen = (long)(objFiscaleCijfersVermogensrendement.GrondslagSparenEnBeleggenSchijf1Rendementspercentage / 100f * (objFiscaleCijfersVermogensrendement.GrondslagSparenEnBeleggenSchijf1 - 1) + objFiscaleCijfersVermogensrendement.GrondslagSparenEnBeleggenSchijf2Rendementspercentage / 100f * (objFiscaleCijfersVermogensrendement.GrondslagSparenEnBeleggenSchijf2 - objFiscaleCijfersVermogensrendement.GrondslagSparenEnBeleggenSchijf1 - 1) + objFiscaleCijfersVermogensrendement.GrondslagSparenEnBeleggenSchijf3Rendementspercentage / 100f * (GrondslagBox3 - objFiscaleCijfersVermogensrendement.GrondslagSparenEnBeleggenSchijf2));
 
                 // The doubling is done before the clamp. Integer halving of an odd base loses 1.
-                if (Client.CivilStatus != clsInputDefinitions.enmDutchCivilStatus.Alleenstaande) BelastbaarInkomenUitSparenEnBeleggen *= 2;
+                if (Client.CivilStatus != Service.enmCivilStatusType.SinglePerson) BelastbaarInkomenUitSparenEnBeleggen *= 2;
             }
 
             return Max(BelastbaarInkomenUitSparenEnBeleggen, 0);
@@ -428,12 +428,12 @@ namespace CymeTor
         /// </summary>
         private long InkomstenbelastingZonderHeffingskortingen(clsInputDefinitions.clsPerson Persoon, clsInputDefinitions.clsInputFields InputFields)
         {
-            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != clsInputDefinitions.enmDutchPersonalPlanningStatus.Einde) return 0;
+            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) return 0;
 
             long IB = 0;
             IB = PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.Box1Belasting + PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.Box2Belasting;
 
-            if (PersoonlijkePlanningsresultaten(PartnerVanDePersoon(Persoon, InputFields)).PersonalPlanningStatus != clsInputDefinitions.enmDutchPersonalPlanningStatus.Einde)
+            if (PersoonlijkePlanningsresultaten(PartnerVanDePersoon(Persoon, InputFields)).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive)
                 IB += PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.Box3Belasting;
             else
                 IB += PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.Box3Belasting / 2;
@@ -447,11 +447,11 @@ namespace CymeTor
         /// </summary>
         private long VerzamelInkomen(clsInputDefinitions.clsPerson Persoon, clsInputDefinitions.clsInputFields InputFields)
         {
-            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != clsInputDefinitions.enmDutchPersonalPlanningStatus.Einde) return 0;
+            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) return 0;
 
             long VerzamelInkomen = 0;
             VerzamelInkomen = PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.BelastbaarInkomenUitWerkEnWoning + PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.BelastbaarInkomenUitAanmerkelijkBelang;
-            if (PersoonlijkePlanningsresultaten(PartnerVanDePersoon(Persoon, InputFields)).PersonalPlanningStatus != clsInputDefinitions.enmDutchPersonalPlanningStatus.Einde)
+            if (PersoonlijkePlanningsresultaten(PartnerVanDePersoon(Persoon, InputFields)).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive)
                 VerzamelInkomen += PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.BelastbaarInkomenUitSparenEnBeleggen;
             else
                 VerzamelInkomen += PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.BelastbaarInkomenUitSparenEnBeleggen / 2;
@@ -468,7 +468,7 @@ namespace CymeTor
         {
             bool PersoonIsMinstVerdienende = false;
 
-            if (PersoonlijkePlanningsresultaten(PartnerVanDePersoon).PersonalPlanningStatus == clsInputDefinitions.enmDutchPersonalPlanningStatus.Einde)
+            if (PersoonlijkePlanningsresultaten(PartnerVanDePersoon).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 if (PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.BelastbaarInkomenUitWerkEnWoning < PersoonlijkeBelastingresultaten(PartnerVanDePersoon).Inkomstenbelasting.BelastbaarInkomenUitWerkEnWoning)
                     PersoonIsMinstVerdienende = true;
@@ -486,7 +486,7 @@ namespace CymeTor
         /// </summary>
         private long AlgemeneHeffingskorting(clsInputDefinitions.clsPerson Persoon, clsInputDefinitions.clsInputFields InputFields)
         {
-            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != clsInputDefinitions.enmDutchPersonalPlanningStatus.Einde) return 0;
+            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) return 0;
 
             if (PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.BelastbaarInkomenUitWerkEnWoning < 0) return 0;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using static Android.Resource;
 using static CymeTor.clsInputDefinitions;
 
 namespace CymeTor
@@ -18,7 +17,7 @@ namespace CymeTor
             //belastingplan 2018
             // The maximum of the labor-related tax credit continues to increase 
             // over the next few years and is expected to reach EUR 5,087 in 2021.
-            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != CustomerStatus.NoInformation) return 0;
+            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) return 0;
 
             long ArbeidsKortingLocal = 0;
             long BelastbaarInkomenUitRegulierLoondienstenDgaLoondienst;
@@ -157,7 +156,7 @@ namespace CymeTor
             //* De WMO (Werkbonus 62) wordt verruimd met een tijdelijke oudedagsbonus
             // van € 911,- op het toetsingsinkomen tot en met 2018.
 
-            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != CustomerStatus.NoInformation) return 0;
+            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) return 0;
 
             if (PlanningsJaar >= 2018) return 0;
             if (PlanningsJaar <= 2015)
@@ -224,7 +223,7 @@ namespace CymeTor
         /// </summary>
         private long InkomensafhankelijkeCombinatiekorting(clsPerson Persoon, clsInputFields InputFields)
         {
-            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != CustomerStatus.NoInformation) return 0;
+            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) return 0;
 
             //belastingplan 2018
             // § Least beneficial partner
@@ -246,7 +245,7 @@ namespace CymeTor
             BelastbaarInkomenUitRegulierLoondienstenDgaLoondienstVanPartner = PersoonlijkeBelastingresultaten(PartnerVanPersoon).Inkomstenbelasting.BelastbaarInkomenUitRegulierLoondienst +
                                                                               PersoonlijkeBelastingresultaten(PartnerVanPersoon).Inkomstenbelasting.BelastbaarInkomenUitDgaLoondienst +
                                                                               PersoonlijkeBelastingresultaten(PartnerVanPersoon).Inkomstenbelasting.WinstUitOnderneming;
-            if (PersoonlijkePlanningsresultaten(PartnerVanPersoon).PersonalPlanningStatus == CustomerStatus.NoInformation)
+            if (PersoonlijkePlanningsresultaten(PartnerVanPersoon).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 if (BelastbaarInkomenUitRegulierLoondienstenDgaLoondienst > BelastbaarInkomenUitRegulierLoondienstenDgaLoondienstVanPartner)
                 {
@@ -380,7 +379,7 @@ namespace CymeTor
         /// </summary>
         private long Ouderenkorting(clsPerson Persoon)
         {
-            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != CustomerStatus.NoInformation) return 0;
+            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) return 0;
             long OudererenkortingLocal = 0;
             long Verzamelinkomen;
             Verzamelinkomen = PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.Verzamelinkomen;
@@ -425,13 +424,13 @@ namespace CymeTor
         /// </summary>
         private long AlleenstaandeOuderenkorting(clsPerson Persoon, clsInputFields InputFields)
         {
-            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != CustomerStatus.NoInformation) return 0;
+            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) return 0;
 
             long AlleenstaandeOuderenkortingLocal = 0;
             clsPerson PartnerVanPersoon;
             PartnerVanPersoon = PartnerVanDePersoon(Persoon, InputFields);
 
-            if (PersoonlijkePlanningsresultaten(PartnerVanPersoon).PersonalPlanningStatus == CustomerStatus.NoInformation) return 0;
+            if (PersoonlijkePlanningsresultaten(PartnerVanPersoon).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive) return 0;
 
             // http://wetten.overheid.nl/BWBR0027698/2017-01-01#Hoofdstuk1
             // http://wetten.overheid.nl/BWBR0002532/2015-01-01#Hoofdstuk1
@@ -458,12 +457,12 @@ namespace CymeTor
             long AantalAlInformatieToegevoegd = 0;
 
 
-            if (PersoonlijkePlanningsresultaten(Client).PersonalPlanningStatus == CustomerStatus.NoInformation)
+            if (PersoonlijkePlanningsresultaten(Client).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 Onderling = PersoonlijkePlanningsresultaten(Client).AccountBalancesGreenInvestments0101;
                 AantalAlInformatieToegevoegd = 1;
             }
-            if (PersoonlijkePlanningsresultaten(Partner).PersonalPlanningStatus == CustomerStatus.NoInformation)
+            if (PersoonlijkePlanningsresultaten(Partner).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 Onderling = Onderling + PersoonlijkePlanningsresultaten(Partner).AccountBalancesGreenInvestments0101;
                 AantalAlInformatieToegevoegd = AantalAlInformatieToegevoegd + 1;
@@ -485,8 +484,8 @@ namespace CymeTor
         private long VerrekenbareHeffingskortingen(clsPerson FiscalePartner, clsInputFields InputFields, bool PersonalInjuryCalculation)
         {
             if (PersonalInjuryCalculation) return 0;
-            if (PersoonlijkePlanningsresultaten(FiscalePartner).PersonalPlanningStatus != CustomerStatus.NoInformation) return 0;
-            if (PersoonlijkePlanningsresultaten(PartnerVanDePersoon(FiscalePartner, InputFields)).PersonalPlanningStatus != CustomerStatus.NoInformation) return 0;
+            if (PersoonlijkePlanningsresultaten(FiscalePartner).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) return 0;
+            if (PersoonlijkePlanningsresultaten(PartnerVanDePersoon(FiscalePartner, InputFields)).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) return 0;
 
             // http://www.rijksoverheid.nl/ministeries/fin/documenten-en-publicaties/notas/2013/05/14/tweede-nota-van-wijziging-initiatiefnota-tot-wijziging-van-de-inkomstenbelasting-vergroening-lastenstelsel-incl-fiche-c.html
             long VerrekenbareHeffingskortingenLocal = 0;
@@ -561,7 +560,7 @@ namespace CymeTor
         private long Heffingskortingen(clsPerson Persoon, clsInputFields InputFields, bool AbsoluutBedragBerekenen = false)
         {
             // http://www.belastingdienst.nl/wps/wcm/connect/bldcontentnl/belastingdienst/prive_eigen_woning/heffingskortingen/heffingskortingen_toelichting
-            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != CustomerStatus.NoInformation) return 0;
+            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) return 0;
 
             long HeffingskortingenLocal = 0;
 
@@ -577,7 +576,7 @@ namespace CymeTor
             PartnerVanPersoon = PartnerVanDePersoon(Persoon, InputFields);
             // With no partner counted, the person gets the whole green credit; with a partner,
             // each gets half, rounded down.
-            if (PersoonlijkePlanningsresultaten(PartnerVanPersoon).PersonalPlanningStatus != CustomerStatus.NoInformation)
+            if (PersoonlijkePlanningsresultaten(PartnerVanPersoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 HeffingskortingenLocal = HeffingskortingenLocal + PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.KortingVoorGroeneBeleggingen;
             }
@@ -606,7 +605,7 @@ namespace CymeTor
         private long ZorgtoeslagVermogensvrijstelling(clsPerson Persoon, clsPerson PartnerVanDePersoon, long ToetsingsinkomenPersoon, long ToetsingsinkomenPartnerVanDePersoon)
         {
             long ZorgtoeslagVermogensvrijstellingLocal = 0;
-            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus == CustomerStatus.NoInformation)
+            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 if (PlanningsJaar >= 2016)
                 {
@@ -630,7 +629,7 @@ namespace CymeTor
                     ZorgtoeslagVermogensvrijstellingLocal = objFiscaleCijfersToeslagen.ZvwZorgtoeslagBasisVermogensvrijstelling;
                 }
             }
-            if (PersoonlijkePlanningsresultaten(PartnerVanDePersoon).PersonalPlanningStatus == CustomerStatus.NoInformation)
+            if (PersoonlijkePlanningsresultaten(PartnerVanDePersoon).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 if (PlanningsJaar >= 2016)
                 {
@@ -665,7 +664,7 @@ namespace CymeTor
         /// </summary>
         private long Zorgtoeslag(clsPerson Persoon, clsInputFields InputFields)
         {
-            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != CustomerStatus.NoInformation) return 0;
+            if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) return 0;
 
             long ZorgtoeslagLocal = 0;
             clsPerson PartnerVanPersoon = PartnerVanDePersoon(Persoon, InputFields);
@@ -680,7 +679,7 @@ namespace CymeTor
             ToetsingsinkomenPersoon = PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.BelastbaarInkomenUitWerkEnWoning +
                                      PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.BelastbaarInkomenUitAanmerkelijkBelang;
 
-            if (PersoonlijkePlanningsresultaten(PartnerVanPersoon).PersonalPlanningStatus == CustomerStatus.NoInformation)
+            if (PersoonlijkePlanningsresultaten(PartnerVanPersoon).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 ToetsingsinkomenPartnerVanPersoon = PersoonlijkeBelastingresultaten(PartnerVanPersoon).Inkomstenbelasting.BelastbaarInkomenUitWerkEnWoning +
                                                     PersoonlijkeBelastingresultaten(PartnerVanPersoon).Inkomstenbelasting.BelastbaarInkomenUitAanmerkelijkBelang;
@@ -720,7 +719,7 @@ namespace CymeTor
                 return 0;
             }
 
-            if (PersoonlijkePlanningsresultaten(PartnerVanPersoon).PersonalPlanningStatus == CustomerStatus.NoInformation)
+            if (PersoonlijkePlanningsresultaten(PartnerVanPersoon).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 // These setters change shared state on objFiscaleCijfersToeslagen: the rate
                 // depends on the year and on whether there is an allowance partner. They must run
@@ -766,7 +765,7 @@ namespace CymeTor
             PremieheffingLocal = Math.Max(PremieheffingLocal, 0);
 
             ZorgtoeslagLocal = PremieheffingLocal;
-            if (PersoonlijkePlanningsresultaten(PartnerVanPersoon).PersonalPlanningStatus == CustomerStatus.NoInformation)
+            if (PersoonlijkePlanningsresultaten(PartnerVanPersoon).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive)
             {
                 ZorgtoeslagLocal = Math.Min(ZorgtoeslagLocal, objFiscaleCijfersToeslagen.ZvwZorgtoeslagMaximumMetToeslagpartner);
             }

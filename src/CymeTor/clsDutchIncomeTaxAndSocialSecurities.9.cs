@@ -30,7 +30,7 @@ namespace CymeTor
 		/// </summary>
 		private Int64 KindgebondenBudget(clsInput.clsPerson Persoon, clsInput.clsInputFields InputFields)
 		{
-			if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsActive) { return 0; }
+			if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) { return 0; }
 
 			Int64 KindgebondenBudget = 0, VerhogingDrieTot15 = 0, VerhogingZestienEnZeventien = 0, VerhogingAlleenstaandeOuder = 0;
 			clsInput.clsPerson PartnerPersoon = default(clsInput.clsPerson);
@@ -47,7 +47,7 @@ namespace CymeTor
 			AantalKinderenMetoosPlanningsjaarOnder16Jr = 0;
 			AantalKinderenMetoosPlanningsjaarVanaf12Tm16 = 0;
 			if (AantalKinderenMetoosPlanningsjaarOnderDe18 == 0) { return 0; }
-			if (PersoonlijkePlanningsresultaten(PartnerPersoon).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsActive)
+			if (PersoonlijkePlanningsresultaten(PartnerPersoon).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive)
 			{
 				BelastbaarInkomenPartner = PersoonlijkeBelastingresultaten(PartnerPersoon).Inkomstenbelasting.BelastbaarInkomenUitWerkEnWoning + PersoonlijkeBelastingresultaten(PartnerPersoon).Inkomstenbelasting.BelastbaarInkomenUitAanmerkelijkBelang;
 				// Only the higher earner of an active couple receives the budget, so the pair is
@@ -124,7 +124,7 @@ namespace CymeTor
 
 			// The single-parent increase applies only when there is no active partner, which
 			// covers a partner who is deceased or does not exist.
-			if (PersoonlijkePlanningsresultaten(PartnerPersoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsActive)
+			if (PersoonlijkePlanningsresultaten(PartnerPersoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive)
 			{
 				VerhogingAlleenstaandeOuder = objFiscaleCijfersToeslagen.KindgebondenBudgetVerhogingAlleenstaandeOuder;
 				if (BelastbaarInkomen + BelastbaarInkomenPartner > objFiscaleCijfersToeslagen.ZvwZorgtoeslagDrempelInkomen)
@@ -147,11 +147,11 @@ namespace CymeTor
 		private Service.enmFamilyStatesType FamilieStatus(clsInput.clsPerson Person, clsInput.clsInputFields InputFields)
 		{
 			if (PersoonlijkePlanningsresultaten(Person).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.NotExisting) { return Service.enmFamilyStatesType.NotApplicable; }
-			if (PersoonlijkePlanningsresultaten(Person).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsActive)
+			if (PersoonlijkePlanningsresultaten(Person).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive)
 			{
 				switch (Person.CivilStatus)
 				{
-					case Service.enmCivilStatusType.Single:
+					case Service.enmCivilStatusType.SinglePerson:
 						return Service.enmFamilyStatesType.SinglePerson;
 
 					case Service.enmCivilStatusType.Married:
@@ -160,7 +160,7 @@ namespace CymeTor
 						{
 							return Service.enmFamilyStatesType.SinglePerson;
 						}
-						else if (PersoonlijkePlanningsresultaten(PartnerVanDePersoon(Person, InputFields)).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsActive)
+						else if (PersoonlijkePlanningsresultaten(PartnerVanDePersoon(Person, InputFields)).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive)
 						{
 							if (Person.CivilStatus == Service.enmCivilStatusType.Married)
 							{
@@ -279,13 +279,13 @@ namespace CymeTor
 		internal Int64 KinderBijslag(clsInput.clsPerson Persoon, clsInput.clsInputFields InputFields)
 		{
 			Int64 Bijslag = new Int64();
-			if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsActive)
+			if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive)
 			{
 				return 0;
 			}
 			if (Persoon.Owner == Service.enmOwnerType.Partner)
 			{
-				if (PersoonlijkePlanningsresultaten(PartnerVanDePersoon(Persoon, InputFields)).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsActive)
+				if (PersoonlijkePlanningsresultaten(PartnerVanDePersoon(Persoon, InputFields)).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive)
 				{
 					return 0;
 				}
@@ -430,7 +430,7 @@ namespace CymeTor
 		internal Int64 AowUitkering(clsInput.clsPerson Persoon, clsInput.clsInputFields InputFields, bool PersonalInjuryCalculation)
 		{
 			if (PersonalInjuryCalculation) { return 0; }
-			if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsActive) { return 0; }
+			if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) { return 0; }
 			if (PlanningsJaar < PersoonlijkeBelastingresultaten(Persoon).SocialeVerzekeringen.AowIngangsdatum.Year) { return 0; }
 			Int64 Aowuitkering = 0;
 			float dblPerdagFactor = 1.0f;
@@ -439,7 +439,7 @@ namespace CymeTor
 				dblPerdagFactor = (Convert.ToSingle(objPlanningCalculations.NumberOfDaysInYearFromDate(PersoonlijkeBelastingresultaten(Persoon).SocialeVerzekeringen.AowIngangsdatum)) / Convert.ToSingle(objPlanningCalculations.NumberOfDaysInYear(PlanningsJaar)));
 			}
 
-			if (PersoonlijkePlanningsresultaten(PartnerVanDePersoon(Persoon, InputFields)).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsActive)
+			if (PersoonlijkePlanningsresultaten(PartnerVanDePersoon(Persoon, InputFields)).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsAlive)
 			{
 				Aowuitkering = ((Int64)(Convert.ToSingle(objFiscaleCijfersSocialeVerzekering.AowUitkeringGehuwd) * dblPerdagFactor));
 			}
@@ -462,7 +462,7 @@ namespace CymeTor
 		/// </summary>
 		internal Int64 AnwUitkering(clsInput.clsPerson Persoon, clsInput.clsInputFields InputFields)
 		{
-			if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsActive) { return 0; }
+			if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) { return 0; }
 			if ((!(PersoonlijkePlanningsresultaten(PartnerVanDePersoon(Persoon, InputFields)).PersonalPlanningStatus == Service.enmPersonalPlanningStatusType.IsDeceased))) { return 0; }
 			if (PlanningsJaar > PersoonlijkeBelastingresultaten(Persoon).SocialeVerzekeringen.AowIngangsdatum.Year) { return 0; }
 			//De Kinderen Alleen Tot 18 jaar kunnen meetellen immers maximale uitkering is tot de Aow-Leeftijd. Altijd aanname dat de jongste kind maatgevend is.
@@ -665,7 +665,7 @@ namespace CymeTor
 		}
 		private Int64 WiaUitkering(clsInput.clsPerson Persoon, clsInput.clsInputFields InputFields, clsOutput.clsPlanningResults PlanningsResultaten)
 		{
-			if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsActive) { return 0; }
+			if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) { return 0; }
 			if (PlanningsJaar > PersoonlijkeBelastingresultaten(Persoon).SocialeVerzekeringen.AowIngangsdatum.Year) { return 0; }
 
 			// Disability counts only from two years after the recorded start year.

@@ -3,19 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using Android.Content;
-using Android.OS;
-using Android.Runtime;
-using Android.Views;
-using Android.Widget;
-using static Android.Graphics.Paint;
-using Java.Sql;
-using Syncfusion.Pdf.Tables;
-using Java.Util.Regex;
-using Android.Bluetooth;
-using Service;
-using static Android.Renderscripts.ScriptIntrinsicLUT;
-using Android.Util;
+using static CymeTor.Service;
 
 namespace CymeTor
 {

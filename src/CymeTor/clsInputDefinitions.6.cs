@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 
-using Service;
+using static CymeTor.Service;
 
-using static CymeTor.Calculation;
 using static CymeTor.clsInputDefinitions;
-using static CymeTor.modCommon;
 
 namespace CymeTor
 {

@@ -1,7 +1,5 @@
-using static CymeTor.clsGlobalArray;
 using static CymeTor.clsInputDefinitions;
 using static CymeTor.clsOutputDefinitions;
-using CymeTor.Utillity;
 
 namespace CymeTor
 {
@@ -70,7 +68,8 @@ namespace CymeTor
             GesetzlicheHinterbliebenenrente,
             GesetzlicheErwerbsminderungsrente,
             Krankengeld,
-            Arbeitslosengeld
+            Arbeitslosengeld,
+            PrivateRentenversicherung
         }
 
         /// <summary>

@@ -75,7 +75,7 @@ namespace CymeTor
             /// </summary>
             private clsDutchPersonLocalization objDutchLocalization;
 
-            internal clsInputDefinitions.Service.enmOwnerType Owner
+            internal Service.enmOwnerType Owner
             {
                 get { return enmOwner; }
                 set { enmOwner = value; }
@@ -458,7 +458,7 @@ namespace CymeTor
                 set { enmPlanningSituation = value; }
             }
 
-            internal clsInputDefinitions.Service.enmOwnerType Owner
+            internal Service.enmOwnerType Owner
             {
                 get { return enmOwner; }
                 set { enmOwner = value; }
@@ -506,7 +506,7 @@ namespace CymeTor
                 set { intStartYear = value; }
             }
 
-            internal clsInputDefinitions.Service.enmEmploymentSourceType EmploymentType
+            internal Service.enmEmploymentSourceType EmploymentType
             {
                 get { return enmEmploymentType; }
                 set { enmEmploymentType = value; }
@@ -635,7 +635,7 @@ namespace CymeTor
                 set { sngDisabilityReleaseRate = value; }
             }
 
-            internal clsInputDefinitions.Service.enmOwnerType Owner
+            internal Service.enmOwnerType Owner
             {
                 get { return enmOwner; }
                 set { enmOwner = value; }
@@ -758,7 +758,7 @@ namespace CymeTor
                 set { enmPlanningSituation = value; }
             }
 
-            internal clsInputDefinitions.Service.enmOwnerType Owner
+            internal Service.enmOwnerType Owner
             {
                 get { return enmOwner; }
                 set { enmOwner = value; }
@@ -799,7 +799,7 @@ namespace CymeTor
                 set { intPremiumDuration = value; }
             }
 
-            internal clsInputDefinitions.Service.enmInsuredPersonType InsuredPerson
+            internal Service.enmInsuredPersonType InsuredPerson
             {
                 get { return enmInsuredPerson; }
                 set { enmInsuredPerson = value; }
@@ -829,7 +829,7 @@ namespace CymeTor
                 set { lngPremium = value; }
             }
 
-            internal clsInputDefinitions.Service.enmLifeInsuranceType LifeInsuranceType
+            internal Service.enmLifeInsuranceType LifeInsuranceType
             {
                 get { return enmLifeInsuranceType; }
                 set { enmLifeInsuranceType = value; }
@@ -962,7 +962,7 @@ namespace CymeTor
                 set { enmPlanningSituation = value; }
             }
 
-            internal clsInputDefinitions.Service.enmOwnerType Owner
+            internal Service.enmOwnerType Owner
             {
                 get { return enmOwner; }
                 set { enmOwner = value; }
@@ -1022,7 +1022,7 @@ namespace CymeTor
                 set { sngIndexationRate = value; }
             }
 
-            internal clsInputDefinitions.Service.enmDisabilityWaitingPeriodType DisabilityWaitingPeriod
+            internal Service.enmDisabilityWaitingPeriodType DisabilityWaitingPeriod
             {
                 get { return enmDisabilityWaitingPeriod; }
                 set { enmDisabilityWaitingPeriod = value; }
@@ -1120,7 +1120,7 @@ namespace CymeTor
                 set { enmPlanningSituation = value; }
             }
 
-            internal clsInputDefinitions.Service.enmOwnerType Owner
+            internal Service.enmOwnerType Owner
             {
                 get { return enmOwner; }
                 set { enmOwner = value; }
@@ -1160,7 +1160,7 @@ namespace CymeTor
                 set { intAdditionalPremiumDuration = value; }
             }
 
-            internal clsInputDefinitions.Service.enmInsuredPersonType InsuredPerson
+            internal Service.enmInsuredPersonType InsuredPerson
             {
                 get { return enmInsuredPerson; }
                 set { enmInsuredPerson = value; }
@@ -1181,7 +1181,7 @@ namespace CymeTor
                 get { return lngAdditionalPremium; }
                 set { lngAdditionalPremium = value; }
             }
-            internal clsInputDefinitions.Service.enmLifeInsuranceType LifeInsuranceType
+            internal Service.enmLifeInsuranceType LifeInsuranceType
             {
                 get { return enmLifeInsuranceType; }
                 set { enmLifeInsuranceType = value; }

@@ -379,7 +379,7 @@ namespace CymeTor
             //Salary Payment after Disability during Waiting Period
             if ((EmploymentType == Service.enmEmploymentSourceType.NormalEmployment | EmploymentType == Service.enmEmploymentSourceType.CivilServantEmployment))
             {
-                if (CountryLocalization == Service.enmCountryLocalizationType.German)
+                if (CountryLocalization == Service.enmCountryLocalizationType.Germany)
                 {
                     if (CalculationYear == DisabilityStartYear)
                     {
@@ -431,7 +431,7 @@ namespace CymeTor
             {
                 case Service.enmEmploymentSourceType.NormalEmployment:
                 case Service.enmEmploymentSourceType.CivilServantEmployment:
-                    if (CountryLocalization == Service.enmCountryLocalizationType.German)
+                    if (CountryLocalization == Service.enmCountryLocalizationType.Germany)
                     {
                         DisabilityWaitingPeriod = 1;
                     }
@@ -1843,7 +1843,7 @@ namespace CymeTor
                 return 0;
             }
 
-            foreach (var Child_loopVariable in CollChildren)
+            foreach (clsInputDefinitions.clsPerson Child_loopVariable in CollChildren)
             {
                 Child = Child_loopVariable;
                 if (CalculationYear - Child.DateOfBirth.Year < OrphanPensionEndAge)
@@ -3154,7 +3154,7 @@ namespace CymeTor
             var Reinvestment = new clsOutputDefinitions.clsReinvestmentOrWithdrawal();
 
             //Summarises reinvestments in the saving accounts out of net disposable income
-            foreach (var Reinvestment_loopVariable in CollReinvestmentsOrWithdrawals)
+            foreach (clsOutputDefinitions.clsReinvestmentOrWithdrawal Reinvestment_loopVariable in CollReinvestmentsOrWithdrawals)
             {
                 Reinvestment = Reinvestment_loopVariable;
                 ReinvestmentIsApplicable = false;
@@ -3202,7 +3202,7 @@ namespace CymeTor
             var RedemptionAmount = TempPersonalLoanRedemption;
             var ReinvestmentIsApplicable = false;
 
-            foreach (var Reinvestment in CollReinvestmentsOrWithdrawals)
+            foreach (clsOutputDefinitions.clsReinvestmentOrWithdrawal Reinvestment in CollReinvestmentsOrWithdrawals)
             {
                 ReinvestmentIsApplicable = false;
 
@@ -3246,7 +3246,7 @@ namespace CymeTor
         internal long InvestmentAccountBalancesAmountToBeTransported(int CalculationYear, clsInputDefinitions.clsPlanningProperties PlanningProperties, clsInputDefinitions.clsCollInvestments CollInvestments)
         {
             var AmountToBeTransported = 0L;
-            foreach (var InputInvestment in CollInvestments)
+            foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
             {
                 if (InputInvestment.PartOfPlanning
                     && InputInvestment.InvestmentPrinciple != Service.enmInvestmentPrincipleType.RealEstatePurchase
@@ -3262,7 +3262,7 @@ namespace CymeTor
 
         internal clsInputDefinitions.clsCollInvestments InvestmentsAfterAccountBalancesAmountTransportation(int CalculationYear, clsInputDefinitions.clsPlanningProperties PlanningProperties, clsInputDefinitions.clsCollInvestments CollInvestments)
         {
-            foreach (var InputInvestment in CollInvestments)
+            foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
             {
                 if (InputInvestment.PartOfPlanning
                     && InputInvestment.InvestmentPrinciple != Service.enmInvestmentPrincipleType.RealEstatePurchase
@@ -3281,7 +3281,7 @@ namespace CymeTor
         /// </summary>
         internal clsInputDefinitions.clsCollInvestments InvestmentsBalanceResetDueToRealEstatePurchase(int CalculationYear, clsInputDefinitions.clsCollInvestments CollInvestments)
         {
-            foreach (var InputInvestment in CollInvestments)
+            foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
             {
                 if (InputInvestment.PartOfPlanning
                     && InputInvestment.InvestmentPrinciple == Service.enmInvestmentPrincipleType.RealEstatePurchase
@@ -3303,7 +3303,7 @@ namespace CymeTor
         {
             var InvestmentContributions = new clsOutputDefinitions.clsCollReinvestmentsOrWithdrawals();
             //Extracts from global investment contribution collecion all investment contribution of the calculation year.
-            foreach (var InvestmentContribution in CollInvestmentContributions)
+            foreach (clsOutputDefinitions.clsReinvestmentOrWithdrawal InvestmentContribution in CollInvestmentContributions)
             {
                 if (CalculationYear == InvestmentContribution.CalculationYear)
                 {
@@ -3314,13 +3314,13 @@ namespace CymeTor
             //Makes modifications at the investment accounts if any contributions in the year exists
             if (InvestmentContributions.Count > 0)
             {
-                foreach (var InvestmentAccount in CollInvestments)
+                foreach (clsInputDefinitions.clsInvestment InvestmentAccount in CollInvestments)
                 {
                     if (InvestmentAccount.PartOfPlanning
                         && InvestmentAccount.StartYear <= CalculationYear
                         && InvestmentAccount.EndYear >= CalculationYear)
                     {
-                        foreach (var InvestmentContribution in InvestmentContributions)
+                        foreach (clsOutputDefinitions.clsReinvestmentOrWithdrawal InvestmentContribution in InvestmentContributions)
                         {
                             if (InvestmentAccount.ID == InvestmentContribution.ReinvestmentID
                                 && CalculationYear == InvestmentContribution.CalculationYear)
@@ -3341,11 +3341,11 @@ namespace CymeTor
         /// </summary>
         internal clsInputDefinitions.clsCollInvestments InvestmentsAfterWithdrawalOfAnnualBenefits(int CalculationYear, clsInputDefinitions.clsCollInvestments CollInvestments)
         {
-            foreach (var InputInvestment in CollInvestments)
+            foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
             {
                 if (InputInvestment.PartOfPlanning == true)
                 {
-                    foreach (var AnnualBenefit in InputInvestment.GermanLocalization.JaerlicheLeistungen)
+                    foreach (clsInputDefinitions.clsAnnualBenefit AnnualBenefit in InputInvestment.GermanLocalization.JaerlicheLeistungen)
                     {
                         if (CalculationYear == AnnualBenefit.PlanningYear)
                         {
@@ -3369,7 +3369,7 @@ namespace CymeTor
             var ReinvestmentIDIsMatching = false;
             var ReinvestmentIsApplicable = false;
 
-            foreach (var InputInvestment in CollInvestments)
+            foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
             {
                 if (InputInvestment.PartOfPlanning
                     && InputInvestment.InvestmentAddedBySystem == false
@@ -3378,7 +3378,7 @@ namespace CymeTor
                 {
                     ReinvestmentAmount = 0;
 
-                    foreach (var Reinvestment in CollReinvestmentsOrWithdrawals)
+                    foreach (clsOutputDefinitions.clsReinvestmentOrWithdrawal Reinvestment in CollReinvestmentsOrWithdrawals)
                     {
                         ReinvestmentIsApplicable = false;
                         if (CalculationYear == Reinvestment.CalculationYear
@@ -3404,7 +3404,7 @@ namespace CymeTor
             }
 
             //System Investment - Aggregation of reinvestment amounts not reinvesteded at existing investments
-            foreach (var Reinvestment in CollReinvestmentsOrWithdrawals)
+            foreach (clsOutputDefinitions.clsReinvestmentOrWithdrawal Reinvestment in CollReinvestmentsOrWithdrawals)
             {
                 ReinvestmentIDIsMatching = this.ReinvestmentIDIsMatching(CalculationYear, CollInvestments, Reinvestment.ReinvestmentID);
                 if (ReinvestmentIDIsMatching == false)
@@ -3430,7 +3430,7 @@ namespace CymeTor
             //System Investment - Transport amount to not reinvestment account
             if (AmountNotToBeReinvested != 0)
             {
-                foreach (var InputInvestment in CollInvestments)
+                foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
                 {
                     if (InputInvestment.InvestmentAddedBySystem)
                     {
@@ -3445,7 +3445,7 @@ namespace CymeTor
         private bool ReinvestmentIDIsMatching(int CalculationYear, clsInputDefinitions.clsCollInvestments CollInvestments, string ReinvestmentID)
         {
             var InputInvestment = new clsInputDefinitions.clsInvestment();
-            foreach (var InputInvestment_loopVariable in CollInvestments)
+            foreach (clsInputDefinitions.clsInvestment InputInvestment_loopVariable in CollInvestments)
             {
                 InputInvestment = InputInvestment_loopVariable;
                 if (InputInvestment.PartOfPlanning
@@ -3470,7 +3470,7 @@ namespace CymeTor
             var InvestmentsApplicableForSurplusOrDeficitProcessing = new clsInputDefinitions.clsCollInvestments();
 
             //Increase saving account balances with interests and investment accounts with gains
-            foreach (var InputInvestment in CollInvestments)
+            foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
             {
                 if (InputInvestment.PartOfPlanning
                     && InputInvestment.StartYear <= CalculationYear
@@ -3550,7 +3550,7 @@ namespace CymeTor
             //Surplus processed via system investment
             if (AmountOfSurplusOrDeficit > 0)
             {
-                foreach (var InputInvestment in CollInvestments)
+                foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
                 {
                     if (InputInvestment.InvestmentAddedBySystem)
                     {
@@ -3573,7 +3573,7 @@ namespace CymeTor
             //Adds a temp investment for the customer
             var TempSystemInvestmentExists = true;
             //Cross Check all investments if for surplus processing an investment has been created by the system
-            foreach (var InputInvestment in CollInvestments)
+            foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
             {
                 if (InputInvestment.InvestmentAddedBySystem == true)
                 {
@@ -3618,7 +3618,7 @@ namespace CymeTor
             //Adds a temp investment for the customer
             var TempSystemInvestmentExists = true;
             //Crosscheck all investments if for surplus processing an investment has been created by the system
-            foreach (var EnterpriseBalanceSheetFloatingAsset in CollEnterpriseBalanceSheetFloatingAssets)
+            foreach (clsInputDefinitions.clsEnterpriseBalanceSheetFloatingAsset EnterpriseBalanceSheetFloatingAsset in CollEnterpriseBalanceSheetFloatingAssets)
             {
                 if (EnterpriseBalanceSheetFloatingAsset.InvestmentAddedBySystem == true)
                 {
@@ -3643,7 +3643,7 @@ namespace CymeTor
                 TempSystemInvestment.WithdrawalPriority = Service.enmPriorityType.Highest;
 
 
-                if (CountryLocalization == Service.enmCountryLocalizationType.German)
+                if (CountryLocalization == Service.enmCountryLocalizationType.Germany)
                 {
                     TempSystemInvestment.Description = "Sparkonto";
                 }
@@ -3676,7 +3676,7 @@ namespace CymeTor
                 return;
             }
 
-            foreach (var BalanceSheetLiability in Enterprise.BalanceSheetLiabilities)
+            foreach (clsInputDefinitions.clsEnterpriseBalanceSheetLiability BalanceSheetLiability in Enterprise.BalanceSheetLiabilities)
             {
                 if (BalanceSheetLiability.CurrentAccountAddedBySystem == true)
                 {
@@ -3746,7 +3746,7 @@ namespace CymeTor
         /// </summary>
         internal clsInputDefinitions.clsCollEnterpriseBalanceSheetFloatingAssets EnterpriseInvestmentsWithAppropriateDates(clsInputDefinitions.clsCollEnterpriseBalanceSheetFloatingAssets CollEnterpriseBalanceSheetFloatingAssets, clsInputDefinitions.clsPlanningProperties PlanningProperties)
         {
-            foreach (var EnterpriseBalanceSheetFloatingAsset in CollEnterpriseBalanceSheetFloatingAssets)
+            foreach (clsInputDefinitions.clsEnterpriseBalanceSheetFloatingAsset EnterpriseBalanceSheetFloatingAsset in CollEnterpriseBalanceSheetFloatingAssets)
             {
                 switch (EnterpriseBalanceSheetFloatingAsset.FloatingAssetType)
                 {
@@ -3764,7 +3764,7 @@ namespace CymeTor
         internal clsInputDefinitions.clsCollEnterpriseBalanceSheetLiabilities EnterpriseCurrentAccountsWithAppropriateDates(clsInputDefinitions.clsCollEnterpriseBalanceSheetLiabilities CollEnterpriseBalanceSheetLiabilities, clsInputDefinitions.clsPlanningProperties PlanningProperties)
         {
 
-            foreach (var EnterpriseBalanceSheetLiability in CollEnterpriseBalanceSheetLiabilities)
+            foreach (clsInputDefinitions.clsEnterpriseBalanceSheetLiability EnterpriseBalanceSheetLiability in CollEnterpriseBalanceSheetLiabilities)
             {
                 switch (EnterpriseBalanceSheetLiability.LiabilityType)
                 {
@@ -3790,7 +3790,7 @@ namespace CymeTor
             long WealthIncomeSum = 0L;
             float Rate = 0;
 
-            foreach (var InputInvestment in CollInvestments)
+            foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
             {
                 if (InputInvestment.PartOfPlanning
                     && InputInvestment.Owner == Owner
@@ -3821,7 +3821,7 @@ namespace CymeTor
         {
             var Outcome = 0L;
 
-            foreach (var InputInvestment in CollInvestments)
+            foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
             {
                 if (InputInvestment.PartOfPlanning
                     && InputInvestment.Owner == Owner
@@ -3864,7 +3864,7 @@ namespace CymeTor
             //Select all enterprise
             if (Enterprises != null)
             {
-                foreach (var Enterprise in Enterprises)
+                foreach (clsInputDefinitions.clsEnterprise Enterprise in Enterprises)
                 {
                     if (Enterprise.PartOfPlanning)
                     {
@@ -3873,7 +3873,7 @@ namespace CymeTor
                             case Service.enmReinvestmentType.CashMutationFromMortgageLinkedAsset:
                             case Service.enmReinvestmentType.CashMutationFromConsumerLoanLinkedAsset:
                                 //Select all balance sheet floating assets with linked debtors on mortgage or consumer loan
-                                foreach (var EnterpriseBalanceSheetFloatingAsset in Enterprise.BalanceSheetFloatingAssets)
+                                foreach (clsInputDefinitions.clsEnterpriseBalanceSheetFloatingAsset EnterpriseBalanceSheetFloatingAsset in Enterprise.BalanceSheetFloatingAssets)
                                 {
                                     if (EnterpriseBalanceSheetFloatingAsset.FloatingAssetType == Service.enmEnterpriseFloatingAssetType.LinkedReceivable
                                         && EnterpriseBalanceSheetFloatingAsset.LinkedReceivableId == IdOfLinkedObject
@@ -3900,7 +3900,7 @@ namespace CymeTor
                             case Service.enmReinvestmentType.CashMutationFromLinkedLiabilityInPrivateHouse:
 
                                 //Select all balance sheet liabilities with linked lenders on mortgages or the enterprises residences
-                                foreach (var EnterpriseBalanceSheetLiability in Enterprise.BalanceSheetLiabilities)
+                                foreach (clsInputDefinitions.clsEnterpriseBalanceSheetLiability EnterpriseBalanceSheetLiability in Enterprise.BalanceSheetLiabilities)
                                 {
                                     if (EnterpriseBalanceSheetLiability.LiabilityType == Service.enmEnterpriseLiabilityType.LinkedLiability
                                         && EnterpriseBalanceSheetLiability.LinkedLiabilityID == IdOfLinkedObject
@@ -3942,7 +3942,7 @@ namespace CymeTor
             var RemainingReinvestmentsOrWithdrawals = new clsOutputDefinitions.clsCollReinvestmentsOrWithdrawals();
 
             RemainingReinvestmentsOrWithdrawals = CollReinvestmentsOrWithdrawals;
-            foreach (var ReinvestmentOrWithdrawal_loopVariable in RemainingReinvestmentsOrWithdrawals)
+            foreach (clsOutputDefinitions.clsReinvestmentOrWithdrawal ReinvestmentOrWithdrawal_loopVariable in RemainingReinvestmentsOrWithdrawals)
             {
                 InvestmentReinvestmentOrWithdrawal = ReinvestmentOrWithdrawal_loopVariable;
                 AmountHasBeenExecuted = false;
@@ -3972,7 +3972,7 @@ namespace CymeTor
             var WealthMutation = 0L;
 
             //Summarises wealth mutations (e.g. settlement) of reinvestment that were triggered by internal mutations (e.g. redemption)
-            foreach (var ReinvestmentOrWithdrawal in CollReinvestmentsOrWithdrawals)
+            foreach (clsOutputDefinitions.clsReinvestmentOrWithdrawal ReinvestmentOrWithdrawal in CollReinvestmentsOrWithdrawals)
             {
                 if (CalculationYear == ReinvestmentOrWithdrawal.CalculationYear
                     && ReinvestmentOrWithdrawal.Owner == Owner
@@ -4003,7 +4003,7 @@ namespace CymeTor
                 return 0;
             }
 
-            foreach (var InputInvestment in CollInvestments)
+            foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
             {
                 if (InputInvestment.PartOfPlanning
                     && InputInvestment.BlockedAccount == false
@@ -4026,7 +4026,7 @@ namespace CymeTor
         internal long InvestmentsNegativeAccountBalanceSum(int CalculationYear, clsInputDefinitions.clsCollInvestments CollInvestments)
         {
             var InvestmentsNegativeAccountBalanceSum = 0L;
-            foreach (var InputInvestment in CollInvestments)
+            foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
             {
                 if (InputInvestment.PartOfPlanning
                     && InputInvestment.StartYear <= CalculationYear
@@ -4056,7 +4056,7 @@ namespace CymeTor
             //Processing of negative saving account balances of all investments
             if (AmountOfSurplusOrDeficit < 0)
             {
-                foreach (var InputInvestment in CollInvestments)
+                foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
                 {
                     if (InputInvestment.InvestmentAddedBySystem == true)
                     {
@@ -4138,7 +4138,7 @@ namespace CymeTor
             #endregion Surplus processing
 
             //Reset remaining negative account balances
-            foreach (var InputInvestment in CollInvestments)
+            foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
             {
                 if (InputInvestment.AccountBalanceInPlanningYear < 0)
                 {
@@ -4249,7 +4249,7 @@ namespace CymeTor
             //Surplus processed via system investment
             if (AmountOfSurplusOrDeficit > 0)
             {
-                foreach (var InputInvestment in CollInvestments)
+                foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
                 {
                     if (InputInvestment.InvestmentAddedBySystem == true)
                     {
@@ -4263,7 +4263,7 @@ namespace CymeTor
             //Deficit processing via the positive account balance of the system investment
             if (AmountOfSurplusOrDeficit < 0)
             {
-                foreach (var InputInvestment in CollInvestments)
+                foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
                 {
                     if (InputInvestment.InvestmentAddedBySystem == true)
                     {
@@ -4344,7 +4344,7 @@ namespace CymeTor
             //Deficit processing via system investment (always sufficient reinvested amount)
             if (AmountOfSurplusOrDeficit < 0)
             {
-                foreach (var InputInvestment in CollInvestments)
+                foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
                 {
                     if (InputInvestment.InvestmentAddedBySystem == true)
                     {
@@ -4359,7 +4359,7 @@ namespace CymeTor
         internal int InvestmentIndex(string ID, clsInputDefinitions.clsCollInvestments CollInvestments)
         {
             var Index = 0;
-            foreach (var InputInvestment in CollInvestments)
+            foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
             {
                 if (InputInvestment.ID == ID)
                 {
@@ -4380,7 +4380,7 @@ namespace CymeTor
         internal long InvestmentsMaxProcessedAmountForSurplusOrDeficitProcessing(clsInputDefinitions.clsCollInvestments CollInvestmentsWithSamePriority, bool SurplusProcessingIsApplicable)
         {
             var MaxProcessibleAmount = 0L;
-            foreach (var InputInvestment in CollInvestmentsWithSamePriority)
+            foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestmentsWithSamePriority)
             {
                 if (SurplusProcessingIsApplicable)
                 {
@@ -4401,7 +4401,7 @@ namespace CymeTor
         internal long InvestmentsAmounOfLimitsExceeding(clsInputDefinitions.clsCollInvestments CollInvestmentsWithSamePriority, bool SurplusProcessingIsApplicable)
         {
             var AmounOfLimitsExceeding = 0L;
-            foreach (var InputInvestment in CollInvestmentsWithSamePriority)
+            foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestmentsWithSamePriority)
             {
                 AmounOfLimitsExceeding += Math.Max(Math.Max(InputInvestment.AccountBalanceInPlanningYear, 0) - InputInvestment.AccountBalanceLimit, 0);
             }
@@ -4423,7 +4423,7 @@ namespace CymeTor
                 AmountOfSurplusOrDeficit = AmountOfSurplusOrDeficit * -1;
             }
             var AmounOfLimitsExceeding = 0L;
-            foreach (var InputInvestment in CollInvestments)
+            foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
             {
                 if (SurplusProcessingIsApplicable)
                 {
@@ -4470,7 +4470,7 @@ namespace CymeTor
             var AmounLimitExceedingSaldosFromSameAssets = 0L;
             var AmountOfSurplusOrDeficitDueToSpecificInvestent = 0L;
 
-            foreach (var InputInvestment in CollInvestmentsWithSamePriority)
+            foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestmentsWithSamePriority)
             {
                 AmounLimitExceedingSaldosFromSameAssets = Math.Max(Math.Max(InputInvestment.AccountBalanceInPlanningYear, 0) - InputInvestment.AccountBalanceLimit, 0);
                 if (AmounLimitExceedingSaldosFromSameAssets > 0)
@@ -4491,7 +4491,7 @@ namespace CymeTor
         {
             var Index = 0;
 
-            foreach (var InputInvestment in PriorityInvestments)
+            foreach (clsInputDefinitions.clsInvestment InputInvestment in PriorityInvestments)
             {
                 Index = InvestmentIndex(InputInvestment.ID, OriginalInvestments);
                 OriginalInvestments[Index].AccountBalanceInPlanningYear = InputInvestment.AccountBalanceInPlanningYear;
@@ -4509,7 +4509,7 @@ namespace CymeTor
             var CollSurplusInvestments = new clsInputDefinitions.clsCollInvestments();
             var PriorityOfInvestment = Service.enmPriorityType.Highest;
 
-            foreach (var InputInvestment in CollInvestments)
+            foreach (clsInputDefinitions.clsInvestment InputInvestment in CollInvestments)
             {
                 if (SurplusProcessingIsApplicable)
                 {
@@ -4582,7 +4582,7 @@ namespace CymeTor
                                         - R.LoanRedemptions
                                         - R.MortgageInterests
                                         - R.PensionSchemeContributions;
-            if (CountryLocalization == Service.enmCountryLocalizationType.German)
+            if (CountryLocalization == Service.enmCountryLocalizationType.Germany)
             {
                 NetDisposableIncomeOfPerson = NetDisposableIncomeOfPerson
                                             + R.GermanSocialSecurities.GesetzlicheArbeitslosenversicherung.Leistung
@@ -4647,7 +4647,7 @@ namespace CymeTor
                                         + R.SocialSecuritiesIndependentBenefits;
 
 
-            if (CountryLocalization == Service.enmCountryLocalizationType.German)
+            if (CountryLocalization == Service.enmCountryLocalizationType.Germany)
             {
                 TotalIncomeOfPerson = TotalIncomeOfPerson
                                     + R.GermanSocialSecurities.GesetzlicheArbeitslosenversicherung.Leistung
@@ -4697,7 +4697,7 @@ namespace CymeTor
                                         + R.PensionSchemeContributions
                                         + R.LivingCosts;
 
-            if (CountryLocalization == Service.enmCountryLocalizationType.German)
+            if (CountryLocalization == Service.enmCountryLocalizationType.Germany)
             {
                 TotalExpensesOfPerson = TotalExpensesOfPerson
                                     + R.GermanSocialSecurities.GesetzlicheArbeitslosenversicherung.Beitraege
@@ -4846,7 +4846,7 @@ namespace CymeTor
             //Adjust living cost values
             AdjustedValueForChild = ValueAfterIndexationAndInflation(StartYear, CalculationYear, StartYear, LivingCostsPerChild, IndexationRate, false, InflationRate, false);
 
-            foreach (var Child_loopVariable in CollChildren)
+            foreach (clsInputDefinitions.clsPerson Child_loopVariable in CollChildren)
             {
                 Child = Child_loopVariable;
                 if (Child.LivingWithParentEndDate > new DateTime(StartYear, 1, 1) && Child.LivingWithParentEndDate < new DateTime(CalculationYear, 1, 1))
@@ -4870,13 +4870,13 @@ namespace CymeTor
             {
                 if (Enterprises != null)
                 {
-                    foreach (var Enterprise in Enterprises)
+                    foreach (clsInputDefinitions.clsEnterprise Enterprise in Enterprises)
                     {
                         //Select all profit enterprises
                         if (Enterprise.PartOfPlanning
                             && Enterprise.LegalType == Service.enmEnterpriseLegalType.NaturalPerson)
                         {
-                            foreach (var EnterpriseBalanceSheetProvision in Enterprise.BalanceSheetProvisions)
+                            foreach (clsInputDefinitions.clsEnterpriseBalanceSheetProvision EnterpriseBalanceSheetProvision in Enterprise.BalanceSheetProvisions)
                             {
                                 if (EnterpriseBalanceSheetProvision.LinkedProvisionApplicable
                                     && EnterpriseBalanceSheetProvision.LinkedProvisionType == Service.enmLinkedDataType.PensionSchemeIndependentRecurringBenefit
@@ -4902,13 +4902,13 @@ namespace CymeTor
             {
                 if (Enterprises != null)
                 {
-                    foreach (var Enterprise in Enterprises)
+                    foreach (clsInputDefinitions.clsEnterprise Enterprise in Enterprises)
                     {
                         //Select all profit enterprises
                         if (Enterprise.PartOfPlanning
                             && Enterprise.LegalType == Service.enmEnterpriseLegalType.NaturalPerson)
                         {
-                            foreach (var EnterpriseBalanceSheetProvision in Enterprise.BalanceSheetProvisions)
+                            foreach (clsInputDefinitions.clsEnterpriseBalanceSheetProvision EnterpriseBalanceSheetProvision in Enterprise.BalanceSheetProvisions)
                             {
                                 if (EnterpriseBalanceSheetProvision.LinkedProvisionApplicable
                                     && EnterpriseBalanceSheetProvision.LinkedProvisionType == Service.enmLinkedDataType.PensionSchemeIndependentRecurringBenefit
@@ -4930,13 +4930,13 @@ namespace CymeTor
             {
                 if (Enterprises != null)
                 {
-                    foreach (var Enterprise in Enterprises)
+                    foreach (clsInputDefinitions.clsEnterprise Enterprise in Enterprises)
                     {
                         //Select all profit enterprises
                         if (Enterprise.PartOfPlanning
                             && Enterprise.LegalType == Service.enmEnterpriseLegalType.NaturalPerson)
                         {
-                            foreach (var EnterpriseBalanceSheetProvision in Enterprise.BalanceSheetProvisions)
+                            foreach (clsInputDefinitions.clsEnterpriseBalanceSheetProvision EnterpriseBalanceSheetProvision in Enterprise.BalanceSheetProvisions)
                             {
                                 if (EnterpriseBalanceSheetProvision.LinkedProvisionApplicable
                                     && EnterpriseBalanceSheetProvision.LinkedProvisionType == Service.enmLinkedDataType.PensionSchemeDefinedBenefits
@@ -4958,13 +4958,13 @@ namespace CymeTor
             {
                 if (Enterprises != null)
                 {
-                    foreach (var Enterprise in Enterprises)
+                    foreach (clsInputDefinitions.clsEnterprise Enterprise in Enterprises)
                     {
                         //Select all profit enterprises
                         if (Enterprise.PartOfPlanning
                             && Enterprise.LegalType == Service.enmEnterpriseLegalType.NaturalPerson)
                         {
-                            foreach (var EnterpriseBalanceSheetProvision in Enterprise.BalanceSheetProvisions)
+                            foreach (clsInputDefinitions.clsEnterpriseBalanceSheetProvision EnterpriseBalanceSheetProvision in Enterprise.BalanceSheetProvisions)
                             {
                                 if (EnterpriseBalanceSheetProvision.LinkedProvisionApplicable
                                     && EnterpriseBalanceSheetProvision.LinkedProvisionType == Service.enmLinkedDataType.PensionSchemeDefinedBenefits
@@ -4988,7 +4988,7 @@ namespace CymeTor
         {
             if (PensionSchemeDefinedBenefit.PartOfPlanning)
             {
-                foreach (var PensionAnnualValues in PensionSchemeDefinedBenefit.AnnualValues)
+                foreach (clsInputDefinitions.clsAnnualValues PensionAnnualValues in PensionSchemeDefinedBenefit.AnnualValues)
                 {
                     if (PensionAnnualValues.PlanningYear == SelectedYear)
                     {
@@ -5009,7 +5009,7 @@ namespace CymeTor
             {
                 if (PensionSchemeDefinedBenefit.PartOfPlanning)
                 {
-                    foreach (var PensionAnnualValues in PensionSchemeDefinedBenefit.AnnualValues)
+                    foreach (clsInputDefinitions.clsAnnualValues PensionAnnualValues in PensionSchemeDefinedBenefit.AnnualValues)
                     {
                         if (PensionAnnualValues.PlanningYear == SelectedYear)
                         {
@@ -5030,7 +5030,7 @@ namespace CymeTor
             {
                 if (IndependentRecurringPensionBenefit.PartOfPlanning)
                 {
-                    foreach (var PensionAnnualValues in IndependentRecurringPensionBenefit.AnnualValues)
+                    foreach (clsInputDefinitions.clsAnnualValues PensionAnnualValues in IndependentRecurringPensionBenefit.AnnualValues)
                     {
                         if (PensionAnnualValues.PlanningYear == SelectedYear)
                         {

@@ -118,7 +118,7 @@ namespace MisaTec
             // method uses the same pattern.
             if (InputFields.CollChildren.Count != 0)
             {
-                foreach (var clsChild in InputFields.CollChildren)
+                foreach (clsInputDefinitions.clsPerson clsChild in InputFields.CollChildren)
                 {
                     // Each child is written as its own CC element, in the collection's order. The
                     // reader rebuilds the list from these repeated elements, so their order is the
@@ -169,7 +169,7 @@ namespace MisaTec
             // carries its own Owner value in EE1.
             if (InputFields.CollRemainingInputFields.Count != 0)
             {
-                foreach (var clsOverige in InputFields.CollRemainingInputFields)
+                foreach (clsInputDefinitions.clsRemainingInputFields clsOverige in InputFields.CollRemainingInputFields)
                 {
                     MyXMLWriter.WriteStartElement("EE");
                     MyXMLWriter.WriteElementString("EE1", Encrypt(Convert.ToString(Convert.ToInt32(clsOverige.Owner)))); //EE1
@@ -188,7 +188,7 @@ namespace MisaTec
             MyXMLWriter.WriteStartElement("F");
             if (InputFields.CollWorkIncome.Count != 0)
             {
-                foreach (var clsWorkIncome in InputFields.CollWorkIncome)
+                foreach (clsInputDefinitions.clsWorkIncome clsWorkIncome in InputFields.CollWorkIncome)
                 {
                     MyXMLWriter.WriteStartElement("FF");
                     MyXMLWriter.WriteElementString("FF1", Encrypt(Convert.ToString(Convert.ToInt32(clsWorkIncome.Owner)))); //FF1
@@ -230,7 +230,7 @@ namespace MisaTec
             // ID.
             if (InputFields.CollSocialSecurityIndependentBenefits.Count != 0)
             {
-                foreach (var clsBenefit in InputFields.CollSocialSecurityIndependentBenefits)
+                foreach (clsInputDefinitions.clsSocialSecurityIndependentBenefit clsBenefit in InputFields.CollSocialSecurityIndependentBenefits)
                 {
                     MyXMLWriter.WriteStartElement("GG");
                     MyXMLWriter.WriteElementString("GG1", Encrypt(Convert.ToString(Convert.ToInt32(clsBenefit.Owner)))); //GG1
@@ -254,7 +254,7 @@ namespace MisaTec
             MyXMLWriter.WriteStartElement("H");
             if (InputFields.CollInvestments.Count != 0)
             {
-                foreach (var clsInvestment in InputFields.CollInvestments)
+                foreach (clsInputDefinitions.clsInvestment clsInvestment in InputFields.CollInvestments)
                 {
                     // Investments flagged InvestmentAddedBySystem are left out of the file. Only
                     // entries the adviser entered are stored. System-added entries must come from
@@ -300,7 +300,7 @@ namespace MisaTec
             MyXMLWriter.WriteStartElement("I");
             if (InputFields.CollMortgages.Count != 0)
             {
-                foreach (var clsMortgage in InputFields.CollMortgages)
+                foreach (clsInputDefinitions.clsMortgage clsMortgage in InputFields.CollMortgages)
                 {
                     MyXMLWriter.WriteStartElement("II");
                     MyXMLWriter.WriteElementString("II1", Encrypt(Convert.ToString(Convert.ToInt32(clsMortgage.Owner)))); //II1
@@ -333,7 +333,7 @@ namespace MisaTec
             MyXMLWriter.WriteStartElement("J");
             if (InputFields.CollConsumerLoans.Count != 0)
             {
-                foreach (var clsConsumerLoan in InputFields.CollConsumerLoans)
+                foreach (clsInputDefinitions.clsConsumerLoan clsConsumerLoan in InputFields.CollConsumerLoans)
                 {
                     MyXMLWriter.WriteStartElement("JJ");
                     MyXMLWriter.WriteElementString("JJ1", Encrypt(Convert.ToString(Convert.ToInt32(clsConsumerLoan.Owner)))); //JJ1
@@ -357,7 +357,7 @@ namespace MisaTec
             MyXMLWriter.WriteStartElement("K");
             if (InputFields.CollRealEstates.Count != 0)
             {
-                foreach (var clsRealEstate in InputFields.CollRealEstates)
+                foreach (clsInputDefinitions.clsRealEstate clsRealEstate in InputFields.CollRealEstates)
                 {
                     MyXMLWriter.WriteStartElement("KK");
                     MyXMLWriter.WriteElementString("KK1", Encrypt(Convert.ToString(Convert.ToInt32(clsRealEstate.Owner)))); //KK1
@@ -386,7 +386,7 @@ namespace MisaTec
             MyXMLWriter.WriteStartElement("L");
             if (InputFields.CollMovableProperties.Count != 0)
             {
-                foreach (var clsMovableProperty in InputFields.CollMovableProperties)
+                foreach (clsInputDefinitions.clsMovableProperty clsMovableProperty in InputFields.CollMovableProperties)
                 {
                     MyXMLWriter.WriteStartElement("LL");
                     MyXMLWriter.WriteElementString("LL1", Encrypt(Convert.ToString(Convert.ToInt32(clsMovableProperty.Owner)))); //LL1
@@ -408,7 +408,7 @@ namespace MisaTec
             MyXMLWriter.WriteStartElement("M");
             if (InputFields.CollReceivables.Count != 0)
             {
-                foreach (var clsReceivable in InputFields.CollReceivables)
+                foreach (clsInputDefinitions.clsReceivable clsReceivable in InputFields.CollReceivables)
                 {
                     MyXMLWriter.WriteStartElement("MM");
                     MyXMLWriter.WriteElementString("MM1", Encrypt(Convert.ToString(Convert.ToInt32(clsReceivable.Owner)))); //MM1
@@ -431,7 +431,7 @@ namespace MisaTec
             MyXMLWriter.WriteStartElement("N");
             if (InputFields.CollLivingCosts.Count != 0)
             {
-                foreach (var clsLivingCost in InputFields.CollLivingCosts)
+                foreach (clsInputDefinitions.clsLivingCost clsLivingCost in InputFields.CollLivingCosts)
                 {
                     MyXMLWriter.WriteStartElement("NN");
                     MyXMLWriter.WriteElementString("NN1", Encrypt(Convert.ToString(Convert.ToInt32(clsLivingCost.Owner)))); //NN1
@@ -454,7 +454,7 @@ namespace MisaTec
             MyXMLWriter.WriteStartElement("O");
             if (InputFields.CollCapitalSumLifeInsurances.Count != 0)
             {
-                foreach (var clsCapitalSumLifeInsurance in InputFields.CollCapitalSumLifeInsurances)
+                foreach (clsInputDefinitions.clsCapitalSumLifeInsurance clsCapitalSumLifeInsurance in InputFields.CollCapitalSumLifeInsurances)
                 {
                     MyXMLWriter.WriteStartElement("OO");
                     MyXMLWriter.WriteElementString("OO1", Encrypt(Convert.ToString(Convert.ToInt32(clsCapitalSumLifeInsurance.Owner)))); //OO1
@@ -497,7 +497,7 @@ namespace MisaTec
             MyXMLWriter.WriteStartElement("P");
             if (InputFields.CollAnnuityInsurances.Count != 0)
             {
-                foreach (var clsAnnuityInsurance in InputFields.CollAnnuityInsurances)
+                foreach (clsInputDefinitions.clsAnnuityInsurance clsAnnuityInsurance in InputFields.CollAnnuityInsurances)
                 {
                     MyXMLWriter.WriteStartElement("PP");
                     MyXMLWriter.WriteElementString("PP1", Encrypt(Convert.ToString(Convert.ToInt32(clsAnnuityInsurance.Owner)))); //PP1
@@ -555,7 +555,7 @@ namespace MisaTec
             MyXMLWriter.WriteStartElement("Q");
             if (InputFields.CollAnnuityIndependentRecurringBenefits.Count != 0)
             {
-                foreach (var clsAnnuityIndependentRecurringBenefit in InputFields.CollAnnuityIndependentRecurringBenefits)
+                foreach (clsInputDefinitions.clsAnnuityIndependentRecurringBenefit clsAnnuityIndependentRecurringBenefit in InputFields.CollAnnuityIndependentRecurringBenefits)
                 {
                     MyXMLWriter.WriteStartElement("QQ");
                     MyXMLWriter.WriteElementString("QQ1", Encrypt(Convert.ToString(Convert.ToInt32(clsAnnuityIndependentRecurringBenefit.Owner)))); //QQ1
@@ -583,7 +583,7 @@ namespace MisaTec
             MyXMLWriter.WriteStartElement("R");
             if (InputFields.CollDisabilityInsurances.Count != 0)
             {
-                foreach (var clsDisabilityInsurance in InputFields.CollDisabilityInsurances)
+                foreach (clsInputDefinitions.clsDisabilityInsurance clsDisabilityInsurance in InputFields.CollDisabilityInsurances)
                 {
                     MyXMLWriter.WriteStartElement("RR");
                     MyXMLWriter.WriteElementString("RR1", Encrypt(Convert.ToString(Convert.ToInt32(clsDisabilityInsurance.Owner)))); //RR1
@@ -607,7 +607,7 @@ namespace MisaTec
             MyXMLWriter.WriteStartElement("S");
             if (InputFields.CollTaxableBalancingItems.Count != 0)
             {
-                foreach (var clsTaxableBalancingItem in InputFields.CollTaxableBalancingItems)
+                foreach (clsInputDefinitions.clsTaxableBalancingItem clsTaxableBalancingItem in InputFields.CollTaxableBalancingItems)
                 {
                     MyXMLWriter.WriteStartElement("SS");
                     MyXMLWriter.WriteElementString("SS1", Encrypt(Convert.ToString(Convert.ToInt32(clsTaxableBalancingItem.Owner)))); //SS1
@@ -631,7 +631,7 @@ namespace MisaTec
             MyXMLWriter.WriteStartElement("T");
             if (InputFields.CollTaxFreeBalancingItems.Count != 0)
             {
-                foreach (var clsTaxFreeBalancingItem in InputFields.CollTaxFreeBalancingItems)
+                foreach (clsInputDefinitions.clsTaxFreeBalancingItem clsTaxFreeBalancingItem in InputFields.CollTaxFreeBalancingItems)
                 {
                     MyXMLWriter.WriteStartElement("TT");
                     MyXMLWriter.WriteElementString("TT1", Encrypt(Convert.ToString(Convert.ToInt32(clsTaxFreeBalancingItem.Owner)))); //TT1
@@ -656,7 +656,7 @@ namespace MisaTec
             MyXMLWriter.WriteStartElement("U");
             if (InputFields.CollPensionSchemeDefinedBenefits.Count != 0)
             {
-                foreach (var clsPensionSchemeDefinedBenefit in InputFields.CollPensionSchemeDefinedBenefits)
+                foreach (clsInputDefinitions.clsPensionSchemeDefinedBenefit clsPensionSchemeDefinedBenefit in InputFields.CollPensionSchemeDefinedBenefits)
                 {
                     MyXMLWriter.WriteStartElement("UU");
                     MyXMLWriter.WriteElementString("UU1", Encrypt(Convert.ToString(Convert.ToInt32(clsPensionSchemeDefinedBenefit.Owner)))); //UU1
@@ -690,7 +690,7 @@ namespace MisaTec
             MyXMLWriter.WriteStartElement("V");
             if (InputFields.CollPensionSchemeDefinedContributions.Count != 0)
             {
-                foreach (var clsPensionSchemeDefinedContribution in InputFields.CollPensionSchemeDefinedContributions)
+                foreach (clsInputDefinitions.clsPensionSchemeDefinedContribution clsPensionSchemeDefinedContribution in InputFields.CollPensionSchemeDefinedContributions)
                 {
                     MyXMLWriter.WriteStartElement("VV");
                     MyXMLWriter.WriteElementString("VV1", Encrypt(Convert.ToString(Convert.ToInt32(clsPensionSchemeDefinedContribution.Owner)))); //VV1
@@ -738,7 +738,7 @@ namespace MisaTec
             MyXMLWriter.WriteStartElement("W");
             if (InputFields.CollPensionSchemeIndependentRecurringBenefits.Count != 0)
             {
-                foreach (var clsPensionSchemeIndependentRecurringBenefit in InputFields.CollPensionSchemeIndependentRecurringBenefits)
+                foreach (clsInputDefinitions.clsPensionSchemeIndependentRecurringBenefit clsPensionSchemeIndependentRecurringBenefit in InputFields.CollPensionSchemeIndependentRecurringBenefits)
                 {
                     MyXMLWriter.WriteStartElement("WW");
                     MyXMLWriter.WriteElementString("WW1", Encrypt(Convert.ToString(Convert.ToInt32(clsPensionSchemeIndependentRecurringBenefit.Owner)))); //WW1
@@ -773,7 +773,7 @@ namespace MisaTec
             MyXMLWriter.WriteStartElement("X");
             if (InputFields.CollPensionSchemeIndependentContributions.Count != 0)
             {
-                foreach (var clsPensionSchemeIndependentContribution in InputFields.CollPensionSchemeIndependentContributions)
+                foreach (clsInputDefinitions.clsPensionSchemeIndependentContribution clsPensionSchemeIndependentContribution in InputFields.CollPensionSchemeIndependentContributions)
                 {
                     MyXMLWriter.WriteStartElement("XX");
                     MyXMLWriter.WriteElementString("XX1", Encrypt(Convert.ToString(Convert.ToInt32(clsPensionSchemeIndependentContribution.Owner)))); //XX1
@@ -806,7 +806,7 @@ namespace MisaTec
             // expressed instead through the YYA owner records nested inside each enterprise.
             if (InputFields.CollEnterprises.Count != 0)
             {
-                foreach (var clsEnterprise in InputFields.CollEnterprises)
+                foreach (clsInputDefinitions.clsEnterprise clsEnterprise in InputFields.CollEnterprises)
                 {
                     MyXMLWriter.WriteStartElement("YY");
                     // The enterprise ID in YY1 is repeated as the first field of every nested
@@ -826,7 +826,7 @@ namespace MisaTec
                     MyXMLWriter.WriteStartElement("YYA");
                     if (clsEnterprise.EnterpriseOwners.Count != 0)
                     {
-                        foreach (var clsEnterpriseOwner in clsEnterprise.EnterpriseOwners)
+                        foreach (clsInputDefinitions.clsEnterpriseOwner clsEnterpriseOwner in clsEnterprise.EnterpriseOwners)
                         {
                             MyXMLWriter.WriteStartElement("YYAYYA");
                             // YYAYYA1 is the parent enterprise ID, not the owner's ID. The owner's
@@ -847,7 +847,7 @@ namespace MisaTec
                     MyXMLWriter.WriteStartElement("YYB");
                     if (clsEnterprise.IncomeStatementRevenuesAndCosts.Count != 0)
                     {
-                        foreach (var clsEnterpriseIncomeStatementRevenueOrCost in clsEnterprise.IncomeStatementRevenuesAndCosts)
+                        foreach (clsInputDefinitions.clsEnterpriseIncomeStatementRevenueOrCost clsEnterpriseIncomeStatementRevenueOrCost in clsEnterprise.IncomeStatementRevenuesAndCosts)
                         {
                             MyXMLWriter.WriteStartElement("YYBYYB");
                             MyXMLWriter.WriteElementString("YYBYYB1", Encrypt(clsEnterprise.ID)); //YYBYYB1 
@@ -872,7 +872,7 @@ namespace MisaTec
                     MyXMLWriter.WriteStartElement("YYC");
                     if (clsEnterprise.BalanceSheetFixedAssets.Count != 0)
                     {
-                        foreach (var clsEnterpriseBalanceSheetFixedAsset in clsEnterprise.BalanceSheetFixedAssets)
+                        foreach (clsInputDefinitions.clsEnterpriseBalanceSheetFixedAsset clsEnterpriseBalanceSheetFixedAsset in clsEnterprise.BalanceSheetFixedAssets)
                         {
                             MyXMLWriter.WriteStartElement("YYCYYC");
                             MyXMLWriter.WriteElementString("YYCYYC1", Encrypt(clsEnterprise.ID)); //YYCYYC1
@@ -893,7 +893,7 @@ namespace MisaTec
                     MyXMLWriter.WriteStartElement("YYD");
                     if (clsEnterprise.BalanceSheetFloatingAssets.Count != 0)
                     {
-                        foreach (var clsEnterpriseBalanceSheetFloatingAsset in clsEnterprise.BalanceSheetFloatingAssets)
+                        foreach (clsInputDefinitions.clsEnterpriseBalanceSheetFloatingAsset clsEnterpriseBalanceSheetFloatingAsset in clsEnterprise.BalanceSheetFloatingAssets)
                         {
                             // As with HH, floating assets flagged InvestmentAddedBySystem are left
                             // out. The YYDYYD element is opened only for the entries that are
@@ -936,7 +936,7 @@ namespace MisaTec
                     MyXMLWriter.WriteStartElement("YYE");
                     if (clsEnterprise.BalanceSheetEquities.Count != 0)
                     {
-                        foreach (var clsEnterpriseBalanceSheetEquity in clsEnterprise.BalanceSheetEquities)
+                        foreach (clsInputDefinitions.clsEnterpriseBalanceSheetEquity clsEnterpriseBalanceSheetEquity in clsEnterprise.BalanceSheetEquities)
                         {
                             MyXMLWriter.WriteStartElement("YYEYYE");
                             MyXMLWriter.WriteElementString("YYEYYE1", Encrypt(clsEnterprise.ID)); //YYEYYE1
@@ -956,7 +956,7 @@ namespace MisaTec
                     MyXMLWriter.WriteStartElement("YYF");
                     if (clsEnterprise.BalanceSheetProvisions.Count != 0)
                     {
-                        foreach (var clsEnterpriseBalanceSheetProvision in clsEnterprise.BalanceSheetProvisions)
+                        foreach (clsInputDefinitions.clsEnterpriseBalanceSheetProvision clsEnterpriseBalanceSheetProvision in clsEnterprise.BalanceSheetProvisions)
                         {
                             MyXMLWriter.WriteStartElement("YYFYYF");
                             MyXMLWriter.WriteElementString("YYFYYF1", Encrypt(clsEnterprise.ID)); //YYFYYF1
@@ -990,7 +990,7 @@ namespace MisaTec
                     MyXMLWriter.WriteStartElement("YYG");
                     if (clsEnterprise.BalanceSheetLiabilities.Count != 0)
                     {
-                        foreach (var clsEnterpriseBalanceSheetLiability in clsEnterprise.BalanceSheetLiabilities)
+                        foreach (clsInputDefinitions.clsEnterpriseBalanceSheetLiability clsEnterpriseBalanceSheetLiability in clsEnterprise.BalanceSheetLiabilities)
                         {
                             // Liabilities flagged CurrentAccountAddedBySystem are not stored. The
                             // check uses a different flag from the one used for the asset filters
