@@ -6,7 +6,7 @@ namespace CymeTor
     {
         private long Box1BelastingZonderTariefsaanpassingAftrekEigenWoning(clsInputDefinitions.clsPerson Persoon)
         {
-            // Only a person whose planning status is Einde gets a result; every other status
+            // Only a person whose planning status is IsAlive gets a result; every other status
             // yields 0, so callers cannot tell "no tax" from "not yet planned".
             if (PersoonlijkePlanningsresultaten(Persoon).PersonalPlanningStatus != Service.enmPersonalPlanningStatusType.IsAlive) return 0;
 
@@ -266,7 +266,7 @@ namespace CymeTor
         }
 
         /// <summary>
-        /// Joint box 3 assets of client and partner. Only persons with status Einde count. The
+        /// Joint box 3 assets of client and partner. Only persons with status IsAlive count. The
         /// green-investment exemption is per counted person and is never more than the green
         /// holdings themselves. Example: two persons, green holdings 30,000 and an exemption of
         /// 20,000 each gives 30,000 off, not 40,000.
@@ -339,7 +339,7 @@ namespace CymeTor
         }
 
         /// <summary>
-        /// Tax-free allowance: one amount per person with status Einde, so 0, 1 or 2 times the
+        /// Tax-free allowance: one amount per person with status IsAlive, so 0, 1 or 2 times the
         /// per-person amount.
         /// </summary>
         private long HeffingsvrijVermogen(clsInputDefinitions.clsPerson Client, clsInputDefinitions.clsPerson Partner)
@@ -423,7 +423,7 @@ namespace CymeTor
 
         /// <summary>
         /// Tax before credits: box 1 plus box 2 plus a share of the household box 3 tax. If the
-        /// partner also has status Einde the box 3 tax is split evenly, with integer division, so
+        /// partner also has status IsAlive the box 3 tax is split evenly, with integer division, so
         /// an odd amount loses 1. Otherwise the whole amount is charged to this person.
         /// </summary>
         private long InkomstenbelastingZonderHeffingskortingen(clsInputDefinitions.clsPerson Persoon, clsInputDefinitions.clsInputFields InputFields)
@@ -460,7 +460,7 @@ namespace CymeTor
         }
 
         /// <summary>
-        /// Returns true only when the partner has status Einde and this person's box 1 income is
+        /// Returns true only when the partner has status IsAlive and this person's box 1 income is
         /// lower. On a tie, the person whose Owner is Partner counts as the lower earner, so
         /// exactly one of the two is chosen.
         /// </summary>

@@ -7,7 +7,7 @@ namespace CymeTor
     partial class clsDutchIncomeTaxAndSocialSecurities
     {
         /// <summary>
-        /// Returns 0 unless the person's status is NoInformation, which is the only status this
+        /// Returns 0 unless the person's status is IsAlive, which is the only status this
         /// file treats as a person to compute for. Bracket bounds are inclusive: "&lt; Schijf + 1"
         /// on whole euros means "&lt;= Schijf". The credit is built from brackets on wage,
         /// director's wage and business profit together, not on total box 1 income.
@@ -241,7 +241,7 @@ namespace CymeTor
                                                                     PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.BelastbaarInkomenUitDgaLoondienst +
                                                                     PersoonlijkeBelastingresultaten(Persoon).Inkomstenbelasting.WinstUitOnderneming;
             // Read even when the partner's status makes their income irrelevant; it is only
-            // compared when the partner is NoInformation.
+            // compared when the partner is IsAlive.
             BelastbaarInkomenUitRegulierLoondienstenDgaLoondienstVanPartner = PersoonlijkeBelastingresultaten(PartnerVanPersoon).Inkomstenbelasting.BelastbaarInkomenUitRegulierLoondienst +
                                                                               PersoonlijkeBelastingresultaten(PartnerVanPersoon).Inkomstenbelasting.BelastbaarInkomenUitDgaLoondienst +
                                                                               PersoonlijkeBelastingresultaten(PartnerVanPersoon).Inkomstenbelasting.WinstUitOnderneming;
@@ -419,7 +419,7 @@ namespace CymeTor
             return OudererenkortingLocal;
         }
         /// <summary>
-        /// Granted only when the partner is not NoInformation, meaning the person is treated as
+        /// Granted only when the partner is not IsAlive, meaning the person is treated as
         /// single, and only from the AOW start year.
         /// </summary>
         private long AlleenstaandeOuderenkorting(clsPerson Persoon, clsInputFields InputFields)
@@ -478,7 +478,7 @@ namespace CymeTor
         }
         /// <summary>
         /// Credits that may be paid out to a partner with little tax of their own. Always 0 for
-        /// personal-injury calculations or unless both partners are NoInformation. Relies on the
+        /// personal-injury calculations or unless both partners are IsAlive. Relies on the
         /// per-person credit fields already being filled in the tax results.
         /// </summary>
         private long VerrekenbareHeffingskortingen(clsPerson FiscalePartner, clsInputFields InputFields, bool PersonalInjuryCalculation)
@@ -598,7 +598,7 @@ namespace CymeTor
             return HeffingskortingenLocal;
         }
         /// <summary>
-        /// Adds one asset exemption per NoInformation person, plus a fixed additional amount that
+        /// Adds one asset exemption per IsAlive person, plus a fixed additional amount that
         /// is always added, even when nobody is counted. Before 2016, people past AOW age get an
         /// exemption graded by their own income.
         /// </summary>
