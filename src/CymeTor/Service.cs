@@ -16,7 +16,6 @@ namespace CymeTor
         clsOutputDefinitions.clsCollReinvestmentsOrWithdrawals objCollEnterprisesReinvestmentsOrWithdrawals;
         clsOutputDefinitions.clsCollReinvestmentsOrWithdrawals objCollInvestmentContributions = new clsOutputDefinitions.clsCollReinvestmentsOrWithdrawals();
 
-
         internal clsOutputDefinitions.clsPlanningResults GetResultsOfFinancialPlanning(clsInputDefinitions.clsInputFields InputFields, enmCountryLocalizationType CountryLocalization, bool PersonalInjuryCalculation = false)
         {
             // Sets the thread culture to nl-NL for the whole run, so any later number or date
