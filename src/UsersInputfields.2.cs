@@ -63,7 +63,7 @@ internal partial class UsersInputfields
             GermanCustomerLocalization.KrankenversicherungArt = (enmGermanHealthInsuranceType)Convert.ToInt32(Decrypt(InputDataset.Tables[table].Rows[0]["A11"].ToString()));
             GermanCustomerStatePension.TeilnahmeArt = (enmGermanStatePensionParticipationType)Convert.ToInt32(Decrypt(InputDataset.Tables[table].Rows[0]["A12"].ToString()));
             GermanCustomerStatePension.Beitragsmonate = Convert.ToInt32(Decrypt(InputDataset.Tables[table].Rows[0]["A13"].ToString()));
-            GermanCustomerStatePension.WartezeitErfuellt = GetBooleanFromString(InputDataset.Tables[table].Rows[0]["A14"].ToString());
+            GermanCustomerStatePension.WartezeitErfuellt = GetBooleanFromString(Decrypt(InputDataset.Tables[table].Rows[0]["A14"].ToString()));
             GermanCustomerStatePension.AlteBundeslaendernRentenpunkte = ConvertStringToSingle(Decrypt(InputDataset.Tables[table].Rows[0]["A15"].ToString()),false);
             GermanCustomerStatePension.NeueBundeslaendernRentenpunkte = ConvertStringToSingle(Decrypt(InputDataset.Tables[table].Rows[0]["A16"].ToString()),false);
             // The state pension object is attached only after all its fields are set. It is a
@@ -212,8 +212,8 @@ internal partial class UsersInputfields
                     GermanRest.EigenheimrenteProMonatVergangenJahr = Convert.ToInt64(Decrypt(rowRest["EE2"].ToString()));
                     GermanRest.GesamteinkommenVergangenJahr = Convert.ToInt64(Decrypt(rowRest["EE3"].ToString()));
                     GermanRest.KirchensteuerAufEinkommensteuerVergangenJahr = Convert.ToInt64(Decrypt(rowRest["EE4"].ToString()));
-                    GermanRest.VeraeusserungsFreibetraegeVergangenJahr = Convert.ToInt32(Decrypt(rowRest["EE5"].ToString()));
-                    GermanRest.WohnfoerderkontoVergangenJahr = Convert.ToInt32(Decrypt(rowRest["EE6"].ToString()));
+                    GermanRest.VeraeusserungsFreibetraegeVergangenJahr = Convert.ToInt64(Decrypt(rowRest["EE5"].ToString()));
+                    GermanRest.WohnfoerderkontoVergangenJahr = Convert.ToInt64(Decrypt(rowRest["EE6"].ToString()));
                     GermanRest.VerbleibenderVerlustvortragImVorjahr = Convert.ToInt64(Decrypt(rowRest["EE7"].ToString()));
                     InputFieldsRest.GermanLocalization = GermanRest;
 
@@ -1061,7 +1061,7 @@ internal partial class UsersInputfields
                     Enterprise.TaxGroupApplicable = GetBooleanFromString(Decrypt(rowY["YY5"].ToString()));
                     Enterprise.BalanceSheetYear = Convert.ToInt32(Decrypt(rowY["YY6"].ToString()));
                     Enterprise.NaturalPersonProfitDistributionRate = ConvertStringToSingle(Decrypt(rowY["YY7"].ToString()),false);
-                    Enterprise.NaturalPersonCapitalContributionsInterestRate = Convert.ToInt32(Decrypt(rowY["YY8"].ToString()));
+                    Enterprise.NaturalPersonCapitalContributionsInterestRate = ConvertStringToSingle(Decrypt(rowY["YY8"].ToString()),false);
 
                     // Table owners
                     if (InputDataset.Tables["YYA"] != null)

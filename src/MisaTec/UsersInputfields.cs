@@ -240,7 +240,7 @@ namespace MisaTec
                     MyXMLWriter.WriteElementString("GG5", Encrypt(Convert.ToString(clsBenefit.StartYear))); //GG5
                     MyXMLWriter.WriteElementString("GG6", Encrypt(Convert.ToString(clsBenefit.EndYear))); //GG6
                     MyXMLWriter.WriteElementString("GG7", Encrypt(Convert.ToString(clsBenefit.Amount))); //GG7
-                    MyXMLWriter.WriteElementString("GG8", Encrypt(Convert.ToString(clsBenefit.GermanLocalization.RenteArt))); //GG8
+                    MyXMLWriter.WriteElementString("GG8", Encrypt(Convert.ToString(Convert.ToInt32(clsBenefit.GermanLocalization.RenteArt)))); //GG8
                     MyXMLWriter.WriteElementString("GG9", Encrypt(Convert.ToString(clsBenefit.GermanLocalization.RentenEinnahmeAnfangsjahr))); //GG9
                     MyXMLWriter.WriteElementString("GG10", Encrypt(Convert.ToString(clsBenefit.GermanLocalization.RentenEinnahmeInErsteVolleJahr))); //GG10
                     MyXMLWriter.WriteElementString("GG11", Encrypt(Convert.ToString(clsBenefit.GermanLocalization.RentenFreibetrag))); //GG11
@@ -473,10 +473,7 @@ namespace MisaTec
                     MyXMLWriter.WriteElementString("OO13", Encrypt(ConvertSingleToString(clsCapitalSumLifeInsurance.PremiumIndexationRate, false))); //OO13
                     MyXMLWriter.WriteElementString("OO14", Encrypt(ConvertSingleToString(clsCapitalSumLifeInsurance.DisabilityCoverageRate, false))); //OO14
                     MyXMLWriter.WriteElementString("OO15", Encrypt(ConvertSingleToString(clsCapitalSumLifeInsurance.DisabilityReleaseRate, false))); //OO15
-                    // The waiting period is cast to int here and in QQ12, RR12, VV14 and WW15.
-                    // PP15 and XX12 pass DisabilityWaitingPeriod to Convert.ToString without the
-                    // cast. If that member is an enum in those types, the text written there is
-                    // the member name rather than its number.
+                    // The waiting period is cast to int here as in PP15, QQ12, RR12, VV14, WW15 and XX12.
                     MyXMLWriter.WriteElementString("OO16", Encrypt(Convert.ToString(Convert.ToInt32(clsCapitalSumLifeInsurance.DisabilityWaitingPeriod)))); //OO16
                     MyXMLWriter.WriteElementString("OO17", Encrypt(Convert.ToString(clsCapitalSumLifeInsurance.BenefitAtDeath))); //OO17
                     MyXMLWriter.WriteElementString("OO18", Encrypt(ConvertSingleToString(clsCapitalSumLifeInsurance.GrossProductReturnRate, false))); //OO18
@@ -514,7 +511,7 @@ namespace MisaTec
                     MyXMLWriter.WriteElementString("PP12", Encrypt(ConvertSingleToString(clsAnnuityInsurance.PremiumIndexationRate, false))); //PP12
                     MyXMLWriter.WriteElementString("PP13", Encrypt(ConvertSingleToString(clsAnnuityInsurance.DisabilityCoverageRate, false))); //PP13
                     MyXMLWriter.WriteElementString("PP14", Encrypt(ConvertSingleToString(clsAnnuityInsurance.DisabilityReleaseRate, false))); //PP14
-                    MyXMLWriter.WriteElementString("PP15", Encrypt(Convert.ToString(clsAnnuityInsurance.DisabilityWaitingPeriod))); //PP15
+                    MyXMLWriter.WriteElementString("PP15", Encrypt(Convert.ToString(Convert.ToInt32(clsAnnuityInsurance.DisabilityWaitingPeriod)))); //PP15
                     MyXMLWriter.WriteElementString("PP16", Encrypt(Convert.ToString(clsAnnuityInsurance.BenefitAtDeath))); //PP16
                     MyXMLWriter.WriteElementString("PP17", Encrypt(ConvertSingleToString(clsAnnuityInsurance.GrossProductReturnRate, false))); //PP17
                     MyXMLWriter.WriteElementString("PP18", Encrypt(Convert.ToString(clsAnnuityInsurance.MaturityValue))); //PP18
@@ -524,10 +521,7 @@ namespace MisaTec
                     // MaturityValueFoundation. All of them are dereferenced for every annuity
                     // insurance.
                     MyXMLWriter.WriteElementString("PP21", Encrypt(Convert.ToString(Convert.ToInt32(clsAnnuityInsurance.GermanLocalization.PrivateRentenversicherungArt)))); //PP21
-                    // PP22 passes ActuarialFoundation.InsuredPerson to Convert.ToString without
-                    // the Convert.ToInt32 cast. VV21 casts the same property on the pension type,
-                    // so the two tags can hold differently formatted values.
-                    MyXMLWriter.WriteElementString("PP22", Encrypt(Convert.ToString(clsAnnuityInsurance.ActuarialFoundation.InsuredPerson))); //PP22
+                    MyXMLWriter.WriteElementString("PP22", Encrypt(Convert.ToString(Convert.ToInt32(clsAnnuityInsurance.ActuarialFoundation.InsuredPerson)))); //PP22
                     MyXMLWriter.WriteElementString("PP23", Encrypt(Convert.ToString(clsAnnuityInsurance.ActuarialFoundation.MaturityExpirationBenefitDuration))); //PP23
                     MyXMLWriter.WriteElementString("PP24", Encrypt(Convert.ToString(clsAnnuityInsurance.ActuarialFoundation.EarlyExpirationBenefitDuration))); //PP24
                     // The actuarial InterestRate and ReinvestmentInterestRate, in PP25 and PP32,
@@ -789,7 +783,7 @@ namespace MisaTec
                     MyXMLWriter.WriteElementString("XX9", Encrypt(ConvertSingleToString(clsPensionSchemeIndependentContribution.AmountIndexationRate, false))); //XX9  
                     MyXMLWriter.WriteElementString("XX10", Encrypt(Convert.ToString(clsPensionSchemeIndependentContribution.MaximumEmployeeContribution))); //XX10
                     MyXMLWriter.WriteElementString("XX11", Encrypt(ConvertSingleToString(clsPensionSchemeIndependentContribution.DisabilityReleaseRate, false))); //XX11  
-                    MyXMLWriter.WriteElementString("XX12", Encrypt(Convert.ToString(clsPensionSchemeIndependentContribution.DisabilityWaitingPeriod))); //XX12
+                    MyXMLWriter.WriteElementString("XX12", Encrypt(Convert.ToString(Convert.ToInt32(clsPensionSchemeIndependentContribution.DisabilityWaitingPeriod)))); //XX12
                     MyXMLWriter.WriteElementString("XX13", Encrypt(Convert.ToString(Convert.ToInt32(clsPensionSchemeIndependentContribution.EmploymentType)))); //XX13
                     MyXMLWriter.WriteElementString("XX14", Encrypt(Convert.ToString(clsPensionSchemeIndependentContribution.MaximumPensionSalary))); //XX14                      
                     MyXMLWriter.WriteElementString("XX15", Encrypt(Convert.ToString(clsPensionSchemeIndependentContribution.StatePensionImputation))); //XX15                      
@@ -1046,7 +1040,7 @@ namespace MisaTec
                     MyXMLWriter.WriteElementString("YYI8", Encrypt(Convert.ToString(clsEnterprise.PrivateOwnershipDisposalPartner.DeceaseImportedExceptionalTaxRelease))); //YYI8
                     MyXMLWriter.WriteElementString("YYJ1", Encrypt(Convert.ToString(clsEnterprise.GermanLocalization.Gewerbesteuerpflichtig))); //YYJ1
                     MyXMLWriter.WriteElementString("YYJ2", Encrypt(Convert.ToString(clsEnterprise.GermanLocalization.Koerperschaftsteuerfreibetrag))); //YYJ2
-                    MyXMLWriter.WriteElementString("YYJ3", Encrypt(Convert.ToString(clsEnterprise.GermanLocalization.GewinnEinkunftsart))); //YYJ3
+                    MyXMLWriter.WriteElementString("YYJ3", Encrypt(Convert.ToString(Convert.ToInt32(clsEnterprise.GermanLocalization.GewinnEinkunftsart)))); //YYJ3
                     MyXMLWriter.WriteElementString("YYJ4", Encrypt(ConvertSingleToString(clsEnterprise.GermanLocalization.ReingewinnKorrekturProzentsatz, false))); //YYJ4
                     MyXMLWriter.WriteElementString("YYJ5", Encrypt(Convert.ToString(clsEnterprise.GermanLocalization.Gewerbesteuerhebesatz))); //YYJ5
                     MyXMLWriter.WriteElementString("YYJ6", Encrypt(Convert.ToString(clsEnterprise.GermanLocalization.VerbleibenderVerlustvortragImVorjahr))); //YYJ6

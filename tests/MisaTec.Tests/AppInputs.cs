@@ -1,18 +1,42 @@
 using System;
+using System.Data;
+using System.IO;
+using System.Xml;
 using CymeTor;
 using static CymeTor.Service;
 
 namespace MisaTec.Tests
 {
-    /// <summary>
-    /// Inputs as the app's pages leave them (General.SaveDataToInputFields): a couple with work
-    /// income who rent now and can buy a house with an annuity mortgage instead.
-    /// </summary>
     internal static class AppInputs
     {
+        /// <summary>The app's asset, copied to the data file on first start.</summary>
+        internal static readonly string DefaultDataFile = Path.Combine(AppContext.BaseDirectory, "defaultdata.xml");
+
+        /// <summary>The data file read as MainActivity reads it at every start.</summary>
+        internal static clsInputDefinitions.clsInputFields Load(string DataFile)
+        {
+            DataSet Dset = new DataSet();
+            XmlDocument doc = new XmlDocument();
+            doc.Load(DataFile);
+            Dset.ReadXml(new XmlNodeReader(doc));
+            return UsersInputfields.GetInputFieldsFromXmlInputFileV1008(Dset, 1L);
+        }
+
+        /// <summary>The inputs saved as General.SaveDataToFile saves them.</summary>
+        internal static void Save(clsInputDefinitions.clsInputFields Inputs, string DataFile)
+        {
+            using (var AFileStream = new FileStream(DataFile, FileMode.Create, FileAccess.Write))
+                UsersInputfields.StreamUserInputFields(Inputs).WriteTo(AFileStream);
+        }
+
+        /// <summary>
+        /// Inputs as the app's pages leave them (General.SaveDataToInputFields) on the loaded
+        /// defaults: a couple with work income who rent now and can buy a house with an annuity
+        /// mortgage instead.
+        /// </summary>
         internal static clsInputDefinitions.clsInputFields Couple(int CustomerBirthYear, int PartnerBirthYear, int PlanningEndYear)
         {
-            var Inputs = UsersInputfields.GetDefaultInputFields(1);
+            var Inputs = Load(DefaultDataFile);
             int StartYear = Inputs.PlanningProperties.PlanningStartYear;
             Inputs.PlanningProperties.PlanningEndYear = PlanningEndYear;
             Inputs.Customer.CivilStatus = enmCivilStatusType.Cohabiting;
