@@ -51,7 +51,7 @@ namespace MisaTec
 			}
 		}
 
-		public class Layout
+		public partial class Layout
 		{
 
 			// aapt resource value: 0x7f0b0000
@@ -355,7 +355,7 @@ namespace MisaTec
 			}
 		}
 
-		public class Menu
+		public partial class Menu
 		{
 
 			// aapt resource value: 0x7f0c0000
@@ -374,7 +374,7 @@ namespace MisaTec
 			}
 		}
 
-		public class String
+		public partial class String
 		{
 
 			// aapt resource value: 0x7f0d0000

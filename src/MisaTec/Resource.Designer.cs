@@ -8,7 +8,7 @@ namespace MisaTec {
 	/// </summary>
 	public partial class Resource {
 		
-		public class Drawable {
+		public partial class Drawable {
 			
 			// aapt resource value: 0x7f070006
 			public const int abc_ab_share_pack_mtrl_alpha = 2131165190;

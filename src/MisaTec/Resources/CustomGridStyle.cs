@@ -3,10 +3,6 @@ using System.Data;
 using Syncfusion.SfDataGrid;
 using Android.Widget;
 using Android.Graphics;
-using Syncfusion.Data.Extensions;
-using Android.Graphics.Drawables;
-using Syncfusion.Data;
-using Syncfusion.Data.Helper;
 using Android.Content.Res;
 using Android.Views;
 

@@ -5,7 +5,7 @@ using Android.Content.Res;
 using Syncfusion.SfDataGrid;
 using System.Data;
 using Com.Syncfusion.Charts;
-using CymeTor.Service;
+using static CymeTor.Service;
 using Syncfusion.SfPdfViewer.Android;
 using System.IO;
 
@@ -473,13 +473,13 @@ namespace MisaTec.Resources
                                                                            ProcessPlanningResults.SelectedPlanningYear,
                                                                            ProcessPlanningResults.PlanningStartYear,
                                                                            "nl-NL", false,
-                                                                           UsersInputfields.InputFields.Customer.CivilStatus);
+                                                                           UsersInputfields.InputFields.Customer.CivilStatus, "");
             else
                 dt = ProcessPlanningResults.CreateDataTableDutchTaxFigures(ProcessPlanningResults.PlanningResultsAlternative,
                                                                            ProcessPlanningResults.SelectedPlanningYear,
                                                                            ProcessPlanningResults.PlanningStartYear,
                                                                            "nl-NL", false,
-                                                                           UsersInputfields.InputFields.Customer.CivilStatus);
+                                                                           UsersInputfields.InputFields.Customer.CivilStatus, "");
             SfDataGrid dataGrid = new SfDataGrid(v.Context);
             dataGrid.ItemsSource = dt;
             // A header height of 0 hides the header row, because the data rows carry their own
@@ -539,7 +539,7 @@ namespace MisaTec.Resources
         }
 
         /// <summary>
-        /// Builds one column chart. IncomeCost compares income with expenses for one scenario, and
+        /// Builds one column chart. IncomeExpenses compares income with expenses for one scenario, and
         /// any other ChartType compares total net wealth of renting against buying.
         /// </summary>
         internal static LinearLayout ChartOverview(View v, ProcessPlanningResults.enmPlanningType PlanningType, General.enmChartType ChartType)
@@ -557,9 +557,9 @@ namespace MisaTec.Resources
 
             #region "Income/Cost by year"
 
-            // In IncomeCost mode both series come from the same scenario. In the wealth mode each
+            // In IncomeExpenses mode both series come from the same scenario. In the wealth mode each
             // series is one scenario.
-            if (ChartType == General.enmChartType.IncomeCost)
+            if (ChartType == General.enmChartType.IncomeExpenses)
             {
                 dicomeSeries.Label = "Inkomsten";
                 dicomeSeries.Color = Android.Graphics.Color.Green;

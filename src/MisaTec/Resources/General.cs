@@ -16,7 +16,6 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using AndroidX.Core.Content;
-using AndroidX.Core.Content.Resources;
 using CymeTor;
 using static CymeTor.Service;
 using Google.Android.Material.Tabs;
@@ -517,7 +516,7 @@ namespace MisaTec.Resources
             }
         }
 
-        internal static string FormatGetal(float Getal, int AantalDecimalen, bool ValutaToevoegen, bool ValutaIsEuro, bool RtfFormat = false)
+        internal static string FormatGetal(float Getal, int AantalDecimalen, bool ValutaToevoegen, bool ValutaIsEuro = true, bool RtfFormat = false)
         {
             string Formatted = "";
 
@@ -1058,7 +1057,7 @@ namespace MisaTec.Resources
             AdditionalInputData.RealEstateAdditionalCostsIndexationRate = UsersInputfields.InputFields.CollLivingCosts[3].IndexationRate;
 
             var AProcessPlanningResults = new ProcessPlanningResults();
-            ProcessPlanningResults.CostsOverview = AProcessPlanningResults.CreateDataTableCostsOverview(ProcessPlanningResults.PlanningResultsCurrent, ProcessPlanningResults.PlanningResultsAlternative, AdditionalInputData, "nl-NL");
+            ProcessPlanningResults.CostsOverview = AProcessPlanningResults.CreateDataTableCostsOverview(ProcessPlanningResults.PlanningResultsCurrent, ProcessPlanningResults.PlanningResultsAlternative, AdditionalInputData, "nl-NL", false);
         }
 
         internal static void ShowQuestionDialog(Android.App.Activity context, View v, string TextHeader, string HelpText1, string HelpText2, string HelpText3, enmDialogType dialogType, int itemID = 0)

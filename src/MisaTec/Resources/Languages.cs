@@ -1,4 +1,4 @@
-using CymeTor.Service;
+using static CymeTor.Service;
 
 namespace MisaTec.Resources
 {

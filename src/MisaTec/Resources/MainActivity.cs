@@ -21,20 +21,16 @@ using Android.Graphics;
 using Android.Net;
 using Java.Lang;
 using Java.IO;
-using Syncfusion.PdfViewerAndroid;
 using Syncfusion.Pdf;
 using Google.Android.Material.FloatingActionButton;
 using Google.Android.Material.Tabs;
 using AndroidX.AppCompat.App;
 using AndroidX.AppCompat.Widget;
 using AndroidX.ViewPager.Widget;
-using AndroidX.AppCompat.View;
 
 using Xamarin.Essentials;
 using Com.Syncfusion.Sfbusyindicator;
 using Com.Syncfusion.Sfbusyindicator.Enums;
-using Com.Syncfusion.Chart;
-using Com.Syncfusion.Chart.Enums;
 using Google.Android.Material.Snackbar;
 using Syncfusion.Licensing;
 

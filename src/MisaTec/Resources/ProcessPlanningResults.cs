@@ -15,7 +15,6 @@ using Android.App;
 using CymeTor;
 using static CymeTor.clsOutputDefinitions;
 using static CymeTor.Service;
-using static CymeTor.TaxServices;
 
 using Syncfusion.Pdf;
 using Syncfusion.Pdf.Graphics;
@@ -158,7 +157,7 @@ namespace MisaTec.Resources
             DataTableDutchTaxFiguresPerPerson(PlanningResults, PlanningYear, PlanningStartYear, "nl-NL", false, enmOwnerType.Customer, "PERSOON", dt);
             // Whether a partner block is added depends on the globally entered civil status, not
             // on the CivilStatus argument.
-            if (UsersInputfields.InputFields.Customer.CivilStatus != enmCivilStatusType.Single)
+            if (UsersInputfields.InputFields.Customer.CivilStatus != enmCivilStatusType.SinglePerson)
             {
                 DataTableDutchTaxFiguresPerPerson(PlanningResults, PlanningYear, PlanningStartYear, "nl-NL", false, enmOwnerType.Partner, "PARTNER", dt);
             }
@@ -804,9 +803,9 @@ namespace MisaTec.Resources
                         }
                         if (intPos == 1)
                         {
-                            // CountryNotSpecified is the case that reads the German social
-                            // security fields; every other localisation reads the Dutch ones.
-                            if (UsersInputfields.CountryLocalization == enmTaxType.CountryNotSpecified)
+                            // Germany is the case that reads the German social security fields;
+                            // every other localisation reads the Dutch ones.
+                            if (UsersInputfields.CountryLocalization == enmCountryLocalizationType.Germany)
                             {
                                 lngValue = PlanningResults.Customer[intColumnPos - 1].GermanSocialSecurities.GesetzlicheRentenversicherung.Leistungen.Altersrente.Betrag +
                                     PlanningResults.Customer[intColumnPos - 1].GermanSocialSecurities.GesetzlicheRentenversicherung.Leistungen.Erwerbsminderungsrente.Betrag + 
@@ -895,7 +894,7 @@ namespace MisaTec.Resources
                         }
                         if (intPos == 9)
                         {
-                            if (UsersInputfields.CountryLocalization == enmTaxType.CountryNotSpecified)
+                            if (UsersInputfields.CountryLocalization == enmCountryLocalizationType.Germany)
                             {
                                 lngValue = PlanningResults.Customer[intColumnPos - 1].GermanSocialSecurities.GesetzlicheArbeitslosenversicherung.Beitraege + 
                                     PlanningResults.Customer[intColumnPos - 1].GermanSocialSecurities.GesetzlicheKrankenversicherung.Beitraege + 
@@ -966,7 +965,7 @@ namespace MisaTec.Resources
                         }
                         if (intPos == 18)
                         {
-                            if (UsersInputfields.CountryLocalization == enmTaxType.CountryNotSpecified)
+                            if (UsersInputfields.CountryLocalization == enmCountryLocalizationType.Germany)
                             {
                                 lngValue = PlanningResults.Customer[intColumnPos - 1].GermanIncomeTax.VerschuldeteEinkommensteuer + 
                                     PlanningResults.Partner[intColumnPos - 1].GermanIncomeTax.VerschuldeteEinkommensteuer;

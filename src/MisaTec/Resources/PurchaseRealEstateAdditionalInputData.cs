@@ -1,4 +1,3 @@
-using CymeTor.Service;
 
 namespace MisaTec.Resources
 {

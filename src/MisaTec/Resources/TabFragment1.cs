@@ -4,7 +4,7 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using AndroidX.Fragment.App;
-using CymeTor.Service;
+using static CymeTor.Service;
 using System;
 
 namespace MisaTec.Resources

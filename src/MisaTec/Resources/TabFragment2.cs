@@ -311,7 +311,7 @@ namespace MisaTec.Resources
         /// </summary>
         public static void PageControlsCorrectionsPartner(View v)
         {
-            if (UsersInputfields.InputFields.Customer.CivilStatus == enmCivilStatus.Single)
+            if (UsersInputfields.InputFields.Customer.CivilStatus == enmCivilStatusType.SinglePerson)
             {
                 v.FindViewById<TableRow>(Resource.Id.trDesiredPensionAgePartner).Visibility = ViewStates.Gone;
                 v.FindViewById<TableRow>(Resource.Id.trPartnerStatePensionReductionYears).Visibility = ViewStates.Gone;

@@ -7,11 +7,11 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using Plugin.CurrentActivity;
 using Xamarin.Essentials;
 
 
-using CymeTor.Service;
+using CymeTor;
+using static CymeTor.Service;
 
 using AndroidX.Fragment.App;
 
@@ -264,7 +264,7 @@ namespace MisaTec.Resources
                         {
                             // Existing or non-lifelong benefits and other benefit types do not
                             // count, so they fall through to the defaults.
-                            if (MyBenefit.BenefitType == enmBenefitType.RetirementBenefitSchemeIndependent && MyBenefit.ExistingBenefit == false && MyBenefit.LifelongBenefit == true)
+                            if (MyBenefit.BenefitType == enmPensionBenefitType.OldAgePension && MyBenefit.ExistingBenefit == false && MyBenefit.LifelongBenefit == true)
                             {
                                 switch (Person)
                                 {
@@ -355,7 +355,7 @@ namespace MisaTec.Resources
         public static void PageControlsCorrectionsPartner(View v)
         {
             // Partner/buitencohabitant
-            if (UsersInputfields.InputFields.Customer.CivilStatus != enmCivilStatusType.Single)
+            if (UsersInputfields.InputFields.Customer.CivilStatus != enmCivilStatusType.SinglePerson)
             {
                 // These ids must stay in step with the partner rows in the frag3 layout. Any id
                 // that is missing from the view makes FindViewById return null and this line

@@ -1,9 +1,9 @@
 using Android.OS;
 using AndroidX.Fragment.App;
 using Android.Views;
-using static MisaTec.Resources.Classes.ProcessPlanningResults;
+using static MisaTec.Resources.ProcessPlanningResults;
 using Android.Widget;
-using static MisaTec.Resources.Classes.General;
+using static MisaTec.Resources.General;
 using Android.Content.Res;
 
 namespace MisaTec.Resources

@@ -3,7 +3,6 @@ using Android.Util;
 using Android.Views;
 using AndroidX.ViewPager.Widget;
 using Java.Lang;
-using Java.Security;
 
 namespace MisaTec.Resources
 {
