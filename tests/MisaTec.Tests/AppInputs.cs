@@ -39,6 +39,8 @@ namespace MisaTec.Tests
             var Inputs = Load(DefaultDataFile);
             int StartYear = Inputs.PlanningProperties.PlanningStartYear;
             Inputs.PlanningProperties.PlanningEndYear = PlanningEndYear;
+            Inputs.PlanningProperties.LivingCostMethod = enmLivingCostCalculationMethod.Automated;
+            Inputs.PlanningProperties.QuickStartApplicable = true;
             Inputs.Customer.CivilStatus = enmCivilStatusType.Cohabiting;
             Inputs.Customer.DateOfBirth = new DateTime(CustomerBirthYear, 3, 1);
             Inputs.Partner.DateOfBirth = new DateTime(PartnerBirthYear, 6, 1);

@@ -17,9 +17,7 @@ namespace Syncfusion.Pdf.Graphics
 {
     public enum PdfFontFamily
     {
-        Helvetica,
-        Courier,
-        TimesRoman
+        Helvetica
     }
 
     [Flags]
@@ -47,11 +45,7 @@ namespace Syncfusion.Pdf.Graphics
     /// <summary>Horizontal and vertical alignment of text in a grid cell.</summary>
     public class PdfStringFormat
     {
-        public PdfStringFormat()
-        {
-            Alignment = PdfTextAlignment.Left;
-            LineAlignment = PdfVerticalAlignment.Top;
-        }
+        internal PdfStringFormat() : this(PdfTextAlignment.Left, PdfVerticalAlignment.Top) { }
 
         public PdfStringFormat(PdfTextAlignment alignment, PdfVerticalAlignment lineAlignment)
         {
@@ -125,7 +119,7 @@ namespace Syncfusion.Pdf.Graphics
         }
     }
 
-    /// <summary>One of the standard PDF fonts (Helvetica, Courier, Times) in regular, bold, italic or bold italic.</summary>
+    /// <summary>Helvetica, a standard PDF font, in regular, bold, italic or bold italic.</summary>
     public class PdfStandardFont : PdfFont
     {
         public PdfStandardFont(PdfFontFamily fontFamily, float size, PdfFontStyle style)
@@ -137,18 +131,8 @@ namespace Syncfusion.Pdf.Graphics
         {
             bool bold = (style & PdfFontStyle.Bold) != 0;
             bool italic = (style & PdfFontStyle.Italic) != 0;
-            switch (family)
-            {
-                case PdfFontFamily.Courier:
-                    return bold ? (italic ? Standard14Font.CourierBoldOblique : Standard14Font.CourierBold)
-                                : (italic ? Standard14Font.CourierOblique : Standard14Font.Courier);
-                case PdfFontFamily.TimesRoman:
-                    return bold ? (italic ? Standard14Font.TimesBoldItalic : Standard14Font.TimesBold)
-                                : (italic ? Standard14Font.TimesItalic : Standard14Font.TimesRoman);
-                default:
-                    return bold ? (italic ? Standard14Font.HelveticaBoldOblique : Standard14Font.HelveticaBold)
-                                : (italic ? Standard14Font.HelveticaOblique : Standard14Font.Helvetica);
-            }
+            return bold ? (italic ? Standard14Font.HelveticaBoldOblique : Standard14Font.HelveticaBold)
+                        : (italic ? Standard14Font.HelveticaOblique : Standard14Font.Helvetica);
         }
     }
 

@@ -32,19 +32,7 @@ namespace Syncfusion.Pdf.Graphics
                 return;
             }
             byte[] data = image.Data;
-            bool isPng = image.IsPng;
-            operations.Add(target =>
-            {
-                PdfRectangle placement = target.Rectangle(x, y, width, height);
-                if (isPng)
-                {
-                    target.Page.AddPng(data, placement);
-                }
-                else
-                {
-                    target.Page.AddJpeg(data, placement);
-                }
-            });
+            operations.Add(target => target.Page.AddJpeg(data, target.Rectangle(x, y, width, height)));
         }
 
         internal void FillRectangle(PdfBrush brush, float x, float y, float width, float height)
@@ -113,11 +101,9 @@ namespace Syncfusion.Pdf.Graphics
         }
 
         internal byte[] Data { get; set; }
-
-        internal bool IsPng { get; set; }
     }
 
-    /// <summary>An image read from a stream holding a JPEG (or PNG) file.</summary>
+    /// <summary>An image read from a stream holding a JPEG file.</summary>
     public class PdfBitmap : PdfImage
     {
         public PdfBitmap(Stream stream)
@@ -134,10 +120,9 @@ namespace Syncfusion.Pdf.Graphics
 
             byte[] d = Data;
             bool isJpeg = d.Length > 3 && d[0] == 0xFF && d[1] == 0xD8 && d[2] == 0xFF;
-            IsPng = d.Length > 8 && d[0] == 0x89 && d[1] == 0x50 && d[2] == 0x4E && d[3] == 0x47;
-            if (!isJpeg && !IsPng)
+            if (!isJpeg)
             {
-                throw new ArgumentException("The stream does not hold a JPEG or PNG image.", nameof(stream));
+                throw new ArgumentException("The stream does not hold a JPEG image.", nameof(stream));
             }
         }
     }
