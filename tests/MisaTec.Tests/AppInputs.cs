@@ -5,12 +5,15 @@ using System.Xml;
 using CymeTor;
 using static CymeTor.Service;
 
+// The app keeps its state in statics (inputs, app type, the stand-in phone's screens): one test at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace MisaTec.Tests
 {
     internal static class AppInputs
     {
         /// <summary>The app's asset, copied to the data file on first start.</summary>
-        internal static readonly string DefaultDataFile = Path.Combine(AppContext.BaseDirectory, "defaultdata.xml");
+        internal static readonly string DefaultDataFile = Path.Combine(AppContext.BaseDirectory, "Assets", "defaultdata.xml");
 
         /// <summary>The data file read as MainActivity reads it at every start.</summary>
         internal static clsInputDefinitions.clsInputFields Load(string DataFile)

@@ -111,4 +111,7 @@ namespace Android.Util
 namespace Android.Text
 {
     public class TextChangedEventArgs : EventArgs { }
+
+    [Flags]
+    public enum InputTypes { ClassText = 1, ClassNumber = 2 }
 }

@@ -44,13 +44,20 @@ namespace Android.Views
         public virtual ViewGroup.LayoutParams LayoutParameters { get; set; }
         public Android.Views.Animations.Animation Animation { get; private set; }
 
-        public event EventHandler Click;
+        EventHandler click;
+        /// <summary>Adding a click handler makes the view clickable, as on Android.</summary>
+        public event EventHandler Click
+        {
+            add { click += value; Clickable = true; }
+            remove { click -= value; }
+        }
+        public bool Clickable { get; set; }
 
         /// <summary>A tap: the click handlers run when the view is enabled.</summary>
         public virtual bool PerformClick()
         {
-            if (!Enabled || Click == null) return false;
-            Click(this, EventArgs.Empty);
+            if (!Enabled || click == null) return false;
+            click(this, EventArgs.Empty);
             return true;
         }
 
@@ -190,8 +197,9 @@ namespace Android.Views
 
     public class LayoutInflater : Java.Lang.Object
     {
-        /// <summary>Builds a layout resource's views; the host reads the app's layout files.</summary>
-        public static Func<Context, int, View> Layouts = (context, resource) => throw new InvalidOperationException("No layout resources are loaded");
+        /// <summary>Builds a layout resource's views (a merge layout's views go into the root given); the
+        /// host reads the app's layout files.</summary>
+        public static Func<Context, int, ViewGroup, View> Layouts = (context, resource, root) => throw new InvalidOperationException("No layout resources are loaded");
 
         readonly Context context;
         LayoutInflater(Context context) { this.context = context; }
@@ -200,10 +208,10 @@ namespace Android.Views
         public virtual View Inflate(int resource, ViewGroup root) => Inflate(resource, root, root != null);
         public virtual View Inflate(int resource, ViewGroup root, bool attachToRoot)
         {
-            View view = Layouts(context, resource);
+            View view = Layouts(context, resource, attachToRoot ? root : null);
             if (attachToRoot && root != null)
             {
-                root.AddView(view);
+                if (view != root) root.AddView(view);
                 return root;
             }
             return view;

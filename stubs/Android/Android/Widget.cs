@@ -44,6 +44,7 @@ namespace Android.Widget
         public bool SingleLine { get; private set; }
         public void SetSingleLine(bool singleLine) => SingleLine = singleLine;
         public void SetHorizontallyScrolling(bool whether) { }
+        public virtual Android.Text.InputTypes InputType { get; set; } = Android.Text.InputTypes.ClassText;
     }
 
     public class EditText : TextView
