@@ -16,7 +16,7 @@ namespace Launcher
 {
     public sealed class AppResources
     {
-        static readonly XNamespace AndroidNs = "http://schemas.android.com/apk/res/android";
+        internal static readonly XNamespace AndroidNs = "http://schemas.android.com/apk/res/android";
 
         readonly string folder;
         readonly Assembly app;

@@ -22,8 +22,6 @@ namespace Launcher
 {
     public sealed class Phone
     {
-        static readonly XNamespace AndroidNs = "http://schemas.android.com/apk/res/android";
-
         readonly Assembly app;
         readonly string appFolder;
         readonly string permissionsFile;
@@ -67,9 +65,9 @@ namespace Launcher
 
             XElement manifest = XDocument.Load(Path.Combine(appFolder, "Properties", "AndroidManifest.xml")).Root;
             Android.Content.PM.PackageManager.InstalledPackageName = (string)manifest.Attribute("package");
-            Android.Content.PM.PackageManager.InstalledVersionName = (string)manifest.Attribute(AndroidNs + "versionName");
-            Label = (string)manifest.Element("application")?.Attribute(AndroidNs + "label");
-            declared = manifest.Elements("uses-permission").Select(p => (string)p.Attribute(AndroidNs + "name")).ToHashSet();
+            Android.Content.PM.PackageManager.InstalledVersionName = (string)manifest.Attribute(AppResources.AndroidNs + "versionName");
+            Label = (string)manifest.Element("application")?.Attribute(AppResources.AndroidNs + "label");
+            declared = manifest.Elements("uses-permission").Select(p => (string)p.Attribute(AppResources.AndroidNs + "name")).ToHashSet();
 
             Resources = new AppResources(app, Path.Combine(appFolder, "Resources"));
             LayoutInflater.Layouts = Resources.Inflate;

@@ -3,7 +3,6 @@
 // is idle: nothing queued and none of the app's async void methods still running.
 using System;
 using System.Collections.Concurrent;
-using System.Runtime.ExceptionServices;
 using System.Threading;
 
 namespace Launcher
@@ -12,28 +11,9 @@ namespace Launcher
     {
         readonly BlockingCollection<(SendOrPostCallback Work, object State)> queue = new BlockingCollection<(SendOrPostCallback, object)>();
         int operations;
-        Thread thread;
 
         public override void Post(SendOrPostCallback d, object state) => queue.Add((d, state));
 
-        public override void Send(SendOrPostCallback d, object state)
-        {
-            if (Thread.CurrentThread == thread) { d(state); return; }
-            ExceptionDispatchInfo error = null;
-            using (var done = new ManualResetEventSlim())
-            {
-                Post(_ =>
-                {
-                    try { d(state); }
-                    catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); }
-                    finally { done.Set(); }
-                }, null);
-                done.Wait();
-            }
-            error?.Throw();
-        }
-
-        public override SynchronizationContext CreateCopy() => this;
         public override void OperationStarted() => Interlocked.Increment(ref operations);
         public override void OperationCompleted() => Interlocked.Decrement(ref operations);
 
@@ -42,7 +22,6 @@ namespace Launcher
         public void Run(Action action)
         {
             SynchronizationContext previous = Current;
-            thread = Thread.CurrentThread;
             SetSynchronizationContext(this);
             try
             {
