@@ -152,52 +152,36 @@ namespace MisaTec
 		public class Id
 		{
 			// aapt resource value: 0x7f080000
-			public const int AowReductionYearsCustomerTextView = 2131230720;
 
 			// aapt resource value: 0x7f080001
-			public const int BrutoArbeidsinkomenCustomerTextView = 2131230721;
 
 			// aapt resource value: 0x7f080002
-			public const int BrutoArbeidsinkomenPartnerTextView = 2131230722;
 
 			// aapt resource value: 0x7f080003
-			public const int BrutoPensioenCustomerTextView = 2131230723;
 
 			// aapt resource value: 0x7f080004
-			public const int BrutoPensioenPartnerTextView = 2131230724;
 
 			// aapt resource value: 0x7f080005
-			public const int Child1DateOfBirthTextView = 2131230725;
 
 			// aapt resource value: 0x7f080006
-			public const int Child2DateOfBirthTextView = 2131230726;
 
 			// aapt resource value: 0x7f080007
-			public const int Child3DateOfBirthTextView = 2131230727;
 
 			// aapt resource value: 0x7f080008
-			public const int Child4DateOfBirthTextView = 2131230728;
 
 			// aapt resource value: 0x7f080009
-			public const int CivilStatusTextView = 2131230729;
 
 			// aapt resource value: 0x7f08000a
-			public const int CurrentRentingCostTextView = 2131230730;
 
 			// aapt resource value: 0x7f08000b
-			public const int DateOfBirthCustomerTextView = 2131230731;
 
 			// aapt resource value: 0x7f08000c
-			public const int DateOfBirthPartnerTextView = 2131230732;
 
 			// aapt resource value: 0x7f08000d
-			public const int FixedInterestYearTextView = 2131230733;
 
 			// aapt resource value: 0x7f08000e
-			public const int GenderCustomerTextView = 2131230734;
 
 			// aapt resource value: 0x7f08000f
-			public const int GenderPartnerTextView = 2131230735;
 
 			// aapt resource value: 0x7f080010
 			public const int HelpTab1 = 2131230736;
@@ -215,91 +199,65 @@ namespace MisaTec
 			public const int HelpTab5 = 2131230740;
 
 			// aapt resource value: 0x7f080015
-			public const int IndexationRateBrutoArbeidsinkomenCustomerTextView = 2131230741;
 
 			// aapt resource value: 0x7f080016
-			public const int IndexationRateBrutoArbeidsinkomenPartnerTextView = 2131230742;
 
 			// aapt resource value: 0x7f080017
-			public const int IndexationRateBrutoPensioenCustomerTextView = 2131230743;
 
 			// aapt resource value: 0x7f080018
-			public const int IndexationRateBrutoPensioenPartnerTextView = 2131230744;
 
 			// aapt resource value: 0x7f080019
-			public const int InflationRateTextView = 2131230745;
 
 			// aapt resource value: 0x7f08001a
 			public const int Info = 2131230746;
 
 			// aapt resource value: 0x7f08001b
-			public const int InterestRateFromTextView = 2131230747;
 
 			// aapt resource value: 0x7f08001c
-			public const int InterestRateTextView = 2131230748;
 
 			// aapt resource value: 0x7f08001d
 			public const int ListViewFragment_ListView = 2131230749;
 
 			// aapt resource value: 0x7f08001e
-			public const int MortgageContributionTextView = 2131230750;
 
 			// aapt resource value: 0x7f08001f
-			public const int MortgagePeriodTextView = 2131230751;
 
 			// aapt resource value: 0x7f080020
-			public const int OnlyChildrenOfCustomerTextViewID = 2131230752;
 
 			// aapt resource value: 0x7f080021
-			public const int PropertyIndexationRateTextVIew = 2131230753;
 
 			// aapt resource value: 0x7f080022
-			public const int PurchaseCostsPercentageTextView = 2131230754;
 
 			// aapt resource value: 0x7f080023
-			public const int PurchasePriceTextview = 2131230755;
 
 			// aapt resource value: 0x7f080024
-			public const int RealEstateAdditionalCostIndexationRateTextView = 2131230756;
 
 			// aapt resource value: 0x7f080025
-			public const int RealEstateAdditionalCostsTextView = 2131230757;
 
 			// aapt resource value: 0x7f080026
-			public const int RentingCostsIndexationRateTextView = 2131230758;
 
 			// aapt resource value: 0x7f080027
 			public const int ResultPlanningFigures = 2131230759;
 
 			// aapt resource value: 0x7f080028
-			public const int SavingAmountHalfYearTextView = 2131230760;
 
 			// aapt resource value: 0x7f080029
-			public const int StandardLivingCostEndYearCustomerTextView = 2131230761;
 
 			// aapt resource value: 0x7f08002a
-			public const int StandardLivingCostEndYearPartnerTextView = 2131230762;
 
 			// aapt resource value: 0x7f08002b
-			public const int StandardPensionAgeCustomerTextView = 2131230763;
 
 			// aapt resource value: 0x7f08002c
-			public const int StandardPensionAgePartnerTextView = 2131230764;
 
 			// aapt resource value: 0x7f08002d
-			public const int TaxDeductibleInterestEndYearTextView = 2131230765;
 
 			// aapt resource value: 0x7f08002e
-			public const int TaxDeductibleInterestTextView = 2131230766;
 
 			// aapt resource value: 0x7f08002f
-			public const int TotalSavingsTextView = 2131230767;
 
 			// aapt resource value: 0x7f080030
-			public const int UserDefinedLivingCostDecreaseRateTextView = 2131230768;
 
 			// aapt resource value: 0x7f080031
-			public const int UserDefinedLivingCostIndexationRateTextView = 2131230769;
 
 			// aapt resource value: 0x7f080032
 			public const int action_costs = 2131230770;

@@ -78,6 +78,7 @@ namespace Launcher
         /// <summary>Builds a layout's views; a merge layout's views go into root.</summary>
         public View Inflate(Context context, int layoutId, ViewGroup root)
         {
+            if (layoutId == Android.Resource.Layout.SimpleListItem1) return new TextView(context) { Id = Android.Resource.Id.Text1 };
             XElement layout = File("Layout", "layout", layoutId);
             if (layout.Name.LocalName != "merge") return Build(context, layout, null);
             foreach (XElement child in layout.Elements()) Build(context, child, root);

@@ -287,6 +287,8 @@ namespace Launcher
         void Describe(View root, StringBuilder text)
         {
             var shown = new HashSet<View>();
+            // A text whose background differs from the one most texts have is highlighted: its colour is shown.
+            int plain = Visible(root).OfType<TextView>().GroupBy(t => t.BackgroundResource).OrderByDescending(g => g.Count()).FirstOrDefault()?.Key ?? 0;
             foreach (View view in Visible(root))
             {
                 if (view.Parent is View parent && shown.Contains(parent)) { shown.Add(view); continue; }
@@ -295,7 +297,8 @@ namespace Launcher
                 switch (view)
                 {
                     case TextView textView:
-                        if (name != null || textView.Text.Length > 0) text.AppendLine(label + textView.Text);
+                        string background = textView.BackgroundResource != plain ? Resources.Name(textView.BackgroundResource) : null;
+                        if (name != null || textView.Text.Length > 0) text.AppendLine(label + textView.Text + (background == null ? "" : " (on " + background + ")"));
                         break;
                     case SeekBar bar:
                         text.AppendLine(label + bar.Progress + " (0 to " + bar.Max + ")");

@@ -8,14 +8,14 @@ namespace MisaTec.Tests
 {
     public class StartTests
     {
-        static Phone StartApp(string DataFolder)
+        internal static Phone StartApp(string DataFolder)
         {
             var phone = new Phone(typeof(General).Assembly, AppContext.BaseDirectory, DataFolder);
             phone.Start();
             return phone;
         }
 
-        static string NewDataFolder() => Path.Combine(Path.GetTempPath(), "MisaTec.Tests", Guid.NewGuid().ToString("N"));
+        internal static string NewDataFolder() => Path.Combine(Path.GetTempPath(), "MisaTec.Tests", Guid.NewGuid().ToString("N"));
 
         [Fact]
         public void TermsAcceptedAndPermissionGrantedLeaveBasicPage1_AndARestartReadsTheDataFolder()

@@ -575,43 +575,43 @@ namespace MisaTec.Resources
         {
             // ---------------------------------- Tab1 ----------------------------------
             UsersInputfields.InputFields.PlanningProperties.PlanningStartYear = DateTime.Now.Year;
-            UsersInputfields.InputFields.PlanningProperties.PlanningEndYear = UsersInputfields.ConvertStringToDate(viewTab1.FindViewById<TextView>(Resource.Id.DateOfBirthCustomerTextView).Text).Year + 80;
-            UsersInputfields.InputFields.PlanningProperties.InflationRate = UsersInputfields.ConvertStringToSingle(viewTab2.FindViewById<TextView>(Resource.Id.InflationRateTextView).Text);
+            UsersInputfields.InputFields.PlanningProperties.PlanningEndYear = UsersInputfields.ConvertStringToDate(viewTab1.FindViewById<TextView>(Resource.Id.tvCustomerBirthdayChoise).Text).Year + 80;
+            UsersInputfields.InputFields.PlanningProperties.InflationRate = UsersInputfields.ConvertStringToSingle(viewTab2.FindViewById<TextView>(Resource.Id.tvInflationRateChoise).Text);
             UsersInputfields.InputFields.PlanningProperties.LivingCostMethod = enmLivingCostCalculationMethod.Automated;
             UsersInputfields.InputFields.PlanningProperties.LivingCostSurplus = 0;
-            UsersInputfields.InputFields.PlanningProperties.LivingCostIndexationRate = UsersInputfields.ConvertStringToSingle(viewTab2.FindViewById<TextView>(Resource.Id.UserDefinedLivingCostIndexationRateTextView).Text);
+            UsersInputfields.InputFields.PlanningProperties.LivingCostIndexationRate = UsersInputfields.ConvertStringToSingle(viewTab2.FindViewById<TextView>(Resource.Id.tvLivingCostIndexationRateChoise).Text);
             UsersInputfields.InputFields.PlanningProperties.LivingCostSurplus = 0;
             UsersInputfields.InputFields.PlanningProperties.QuickStartApplicable = true;
             UsersInputfields.InputFields.PlanningProperties.QuickStartSavingContributionIncrement = 0;
 
 
-            UsersInputfields.InputFields.Customer.Gender = (enmGenderType)GetGenderIndex((viewTab1.FindViewById<TextView>(Resource.Id.GenderCustomerTextView).Text));
-            UsersInputfields.InputFields.Customer.DateOfBirth = UsersInputfields.ConvertStringToDate(viewTab1.FindViewById<TextView>(Resource.Id.DateOfBirthCustomerTextView).Text);
-            UsersInputfields.InputFields.Customer.CivilStatus = (enmCivilStatusType)GetCivilStatusIndex((viewTab1.FindViewById<TextView>(Resource.Id.CivilStatusTextView).Text));
+            UsersInputfields.InputFields.Customer.Gender = (enmGenderType)GetGenderIndex((viewTab1.FindViewById<TextView>(Resource.Id.tvCustomerGenderChoise).Text));
+            UsersInputfields.InputFields.Customer.DateOfBirth = UsersInputfields.ConvertStringToDate(viewTab1.FindViewById<TextView>(Resource.Id.tvCustomerBirthdayChoise).Text);
+            UsersInputfields.InputFields.Customer.CivilStatus = (enmCivilStatusType)GetCivilStatusIndex((viewTab1.FindViewById<TextView>(Resource.Id.tvCivilStatusChoise).Text));
 
-            UsersInputfields.InputFields.Partner.Gender = (enmGenderType)GetGenderIndex((viewTab1.FindViewById<TextView>(Resource.Id.GenderPartnerTextView).Text));
-            UsersInputfields.InputFields.Partner.DateOfBirth = UsersInputfields.ConvertStringToDate(viewTab1.FindViewById<TextView>(Resource.Id.DateOfBirthPartnerTextView).Text);
+            UsersInputfields.InputFields.Partner.Gender = (enmGenderType)GetGenderIndex((viewTab1.FindViewById<TextView>(Resource.Id.tvPartnerGenderChoise).Text));
+            UsersInputfields.InputFields.Partner.DateOfBirth = UsersInputfields.ConvertStringToDate(viewTab1.FindViewById<TextView>(Resource.Id.tvPartnerBirthdayChoise).Text);
 
 
             var PersonChildren = new CymeTor.clsInputDefinitions.clsCollChildren();
 
-            for (int ix = 0; ix <= Convert.ToInt32(viewTab1.FindViewById<TextView>(Resource.Id.OnlyChildrenOfCustomerTextViewID).Text) - 1; ix++)
+            for (int ix = 0; ix <= Convert.ToInt32(viewTab1.FindViewById<TextView>(Resource.Id.tvNumberOfChildrenChoise).Text) - 1; ix++)
             {
                 var ChildCustomer = new clsInputDefinitions.clsPerson();
 
                 switch (ix)
                 {
                     case 0:
-                        ChildCustomer.DateOfBirth = UsersInputfields.ConvertStringToDate(viewTab1.FindViewById<TextView>(Resource.Id.Child1DateOfBirthTextView).Text);
+                        ChildCustomer.DateOfBirth = UsersInputfields.ConvertStringToDate(viewTab1.FindViewById<TextView>(Resource.Id.tvChild1BirthdayChoise).Text);
                         break;
                     case 1:
-                        ChildCustomer.DateOfBirth = UsersInputfields.ConvertStringToDate(viewTab1.FindViewById<TextView>(Resource.Id.Child2DateOfBirthTextView).Text);
+                        ChildCustomer.DateOfBirth = UsersInputfields.ConvertStringToDate(viewTab1.FindViewById<TextView>(Resource.Id.tvChild2BirthdayChoise).Text);
                         break;
                     case 2:
-                        ChildCustomer.DateOfBirth = UsersInputfields.ConvertStringToDate(viewTab1.FindViewById<TextView>(Resource.Id.Child3DateOfBirthTextView).Text);
+                        ChildCustomer.DateOfBirth = UsersInputfields.ConvertStringToDate(viewTab1.FindViewById<TextView>(Resource.Id.tvChild3BirthdayChoise).Text);
                         break;
                     case 3:
-                        ChildCustomer.DateOfBirth = UsersInputfields.ConvertStringToDate(viewTab1.FindViewById<TextView>(Resource.Id.Child4DateOfBirthTextView).Text);
+                        ChildCustomer.DateOfBirth = UsersInputfields.ConvertStringToDate(viewTab1.FindViewById<TextView>(Resource.Id.tvChild4BirthdayChoise).Text);
                         break;
                     default:
                         break;
@@ -641,14 +641,14 @@ namespace MisaTec.Resources
 
             RealEstate.StartYear = UsersInputfields.InputFields.PlanningProperties.PlanningStartYear;
             RealEstate.EndYear = UsersInputfields.InputFields.PlanningProperties.PlanningEndYear + 50;    //Override for simplication
-            RealEstate.MarketValue = UsersInputfields.ConvertStringToLong(viewTab2.FindViewById<TextView>(Resource.Id.PurchasePriceTextview).Text);
-            RealEstate.IndexationRate = UsersInputfields.ConvertStringToSingle(viewTab2.FindViewById<TextView>(Resource.Id.PropertyIndexationRateTextVIew).Text);
+            RealEstate.MarketValue = UsersInputfields.ConvertStringToLong(viewTab2.FindViewById<TextView>(Resource.Id.tvRealEstatePurchasePriceChoise).Text);
+            RealEstate.IndexationRate = UsersInputfields.ConvertStringToSingle(viewTab2.FindViewById<TextView>(Resource.Id.tvRealEstateIndexationRateChoise).Text);
 
             CollRealEstates.Add(RealEstate);
             UsersInputfields.InputFields.CollRealEstates = CollRealEstates;
 
-            UsersInputfields.InputFields.Customer.DutchLocalization.AowKortingsjaren = Convert.ToInt32(viewTab2.FindViewById<TextViewUserControl>(Resource.Id.AowReductionYearsCustomerTextView).TextValue);
-            UsersInputfields.InputFields.Partner.DutchLocalization.AowKortingsjaren = Convert.ToInt32(viewTab2.FindViewById<TextViewUserControl>(Resource.Id.StandardLivingCostEndYearPartnerTextView).TextValue);
+            UsersInputfields.InputFields.Customer.DutchLocalization.AowKortingsjaren = Convert.ToInt32(viewTab2.FindViewById<TextViewUserControl>(Resource.Id.tuCustomerStatePensionReductionYearsChoise).TextValue);
+            UsersInputfields.InputFields.Partner.DutchLocalization.AowKortingsjaren = Convert.ToInt32(viewTab2.FindViewById<TextViewUserControl>(Resource.Id.tuPartnerStatePensionReductionYearsChoise).TextValue);
 
             // ---------------------------------- Tab3 ----------------------------------
             var CollWorkIncome = new clsInputDefinitions.clsCollWorkIncome();
@@ -666,12 +666,12 @@ namespace MisaTec.Resources
             WorkIncomeCustomer.Owner = enmOwnerType.Customer;
             WorkIncomeCustomer.Description = "Arbeidsinkomen 1";
             WorkIncomeCustomer.StartYear = UsersInputfields.InputFields.PlanningProperties.PlanningStartYear;
-            WorkIncomeCustomer.EndYear = Math.Max(UsersInputfields.InputFields.Customer.DateOfBirth.Year + Convert.ToInt32(viewTab2.FindViewById<TextViewUserControl>(Resource.Id.StandardLivingCostEndYearCustomerTextView).TextValue), UsersInputfields.InputFields.PlanningProperties.PlanningStartYear + 1);
+            WorkIncomeCustomer.EndYear = Math.Max(UsersInputfields.InputFields.Customer.DateOfBirth.Year + Convert.ToInt32(viewTab2.FindViewById<TextViewUserControl>(Resource.Id.tuDesiredPensionAgeCustomerChoise).TextValue), UsersInputfields.InputFields.PlanningProperties.PlanningStartYear + 1);
             WorkIncomeCustomer.ParttimeRate = 100;
             WorkIncomeCustomer.ID = Guid.NewGuid().ToString();
             WorkIncomeCustomer.EmploymentType = enmEmploymentSourceType.NormalEmployment;
-            WorkIncomeCustomer.Amount = UsersInputfields.ConvertStringToLong(viewTab3.FindViewById<TextView>(Resource.Id.BrutoArbeidsinkomenCustomerTextView).Text);
-            WorkIncomeCustomer.IndexationRate = UsersInputfields.ConvertStringToSingle(viewTab3.FindViewById<TextView>(Resource.Id.IndexationRateBrutoArbeidsinkomenCustomerTextView).Text);
+            WorkIncomeCustomer.Amount = UsersInputfields.ConvertStringToLong(viewTab3.FindViewById<TextView>(Resource.Id.tvCustomerCurrentWorkIncomeChoise).Text);
+            WorkIncomeCustomer.IndexationRate = UsersInputfields.ConvertStringToSingle(viewTab3.FindViewById<TextView>(Resource.Id.tvCustomerWorkIncomeIndexationRateChoise).Text);
 
             CollWorkIncome.Add(WorkIncomeCustomer);
 
@@ -692,8 +692,8 @@ namespace MisaTec.Resources
             WorkIncomePartner.ParttimeRate = 100;
             WorkIncomePartner.ID = Guid.NewGuid().ToString();
             WorkIncomePartner.EmploymentType = enmEmploymentSourceType.NormalEmployment;
-            WorkIncomePartner.Amount = UsersInputfields.ConvertStringToLong(viewTab3.FindViewById<TextView>(Resource.Id.BrutoArbeidsinkomenPartnerTextView).Text);
-            WorkIncomePartner.IndexationRate = UsersInputfields.ConvertStringToSingle(viewTab3.FindViewById<TextView>(Resource.Id.IndexationRateBrutoArbeidsinkomenPartnerTextView).Text);
+            WorkIncomePartner.Amount = UsersInputfields.ConvertStringToLong(viewTab3.FindViewById<TextView>(Resource.Id.tvPartnerCurrentWorkIncomeChoise).Text);
+            WorkIncomePartner.IndexationRate = UsersInputfields.ConvertStringToSingle(viewTab3.FindViewById<TextView>(Resource.Id.tvPartnerWorkIncomeIndexationRateChoise).Text);
 
             CollWorkIncome.Add(WorkIncomePartner);
 
@@ -704,14 +704,14 @@ namespace MisaTec.Resources
             var BenefitCustomer = new clsInputDefinitions.clsPensionSchemeIndependentRecurringBenefit();
             var AnnualValuesBenefitCustomer = new clsInputDefinitions.clsCollAnnualValues();
             var BenefitCustomerGermanLocalization = new clsInputDefinitions.clsGermanPensionLocalization();
-            BenefitCustomerGermanLocalization.RentenEinnahmeAnfangsjahr = UsersInputfields.InputFields.Customer.DateOfBirth.Year + Convert.ToInt32(viewTab3.FindViewById<TextViewUserControl>(Resource.Id.StandardPensionAgeCustomerTextView).TextValue);
+            BenefitCustomerGermanLocalization.RentenEinnahmeAnfangsjahr = UsersInputfields.InputFields.Customer.DateOfBirth.Year + Convert.ToInt32(viewTab3.FindViewById<TextViewUserControl>(Resource.Id.tuCustomerPensionIncomeStartAgeChoise).TextValue);
             BenefitCustomer.GermanLocalization = BenefitCustomerGermanLocalization;
 
             BenefitCustomer.Owner = enmOwnerType.Customer;
             BenefitCustomer.Description = "Pensioenuitkering 1";
             BenefitCustomer.ID = Guid.NewGuid().ToString();
             BenefitCustomer.BenefitType = enmPensionBenefitType.OldAgePension;
-            BenefitCustomer.StartYear = UsersInputfields.InputFields.Customer.DateOfBirth.Year + Convert.ToInt32(viewTab3.FindViewById<TextViewUserControl>(Resource.Id.StandardPensionAgeCustomerTextView).TextValue);
+            BenefitCustomer.StartYear = UsersInputfields.InputFields.Customer.DateOfBirth.Year + Convert.ToInt32(viewTab3.FindViewById<TextViewUserControl>(Resource.Id.tuCustomerPensionIncomeStartAgeChoise).TextValue);
             BenefitCustomer.EndYear = BenefitCustomer.StartYear + 3;
             BenefitCustomer.ExistingBenefit = false;
             BenefitCustomer.LifelongBenefit = true;
@@ -719,8 +719,8 @@ namespace MisaTec.Resources
             BenefitCustomer.DisabilityReleaseRate = 100f;
             BenefitCustomer.DisabilityWaitingPeriod = enmDisabilityWaitingPeriodType.Year;
             BenefitCustomer.BenefitPreIndexation = true;
-            BenefitCustomer.Amount = UsersInputfields.ConvertStringToLong(viewTab3.FindViewById<TextView>(Resource.Id.BrutoPensioenCustomerTextView).Text);
-            BenefitCustomer.BenefitIndexationRate = UsersInputfields.ConvertStringToSingle(viewTab3.FindViewById<TextView>(Resource.Id.IndexationRateBrutoPensioenCustomerTextView).Text);
+            BenefitCustomer.Amount = UsersInputfields.ConvertStringToLong(viewTab3.FindViewById<TextView>(Resource.Id.tvCustomerPensionIncomeChoise).Text);
+            BenefitCustomer.BenefitIndexationRate = UsersInputfields.ConvertStringToSingle(viewTab3.FindViewById<TextView>(Resource.Id.tvCustomerPensionIncomeIndexationRateChoise).Text);
             BenefitCustomer.AnnualValues = AnnualValuesBenefitCustomer;
 
             collPensionSchemeIndependentRecurringBenefits.Add(BenefitCustomer);
@@ -728,14 +728,14 @@ namespace MisaTec.Resources
             var BenefitPartner = new clsInputDefinitions.clsPensionSchemeIndependentRecurringBenefit();
             var AnnualValuesBenefitPartner = new clsInputDefinitions.clsCollAnnualValues();
             var BenefitPartnerGermanLocalization = new clsInputDefinitions.clsGermanPensionLocalization();
-            BenefitPartnerGermanLocalization.RentenEinnahmeAnfangsjahr = UsersInputfields.InputFields.Partner.DateOfBirth.Year + Convert.ToInt32(viewTab3.FindViewById<TextViewUserControl>(Resource.Id.StandardPensionAgePartnerTextView).TextValue);
+            BenefitPartnerGermanLocalization.RentenEinnahmeAnfangsjahr = UsersInputfields.InputFields.Partner.DateOfBirth.Year + Convert.ToInt32(viewTab3.FindViewById<TextViewUserControl>(Resource.Id.tuPartnerPensionIncomeStartAgeChoise).TextValue);
             BenefitPartner.GermanLocalization = BenefitPartnerGermanLocalization;
 
             BenefitPartner.Owner = enmOwnerType.Partner;
             BenefitPartner.Description = "Pensioenuitkering 2";
             BenefitPartner.ID = Guid.NewGuid().ToString();
             BenefitPartner.BenefitType = enmPensionBenefitType.OldAgePension;
-            BenefitPartner.StartYear = UsersInputfields.InputFields.Partner.DateOfBirth.Year + Convert.ToInt32(viewTab3.FindViewById<TextViewUserControl>(Resource.Id.StandardPensionAgePartnerTextView).TextValue);
+            BenefitPartner.StartYear = UsersInputfields.InputFields.Partner.DateOfBirth.Year + Convert.ToInt32(viewTab3.FindViewById<TextViewUserControl>(Resource.Id.tuPartnerPensionIncomeStartAgeChoise).TextValue);
             BenefitPartner.EndYear = BenefitPartner.StartYear + 3;
             BenefitPartner.ExistingBenefit = false;
             BenefitPartner.LifelongBenefit = true;
@@ -743,8 +743,8 @@ namespace MisaTec.Resources
             BenefitPartner.DisabilityReleaseRate = 100f;
             BenefitPartner.DisabilityWaitingPeriod = enmDisabilityWaitingPeriodType.Year;
             BenefitPartner.BenefitPreIndexation = true;
-            BenefitPartner.Amount = UsersInputfields.ConvertStringToLong(viewTab3.FindViewById<TextView>(Resource.Id.BrutoPensioenPartnerTextView).Text);
-            BenefitPartner.BenefitIndexationRate = UsersInputfields.ConvertStringToSingle(viewTab3.FindViewById<TextView>(Resource.Id.IndexationRateBrutoPensioenPartnerTextView).Text);
+            BenefitPartner.Amount = UsersInputfields.ConvertStringToLong(viewTab3.FindViewById<TextView>(Resource.Id.tvPartnerPensionIncomeChoise).Text);
+            BenefitPartner.BenefitIndexationRate = UsersInputfields.ConvertStringToSingle(viewTab3.FindViewById<TextView>(Resource.Id.tvPartnerPensionIncomeIndexationRateChoise).Text);
             BenefitPartner.AnnualValues = AnnualValuesBenefitPartner;
 
             collPensionSchemeIndependentRecurringBenefits.Add(BenefitPartner);
@@ -763,9 +763,9 @@ namespace MisaTec.Resources
             LivingCostCurrent.CustomerDeceaseDecreaseRate = 30f;
             LivingCostCurrent.PartnerDeceaseDecreaseRate = 30f;
             LivingCostCurrent.IndexationRate = UsersInputfields.InputFields.PlanningProperties.LivingCostIndexationRate;
-            if (UsersInputfields.ConvertStringToSingle(viewTab2.FindViewById<TextView>(Resource.Id.UserDefinedLivingCostDecreaseRateTextView).Text) > 0.0f)
+            if (UsersInputfields.ConvertStringToSingle(viewTab2.FindViewById<TextView>(Resource.Id.tvLivingCostReductionRateChoise).Text) > 0.0f)
             {
-                LivingCostCurrent.DecreaseRate = UsersInputfields.ConvertStringToSingle(viewTab2.FindViewById<TextView>(Resource.Id.UserDefinedLivingCostDecreaseRateTextView).Text);
+                LivingCostCurrent.DecreaseRate = UsersInputfields.ConvertStringToSingle(viewTab2.FindViewById<TextView>(Resource.Id.tvLivingCostReductionRateChoise).Text);
                 LivingCostCurrent.DecreaseRateStartYear = WorkIncomeCustomer.EndYear;
             }
             else
@@ -782,12 +782,12 @@ namespace MisaTec.Resources
             LivingCost.Description = "Huurkosten Actueel";
             LivingCost.Owner = enmOwnerType.Customer;
             LivingCost.PlanningSituation = enmPlanningSituationType.CurrentSituation;
-            LivingCost.Amount = UsersInputfields.ConvertStringToLong(viewTab4.FindViewById<TextView>(Resource.Id.CurrentRentingCostTextView).Text);
+            LivingCost.Amount = UsersInputfields.ConvertStringToLong(viewTab4.FindViewById<TextView>(Resource.Id.tvCurrentRentingCostsChoise).Text);
             LivingCost.StartYear = UsersInputfields.InputFields.PlanningProperties.PlanningStartYear;
             LivingCost.EndYear = UsersInputfields.InputFields.PlanningProperties.PlanningEndYear + 10;
             LivingCost.CustomerDeceaseDecreaseRate = 0f;
             LivingCost.PartnerDeceaseDecreaseRate = 0f;
-            LivingCost.IndexationRate = UsersInputfields.ConvertStringToSingle(viewTab4.FindViewById<TextView>(Resource.Id.RentingCostsIndexationRateTextView).Text);
+            LivingCost.IndexationRate = UsersInputfields.ConvertStringToSingle(viewTab4.FindViewById<TextView>(Resource.Id.tvCurrentRentingCostsIndexationRateChoise).Text);
 
             CollLivingCosts.Add(LivingCost);
 
@@ -802,9 +802,9 @@ namespace MisaTec.Resources
             LivingCostAlternative.CustomerDeceaseDecreaseRate = 30f;
             LivingCostAlternative.PartnerDeceaseDecreaseRate = 30f;
             LivingCostAlternative.IndexationRate = UsersInputfields.InputFields.PlanningProperties.LivingCostIndexationRate;
-            if (UsersInputfields.ConvertStringToSingle(viewTab2.FindViewById<TextView>(Resource.Id.UserDefinedLivingCostDecreaseRateTextView).Text) > 0.0f)
+            if (UsersInputfields.ConvertStringToSingle(viewTab2.FindViewById<TextView>(Resource.Id.tvLivingCostReductionRateChoise).Text) > 0.0f)
             {
-                LivingCostAlternative.DecreaseRate = UsersInputfields.ConvertStringToSingle(viewTab2.FindViewById<TextView>(Resource.Id.UserDefinedLivingCostDecreaseRateTextView).Text);
+                LivingCostAlternative.DecreaseRate = UsersInputfields.ConvertStringToSingle(viewTab2.FindViewById<TextView>(Resource.Id.tvLivingCostReductionRateChoise).Text);
                 LivingCostAlternative.DecreaseRateStartYear = WorkIncomeCustomer.EndYear;
             }
             else
@@ -821,12 +821,12 @@ namespace MisaTec.Resources
             LivingCost2.Description = "Aanvullende kosten Alternatief";
             LivingCost2.Owner = enmOwnerType.Customer;
             LivingCost2.PlanningSituation = enmPlanningSituationType.AlternativeSituation;
-            LivingCost2.Amount = UsersInputfields.ConvertStringToLong(viewTab4.FindViewById<TextView>(Resource.Id.RealEstateAdditionalCostsTextView).Text);
+            LivingCost2.Amount = UsersInputfields.ConvertStringToLong(viewTab4.FindViewById<TextView>(Resource.Id.tvRealEstateAdditionalCostsChoise).Text);
             LivingCost2.StartYear = UsersInputfields.InputFields.PlanningProperties.PlanningStartYear;
             LivingCost2.EndYear = UsersInputfields.InputFields.PlanningProperties.PlanningEndYear + 10;
             LivingCost2.CustomerDeceaseDecreaseRate = 0f;
             LivingCost2.PartnerDeceaseDecreaseRate = 0f;
-            LivingCost2.IndexationRate = UsersInputfields.ConvertStringToSingle(viewTab4.FindViewById<TextView>(Resource.Id.RealEstateAdditionalCostIndexationRateTextView).Text);
+            LivingCost2.IndexationRate = UsersInputfields.ConvertStringToSingle(viewTab4.FindViewById<TextView>(Resource.Id.tvRealEstateAdditionalCostsIndexationRateChoise).Text);
 
             CollLivingCosts.Add(LivingCost2);
 
@@ -840,7 +840,7 @@ namespace MisaTec.Resources
             LivingCostMarginPurchase.EndYear = UsersInputfields.InputFields.PlanningProperties.PlanningEndYear;
             LivingCostMarginPurchase.CustomerDeceaseDecreaseRate = 0f;
             LivingCostMarginPurchase.PartnerDeceaseDecreaseRate = 0f;
-            LivingCostMarginPurchase.IndexationRate = UsersInputfields.ConvertStringToSingle(viewTab2.FindViewById<TextView>(Resource.Id.PurchaseCostsPercentageTextView).Text);
+            LivingCostMarginPurchase.IndexationRate = UsersInputfields.ConvertStringToSingle(viewTab2.FindViewById<TextView>(Resource.Id.tvRealEstatePurchaseCostRateChoise).Text);
 
             CollLivingCosts.Add(LivingCostMarginPurchase);
 
@@ -854,7 +854,7 @@ namespace MisaTec.Resources
             LivingCostMortgageContribution.EndYear = UsersInputfields.InputFields.PlanningProperties.PlanningEndYear;
             LivingCostMortgageContribution.CustomerDeceaseDecreaseRate = 0f;
             LivingCostMortgageContribution.PartnerDeceaseDecreaseRate = 0f;
-            LivingCostMortgageContribution.Amount = UsersInputfields.ConvertStringToLong(viewTab4.FindViewById<TextView>(Resource.Id.MortgageContributionTextView).Text);
+            LivingCostMortgageContribution.Amount = UsersInputfields.ConvertStringToLong(viewTab4.FindViewById<TextView>(Resource.Id.tvOwnResourcesChoise).Text);
 
             CollLivingCosts.Add(LivingCostMortgageContribution);
 
@@ -880,16 +880,16 @@ namespace MisaTec.Resources
             Investment.InvestmentIsSavingAccount = true;
             Investment.ReinvestmentPriority = enmPriorityType.Highest;
             Investment.WithdrawalPriority = enmPriorityType.Highest;
-            Investment.InterestRate = UsersInputfields.ConvertStringToSingle(viewTab4.FindViewById<TextView>(Resource.Id.InterestRateFromTextView).Text, true);
+            Investment.InterestRate = UsersInputfields.ConvertStringToSingle(viewTab4.FindViewById<TextView>(Resource.Id.tvSavingAccountInterestRateChoise).Text, true);
             Investment.GrowthRate = 5f;
             Investment.DividendRate = 2f;
             Investment.StartYear = UsersInputfields.InputFields.PlanningProperties.PlanningStartYear;
             Investment.EndYear = UsersInputfields.InputFields.PlanningProperties.PlanningEndYear + 20;
             Investment.BenefitStartYear = Math.Max(UsersInputfields.InputFields.Customer.DateOfBirth.Year + 67, UsersInputfields.InputFields.PlanningProperties.PlanningStartYear + 10);
             Investment.BenefitDuration = 10;
-            Investment.AccountBalanceAtPlanningStartYear = UsersInputfields.ConvertStringToLong(viewTab4.FindViewById<TextView>(Resource.Id.TotalSavingsTextView).Text);
-            Investment.Contribution = UsersInputfields.ConvertStringToLong(viewTab4.FindViewById<TextView>(Resource.Id.SavingAmountHalfYearTextView).Text);
-            Investment.ContributionDuration = Convert.ToInt32(viewTab2.FindViewById<TextViewUserControl>(Resource.Id.StandardLivingCostEndYearCustomerTextView).TextValue) - UsersInputfields.InputFields.PlanningProperties.PlanningStartYear + UsersInputfields.InputFields.Customer.DateOfBirth.Year;
+            Investment.AccountBalanceAtPlanningStartYear = UsersInputfields.ConvertStringToLong(viewTab4.FindViewById<TextView>(Resource.Id.tvSavingAccountBalanceChoise).Text);
+            Investment.Contribution = UsersInputfields.ConvertStringToLong(viewTab4.FindViewById<TextView>(Resource.Id.tvAnnualSavingAmountChoise).Text);
+            Investment.ContributionDuration = Convert.ToInt32(viewTab2.FindViewById<TextViewUserControl>(Resource.Id.tuDesiredPensionAgeCustomerChoise).TextValue) - UsersInputfields.InputFields.PlanningProperties.PlanningStartYear + UsersInputfields.InputFields.Customer.DateOfBirth.Year;
 
             CollInvestments.Add(Investment);
 
@@ -909,15 +909,15 @@ namespace MisaTec.Resources
             Investment2.InvestmentIsSavingAccount = true;
             Investment2.ReinvestmentPriority = enmPriorityType.Highest;
             Investment2.WithdrawalPriority = enmPriorityType.Highest;
-            Investment2.InterestRate = UsersInputfields.ConvertStringToSingle(viewTab4.FindViewById<TextView>(Resource.Id.InterestRateFromTextView).Text, true);
+            Investment2.InterestRate = UsersInputfields.ConvertStringToSingle(viewTab4.FindViewById<TextView>(Resource.Id.tvSavingAccountInterestRateChoise).Text, true);
             Investment2.GrowthRate = 5f;
             Investment2.DividendRate = 2f;
             Investment2.StartYear = UsersInputfields.InputFields.PlanningProperties.PlanningStartYear;
             Investment2.EndYear = UsersInputfields.InputFields.PlanningProperties.PlanningStartYear + 20;
             Investment2.BenefitStartYear = Math.Max(UsersInputfields.InputFields.Customer.DateOfBirth.Year + 67, UsersInputfields.InputFields.PlanningProperties.PlanningStartYear + 10);
             Investment2.BenefitDuration = 10;
-            Investment2.AccountBalanceAtPlanningStartYear = UsersInputfields.ConvertStringToLong(viewTab4.FindViewById<TextView>(Resource.Id.TotalSavingsTextView).Text) - UsersInputfields.ConvertStringToLong(viewTab4.FindViewById<TextView>(Resource.Id.MortgageContributionTextView).Text);
-            Investment2.ContributionDuration = Convert.ToInt32(viewTab2.FindViewById<TextViewUserControl>(Resource.Id.StandardLivingCostEndYearCustomerTextView).TextValue) - UsersInputfields.InputFields.PlanningProperties.PlanningStartYear + UsersInputfields.InputFields.Customer.DateOfBirth.Year;
+            Investment2.AccountBalanceAtPlanningStartYear = UsersInputfields.ConvertStringToLong(viewTab4.FindViewById<TextView>(Resource.Id.tvSavingAccountBalanceChoise).Text) - UsersInputfields.ConvertStringToLong(viewTab4.FindViewById<TextView>(Resource.Id.tvOwnResourcesChoise).Text);
+            Investment2.ContributionDuration = Convert.ToInt32(viewTab2.FindViewById<TextViewUserControl>(Resource.Id.tuDesiredPensionAgeCustomerChoise).TextValue) - UsersInputfields.InputFields.PlanningProperties.PlanningStartYear + UsersInputfields.InputFields.Customer.DateOfBirth.Year;
 
             CollInvestments.Add(Investment2);
 
@@ -930,8 +930,8 @@ namespace MisaTec.Resources
             Mortgage.GermanLocalization = MortgageGermanLocalization;
 
             var MortgageDutchLocalization = new clsInputDefinitions.clsDutchMortgageLocalization();
-            MortgageDutchLocalization.RenteFiscaalAftrekbaar = Convert.ToBoolean(GetYesNoIndex(viewTab4.FindViewById<TextView>(Resource.Id.TaxDeductibleInterestTextView).Text));
-            MortgageDutchLocalization.RenteFiscaalAftrekbaarEindjaar = DateTime.Now.Year + Convert.ToInt32(viewTab4.FindViewById<TextViewUserControl>(Resource.Id.TaxDeductibleInterestEndYearTextView).TextValue);
+            MortgageDutchLocalization.RenteFiscaalAftrekbaar = Convert.ToBoolean(GetYesNoIndex(viewTab4.FindViewById<TextView>(Resource.Id.tvMortgageInterestTaxDeductibleChoise).Text));
+            MortgageDutchLocalization.RenteFiscaalAftrekbaarEindjaar = DateTime.Now.Year + Convert.ToInt32(viewTab4.FindViewById<TextViewUserControl>(Resource.Id.tuMortgageInterestTaxDeductionYearsChoise).TextValue);
             Mortgage.DutchLocalization = MortgageDutchLocalization;
 
 
@@ -939,18 +939,18 @@ namespace MisaTec.Resources
             Mortgage.Description = "Hypotheek 1";
             Mortgage.ID = Guid.NewGuid().ToString();
             Mortgage.PlanningSituation = enmPlanningSituationType.AlternativeSituation;
-            Mortgage.InterestRate = UsersInputfields.ConvertStringToSingle(viewTab4.FindViewById<TextView>(Resource.Id.InterestRateTextView).Text, true);
+            Mortgage.InterestRate = UsersInputfields.ConvertStringToSingle(viewTab4.FindViewById<TextView>(Resource.Id.tvMortgageInterestRateChoise).Text, true);
             Mortgage.MortgageType = enmMortgageType.Annuity;
             var AnnualValuesMortgage = new clsInputDefinitions.clsCollAnnualValues();
             Mortgage.AnnualValues = AnnualValuesMortgage;
 
             //Hypotheekbedrag is gelijk aan de aankoopprijs inclusief kosten koper, verminderd met de inbreng eigen geld
-            long NetPurchasePrice = (long)(UsersInputfields.ConvertStringToLong(viewTab2.FindViewById<TextView>(Resource.Id.PurchasePriceTextview).Text) * (1.0f + (UsersInputfields.ConvertStringToSingle(viewTab2.FindViewById<TextView>(Resource.Id.PurchaseCostsPercentageTextView).Text) / 100.0f))) - UsersInputfields.ConvertStringToLong(viewTab4.FindViewById<TextView>(Resource.Id.MortgageContributionTextView).Text);
+            long NetPurchasePrice = (long)(UsersInputfields.ConvertStringToLong(viewTab2.FindViewById<TextView>(Resource.Id.tvRealEstatePurchasePriceChoise).Text) * (1.0f + (UsersInputfields.ConvertStringToSingle(viewTab2.FindViewById<TextView>(Resource.Id.tvRealEstatePurchaseCostRateChoise).Text) / 100.0f))) - UsersInputfields.ConvertStringToLong(viewTab4.FindViewById<TextView>(Resource.Id.tvOwnResourcesChoise).Text);
             Mortgage.DebtAtStartYear = NetPurchasePrice;
 
             Mortgage.StartYear = UsersInputfields.InputFields.PlanningProperties.PlanningStartYear;
-            Mortgage.EndYear = Mortgage.StartYear + Convert.ToInt32(viewTab4.FindViewById<TextViewUserControl>(Resource.Id.MortgagePeriodTextView).TextValue);
-            Mortgage.FixedInterestMutationYear = Mortgage.StartYear + Convert.ToInt32(viewTab4.FindViewById<TextViewUserControl>(Resource.Id.FixedInterestYearTextView).TextValue);
+            Mortgage.EndYear = Mortgage.StartYear + Convert.ToInt32(viewTab4.FindViewById<TextViewUserControl>(Resource.Id.tuMortgageDurationChoise).TextValue);
+            Mortgage.FixedInterestMutationYear = Mortgage.StartYear + Convert.ToInt32(viewTab4.FindViewById<TextViewUserControl>(Resource.Id.tuMortgageFixedInterestRatePeriodChoise).TextValue);
 
             CollMortgages.Add(Mortgage);
 
@@ -969,7 +969,7 @@ namespace MisaTec.Resources
 
         internal static bool DataIsValid(View viewTabLayout4)
         {
-            if (UsersInputfields.ConvertStringToLong(viewTabLayout4.FindViewById<TextView>(Resource.Id.MortgageContributionTextView).Text) > UsersInputfields.ConvertStringToLong(viewTabLayout4.FindViewById<TextView>(Resource.Id.TotalSavingsTextView).Text))
+            if (UsersInputfields.ConvertStringToLong(viewTabLayout4.FindViewById<TextView>(Resource.Id.tvOwnResourcesChoise).Text) > UsersInputfields.ConvertStringToLong(viewTabLayout4.FindViewById<TextView>(Resource.Id.tvSavingAccountBalanceChoise).Text))
             {
                 return false;
             }

@@ -156,7 +156,14 @@ namespace Android.Widget
         public int DayOfMonth { get; internal set; }
         public long MaxDate { get; set; }
         public long MinDate { get; set; }
-        public void UpdateDate(int year, int month, int dayOfMonth) { Year = year; Month = month; DayOfMonth = dayOfMonth; }
+        /// <summary>As on Android, a date outside MinDate..MaxDate (milliseconds since 1970, where set) becomes the nearest bound.</summary>
+        public void UpdateDate(int year, int month, int dayOfMonth)
+        {
+            DateTime date = new DateTime(year, month + 1, dayOfMonth), epoch = new DateTime(1970, 1, 1);
+            if (MinDate != 0 && date < epoch.AddMilliseconds(MinDate)) date = epoch.AddMilliseconds(MinDate);
+            if (MaxDate != 0 && date > epoch.AddMilliseconds(MaxDate)) date = epoch.AddMilliseconds(MaxDate);
+            Year = date.Year; Month = date.Month - 1; DayOfMonth = date.Day;
+        }
     }
 
     public interface IListAdapter
