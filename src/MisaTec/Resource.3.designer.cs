@@ -184,19 +184,14 @@ namespace MisaTec
 			// aapt resource value: 0x7f08000f
 
 			// aapt resource value: 0x7f080010
-			public const int HelpTab1 = 2131230736;
 
 			// aapt resource value: 0x7f080011
-			public const int HelpTab2 = 2131230737;
 
 			// aapt resource value: 0x7f080012
-			public const int HelpTab3 = 2131230738;
 
 			// aapt resource value: 0x7f080013
-			public const int HelpTab4 = 2131230739;
 
 			// aapt resource value: 0x7f080014
-			public const int HelpTab5 = 2131230740;
 
 			// aapt resource value: 0x7f080015
 
@@ -209,7 +204,6 @@ namespace MisaTec
 			// aapt resource value: 0x7f080019
 
 			// aapt resource value: 0x7f08001a
-			public const int Info = 2131230746;
 
 			// aapt resource value: 0x7f08001b
 
@@ -341,7 +335,6 @@ namespace MisaTec
 			public const int lloutputslggnoeigendwoning = 2131230796;
 
 			// aapt resource value: 0x7f08004d
-			public const int mProVersion = 2131230797;
 
 			// aapt resource value: 0x7f08004e
 			public const int report = 2131230798;

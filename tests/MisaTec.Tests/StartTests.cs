@@ -48,6 +48,18 @@ namespace MisaTec.Tests
         }
 
         [Fact]
+        public void TermsRefusedEndsTheApp()
+        {
+            Phone phone = StartApp(NewDataFolder());
+            foreach (string Touch in new[] { "tap bt_YES", "allow", "tap bt_YES" })
+                Assert.Null(phone.Do(Touch));
+            Assert.Contains("textViewHeader: Gebruiksvoorwaarden", phone.Screen());
+            Assert.Null(phone.Do("tap bt_NO"));
+            Assert.True(phone.Ended);
+            Assert.Null(phone.Crash);
+        }
+
+        [Fact]
         public void PermissionDeniedEndsTheApp()
         {
             Phone phone = StartApp(NewDataFolder());

@@ -12,7 +12,7 @@ namespace MisaTec.Resources
         AlertDialog Dialog;
 
         /// <summary>
-        /// itemID only matters when it equals Resource.Id.mProVersion. It then opens the activation
+        /// itemID only matters when it equals Resource.Id.change. It then opens the activation
         /// flow on YES and turns NO into a plain close instead of exiting the app.
         /// </summary>
         internal CustomDialog(Activity context, View v, string textHeader, string text1, string text2, string text3, string text4, General.enmDialogType dialogType, int itemID = 0)
@@ -122,7 +122,7 @@ namespace MisaTec.Resources
 
                 // The activation dialog opens only when the pro version is not already valid. It
                 // is shown after this dialog is dismissed, so the two never stack.
-                if (itemID == Resource.Id.mProVersion && General.ValidateProVersion(context, v) == false)
+                if (itemID == Resource.Id.change && General.ValidateProVersion(context, v) == false)
                 {
                     ActivationDialog customDialog = new ActivationDialog(context,
                         v,
@@ -135,7 +135,7 @@ namespace MisaTec.Resources
             };
             view.FindViewById<Button>(Resource.Id.bt_NO).Click += delegate
             {
-                if (itemID == Resource.Id.mProVersion)
+                if (itemID == Resource.Id.change)
                 {
                     if (Dialog != null)
                         Dialog.Dismiss();

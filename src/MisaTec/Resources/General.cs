@@ -1082,7 +1082,7 @@ namespace MisaTec.Resources
             
             switch (itemID)
             {
-                case Resource.Id.Info:
+                case Resource.Id.helpme:
                     string BasisProOrDevelopmentText = " (Basis versie " + v.Context.PackageManager.GetPackageInfo(v.Context.PackageName, 0).VersionName + ")";
 
                     if (AppType == enmAppType.ProVersion)
@@ -1106,32 +1106,32 @@ namespace MisaTec.Resources
                     HelpText3 = "Door naar het toekomstige vermogen te kijken, kunt u bepalen welke optie op termijn voor u beter uitpakt.";
                     HelpText4 = "Voor eventuele vragen zijn wij te bereiken via E-mailadres support@hypotheekapp.example.";
                     break;
-                case Resource.Id.HelpTab1:
+                case Resource.Id.helpstep1:
                     TextHeader = "Help - Stap 1";
                     HelpText1 = "Stap 1 is bedoeld om persoonsgegevens in te vullen. HYPOTHEEK of HUUR bepaalt automatisch eventuele Kinderbijslag.";
                     HelpText2 = "U kunt bij het onderdeel 'KINDEREN VAN DE PERSOON' ook toekomstige kinderen opgeven.";
                     HelpText3 = "Gegevens wijzigt u door op een vraag of antwoord te klikken.";
                     break;
-                case Resource.Id.HelpTab2:
+                case Resource.Id.helpstep2:
                     TextHeader = "Help - Stap 2";
                     HelpText1 = "Het veld 'Inflatie' is alleen beschikbaar voor de Pro versie. Kiest u aldaar voor een inflatiepercentage dat groter is dan nul dan wordt de calculatie gemaakt op basis van het z.g. Koopkrachtmodel. Dit houdt in dat toekomstige bedragen worden berekend en weergegeven op basis van de huidige koopkracht.";
                     HelpText2 = "HYPOTHEEK of HUUR berekent automatisch de kosten van Levensonderhoud aan de hand van een simpele rekensom. U kunt deze laten stijgen door bij het veld 'Indexatie Levensonderhoud' het gewenste percentage te kiezen. Kiest u daar voor 0% doch bij 'Inflatie' heeft u bijvoorbeeld voor 2% gekozen, dan zal het levensonderhoud jaarlijks met 2% afnemen. Dit is een logisch gevolg van het Koopkrachtmodel.";
                     HelpText3 = "Het veld 'Verlaging Levensonderhoud' is alleen beschikbaar voor de Pro versie. Met dit veld kunt u de kosten voor levensonderhoud verlagen vanaf de gekozen 'Gewenste Pensioenleeftijd'.";
                     HelpText4 = "De gekozen leeftijd van de persoon bij het veld 'Gewenste Pensioenleeftijd' wordt verder door HYPOTHEEK of HUUR gebruikt als eindjaar van het bij Stap 3 in te vullen arbeidsinkomen en het bij Stap 4 in te vullen 'Spaarbedrag (p.j.)'.";
                     break;
-                case Resource.Id.HelpTab3:
+                case Resource.Id.helpstep3:
                     TextHeader = "Help - Stap 3";
                     HelpText1 = "Uw huidige inkomen en uw toekomstige pensioenen kunt u invoeren bij Stap 3. U dient hier bruto bedragen op jaarbasis (p.j.) in te vullen. De Inkomstenbelasting wordt automatisch berekend door HYPOTHEEK of HUUR.";
                     HelpText2 = "AOW wordt tevens door HYPOTHEEK of HUUR automatisch berekend. U dient zodoende bij de velden 'PENSIOEN/LIJFRENTE' bedragen in te vullen exclusief het bedrag aan AOW.";
                     break;
-                case Resource.Id.HelpTab4:
+                case Resource.Id.helpstep4:
                     TextHeader = "Help - Stap 4";
                     HelpText1 = "Alle bedragen die u bij Stap 4 invult, dienen - overeenkomstig de bedragen bij Stap 3 - op jaarbasis (p.j.) ingevuld te worden.";
                     HelpText2 = "HYPOTHEEK of HUUR berekent geen Huurtoeslag. Als u deze ontvangt dat dient u het bedrag bij Huidige Huurlasten overeenkomstig hiermee te verlagen.";
                     HelpText3 = "Bij het veld 'Spaarbedrag (p.j.)' vult u het bedrag in wat u gemiddeld de afgelopen 3 jaar op jaarbasis heeft gespaard. Aan de hand van dit bedrag kan HYPOTHEEK of HUUR op de euro nauwkeurig uw kosten voor levensonderhoud bepalen middels een simpele rekensom. Spaart u doch heeft u geen of weinig saldo de afgelopen 3 jaar opgebouwd dan dient u hier geen bedrag in te vullen.";
                     HelpText4 = "Na de door u opgegeven 'Rentevastheidsperiode' wijzigt HYPOTHEEK of HUUR automatisch de door u ingevoerde 'Rente' voor de hypotheek naar 5%.";
                     break;
-                case Resource.Id.HelpTab5:
+                case Resource.Id.helpstep5:
                     TextHeader = "Help - Stap 5";
                     HelpText1 = "Stap 5 is het resultatenscherm van HYPOTHEEK of HUUR en toont u het volgende: Lasten-overzicht, Planning-overzicht, Fiscaal-overzicht en Grafieken. U kiest één van deze opties door op de knop rechtsonderin het scherm te klikken.";
                     HelpText2 = "Het Lasten-overzicht toont u voor ieder jaar de bruto woonlasten op jaarbasis alsmede het opgebouwde vermogen conform de onderliggende financiële planning.";
@@ -1176,6 +1176,8 @@ namespace MisaTec.Resources
 
         internal static bool SetEncryptedKey(View v, string EncryptedKey)
         {
+            try
+            {
             string Signature = UsersInputfields.Decrypting(EncryptedKey);
             DateTime ExpirationDate = new DateTime(Convert.ToInt32("20" + Signature.Substring(7, 2)), Convert.ToInt32(Signature.Substring(4, 2)), Convert.ToInt32(Signature.Substring(1, 2)));
             string printFormatedDateString = GetExpirationDateStringOfEncryptedKey(EncryptedKey);
@@ -1191,8 +1193,6 @@ namespace MisaTec.Resources
 
             if (efDataSet.Device.Substring(efDataSet.Device.Length - 1, 1) == Signature.Substring(0, 1) && efDataSet.Manufacturer.Substring(efDataSet.Manufacturer.Length - 1, 1) == Signature.Substring(3, 1) && efDataSet.DeviceName.Substring(efDataSet.DeviceName.Length - 1, 1) == Signature.Substring(6, 1) && efDataSet.Version.Substring(efDataSet.Version.Length - 1, 1) == Signature.Substring(9, 1))
             {
-                try
-                    {
                     DateTimeOffset? currentDateTime = GetCurrentDateTimeOffSet();
                     if (currentDateTime < ExpirationDate)
                     {
@@ -1200,11 +1200,11 @@ namespace MisaTec.Resources
                         SaveSettingsToFile(v, filesDir + "/settings.xml", efDataSet);
                         return true;
                     }
-                }
-                catch
-                {
-                    return false;
-                }
+            }
+            }
+            catch
+            {
+                return false;
             }
             return false;
         }
