@@ -3,24 +3,13 @@ using Launcher;
 using MisaTec.Resources;
 using Xunit;
 using static CymeTor.Service;
+using static MisaTec.Tests.StartTests;
 
 namespace MisaTec.Tests
 {
     /// <summary>The four input pages, driven through their dialogs; moving to page 5 saves them to InputFields.</summary>
     public class InputPagesTests
     {
-        static Phone Started()
-        {
-            Phone phone = StartTests.StartApp(StartTests.NewDataFolder());
-            Do(phone, "tap bt_YES", "allow", "tap bt_YES", "tap bt_YES");
-            return phone;
-        }
-
-        static void Do(Phone phone, params string[] Touches)
-        {
-            foreach (string Touch in Touches) Assert.Null(phone.Do(Touch));
-        }
-
         static CymeTor.clsInputDefinitions.clsInputFields SavedOnPage5(Phone phone)
         {
             Do(phone, "swipe 5");
@@ -30,7 +19,7 @@ namespace MisaTec.Tests
         [Fact]
         public void Page1_PersonPartnerAndTwoChildren()
         {
-            Phone phone = Started();
+            Phone phone = Started(NewDataFolder());
             Do(phone, "tap tvCustomerGenderChoise");
             Assert.Contains("[tvCustomerGenderChoise] Man (on colorLightRed)", phone.Screen());
             Assert.Contains("(*) Man", phone.Screen());
@@ -60,7 +49,7 @@ namespace MisaTec.Tests
         [Fact]
         public void Page2_HousePriceGrowthAndPensionAge_BasicKeepsInflationAndReductionFixed()
         {
-            Phone phone = Started();
+            Phone phone = Started(NewDataFolder());
             Do(phone, "tap tvCivilStatusChoise", "pick Getrouwd", "tap bt_YES", "swipe 2");
             Do(phone, "tap tvRealEstatePurchasePriceChoise", "type et1 350000", "tap bt_YES");
             Do(phone, "tap tvRealEstatePurchaseCostRateChoise", "slide 6", "tap bt_YES");
@@ -89,7 +78,7 @@ namespace MisaTec.Tests
         [Fact]
         public void Page3_WorkAndPensionIncomes()
         {
-            Phone phone = Started();
+            Phone phone = Started(NewDataFolder());
             Do(phone, "tap tvCivilStatusChoise", "pick Samenwonend", "tap bt_YES", "tap tvPartnerBirthdayChoise", "date 05-06-1990", "swipe 3");
             Do(phone, "tap tvCustomerCurrentWorkIncomeChoise", "type et1 48000", "tap bt_YES");
             Do(phone, "tap tvCustomerWorkIncomeIndexationRateChoise", "pick 2%", "tap bt_YES");
@@ -117,7 +106,7 @@ namespace MisaTec.Tests
         [Fact]
         public void Page4_RentSavingsAndMortgage_OwnFundsAboveSavingsBecomeTheBalance_EmptyNumberIsZero()
         {
-            Phone phone = Started();
+            Phone phone = Started(NewDataFolder());
             Do(phone, "swipe 4");
             Do(phone, "tap tvCurrentRentingCostsChoise", "type et1 14400", "tap bt_YES");
             Do(phone, "tap tvCurrentRentingCostsIndexationRateChoise", "pick 2%", "tap bt_YES");

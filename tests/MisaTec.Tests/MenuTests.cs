@@ -3,28 +3,17 @@ using System.IO;
 using Launcher;
 using MisaTec.Resources;
 using Xunit;
+using static MisaTec.Tests.StartTests;
 
 namespace MisaTec.Tests
 {
     /// <summary>The help button, the options menu (help, About, Pro, website, exit).</summary>
     public class MenuTests
     {
-        static Phone Started(string DataFolder)
-        {
-            Phone phone = StartTests.StartApp(DataFolder);
-            Do(phone, "tap bt_YES", "allow", "tap bt_YES", "tap bt_YES");
-            return phone;
-        }
-
-        static void Do(Phone phone, params string[] Touches)
-        {
-            foreach (string Touch in Touches) Assert.Null(phone.Do(Touch));
-        }
-
         [Fact]
         public void HelpButtonAndHelpMenuShowTheStepsText()
         {
-            Phone phone = Started(StartTests.NewDataFolder());
+            Phone phone = Started(NewDataFolder());
             for (int Page = 1; Page <= 4; Page++)
             {
                 Do(phone, "swipe " + Page, "tap fab_help");
@@ -39,7 +28,7 @@ namespace MisaTec.Tests
         [Fact]
         public void AboutShowsTheBasisVersion()
         {
-            Phone phone = Started(StartTests.NewDataFolder());
+            Phone phone = Started(NewDataFolder());
             Do(phone, "menu helpme");
             Assert.Contains("textViewHeader: HYPOTHEEK of HUUR (Basis versie 2021.1)", phone.Screen());
         }
@@ -47,7 +36,7 @@ namespace MisaTec.Tests
         [Fact]
         public void ProUpgrade_NoKeepsTheAppRunning_AWrongKeyIsRefused()
         {
-            Phone phone = Started(StartTests.NewDataFolder());
+            Phone phone = Started(NewDataFolder());
             Do(phone, "menu change", "tap bt_NO");
             Assert.False(phone.Ended);
             Assert.DoesNotContain("-- dialog", phone.Screen());
@@ -65,7 +54,7 @@ namespace MisaTec.Tests
         [Fact]
         public void WebsiteOpensTheVendorsPage()
         {
-            Phone phone = Started(StartTests.NewDataFolder());
+            Phone phone = Started(NewDataFolder());
             TextWriter Console = System.Console.Out;
             var Printed = new StringWriter();
             System.Console.SetOut(Printed);
@@ -78,13 +67,13 @@ namespace MisaTec.Tests
         [Fact]
         public void ExitSavesTheInputs_TheNextStartShowsThem()
         {
-            string DataFolder = StartTests.NewDataFolder();
+            string DataFolder = NewDataFolder();
             Phone phone = Started(DataFolder);
             Do(phone, "swipe 3", "tap tvCustomerCurrentWorkIncomeChoise", "type et1 52000", "tap bt_YES", "menu exit");
             Assert.True(phone.Ended);
             Assert.Null(phone.Crash);
 
-            phone = StartTests.StartApp(DataFolder);
+            phone = StartApp(DataFolder);
             Do(phone, "tap bt_YES", "tap bt_YES", "swipe 3");
             Assert.Contains("[tvCustomerCurrentWorkIncomeChoise] € 52.000", phone.Screen());
         }

@@ -17,14 +17,26 @@ namespace MisaTec.Tests
 
         internal static string NewDataFolder() => Path.Combine(Path.GetTempPath(), "MisaTec.Tests", Guid.NewGuid().ToString("N"));
 
+        /// <summary>A first start with the permission granted and the two questions answered JA: page 1.</summary>
+        internal static Phone Started(string DataFolder)
+        {
+            Phone phone = StartApp(DataFolder);
+            Do(phone, "tap bt_YES", "allow", "tap bt_YES", "tap bt_YES");
+            return phone;
+        }
+
+        internal static void Do(Phone phone, params string[] Touches)
+        {
+            foreach (string Touch in Touches) Assert.Null(phone.Do(Touch));
+        }
+
         [Fact]
         public void TermsAcceptedAndPermissionGrantedLeaveBasicPage1_AndARestartReadsTheDataFolder()
         {
             string DataFolder = NewDataFolder();
             Phone phone = StartApp(DataFolder);
             Assert.Contains("textViewHeader: Schrijfrechten", phone.Screen());
-            foreach (string Touch in new[] { "tap bt_YES", "allow", "tap bt_YES", "tap bt_YES" })
-                Assert.Null(phone.Do(Touch));
+            Do(phone, "tap bt_YES", "allow", "tap bt_YES", "tap bt_YES");
 
             string Screen = phone.Screen();
             Assert.DoesNotContain("-- dialog", Screen);
@@ -51,8 +63,7 @@ namespace MisaTec.Tests
         public void TermsRefusedEndsTheApp()
         {
             Phone phone = StartApp(NewDataFolder());
-            foreach (string Touch in new[] { "tap bt_YES", "allow", "tap bt_YES" })
-                Assert.Null(phone.Do(Touch));
+            Do(phone, "tap bt_YES", "allow", "tap bt_YES");
             Assert.Contains("textViewHeader: Gebruiksvoorwaarden", phone.Screen());
             Assert.Null(phone.Do("tap bt_NO"));
             Assert.True(phone.Ended);
