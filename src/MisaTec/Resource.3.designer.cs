@@ -231,7 +231,6 @@ namespace MisaTec
 			// aapt resource value: 0x7f080026
 
 			// aapt resource value: 0x7f080027
-			public const int ResultPlanningFigures = 2131230759;
 
 			// aapt resource value: 0x7f080028
 
@@ -332,7 +331,6 @@ namespace MisaTec
 			public const int imageView1 = 2131230795;
 
 			// aapt resource value: 0x7f08004c
-			public const int lloutputslggnoeigendwoning = 2131230796;
 
 			// aapt resource value: 0x7f08004d
 

@@ -284,6 +284,22 @@ namespace Launcher
 
         string Item(IMenuItem item) => (item.ItemId == 0 ? "  " : "[" + Resources.Name(item.ItemId) + "] ") + item.TitleFormatted;
 
+        /// <summary>A grid as the user reads it: its header (unless hidden), then a line a row, the cells
+        /// of its columns (those the app defines, else the table's own) joined by " | ".</summary>
+        static void Grid(Syncfusion.SfDataGrid.SfDataGrid grid, StringBuilder text)
+        {
+            if (!(grid.ItemsSource is System.Data.DataTable table)) return;
+            List<(string Name, string Header)> columns = grid.Columns.Count > 0
+                ? grid.Columns.Select(c => (c.MappingName, c.HeaderText ?? c.MappingName)).ToList()
+                : table.Columns.Cast<System.Data.DataColumn>().Select(c => (c.ColumnName, c.ColumnName)).ToList();
+            if (grid.HeaderRowHeight != 0) text.AppendLine("grid: " + string.Join(" | ", columns.Select(c => c.Header)));
+            else text.AppendLine("grid:");
+            foreach (System.Data.DataRow row in table.Rows)
+                text.AppendLine("  " + string.Join(" | ", columns.Select(c => table.Columns.Contains(c.Name) ? row[c.Name].ToString() : "")));
+        }
+
+        static object Bound(object item, string path) => item.GetType().GetProperty(path)?.GetValue(item);
+
         void Describe(View root, StringBuilder text)
         {
             var shown = new HashSet<View>();
@@ -309,6 +325,15 @@ namespace Launcher
                         break;
                     case Google.Android.Material.Tabs.TabLayout tabs:
                         text.AppendLine("tabs: " + string.Join(" ", Enumerable.Range(1, tabs.TabCount).Select(i => tabs.ViewPager?.CurrentItem == i - 1 ? "[" + i + "]" : i.ToString())));
+                        break;
+                    case Syncfusion.SfDataGrid.SfDataGrid grid:
+                        Grid(grid, text);
+                        break;
+                    case Com.Syncfusion.Charts.SfChart chart:
+                        text.AppendLine("chart: " + chart.Title.Text);
+                        foreach (Com.Syncfusion.Charts.CartesianSeries series in chart.Series.OfType<Com.Syncfusion.Charts.CartesianSeries>())
+                            text.AppendLine("  " + series.Label + ": " + string.Join(", ", (series.ItemsSource ?? new object[0]).Cast<object>()
+                                .Select(point => Bound(point, series.XBindingPath) + " " + Bound(point, series.YBindingPath))));
                         break;
                     case Com.Syncfusion.Sfbusyindicator.SfBusyIndicator busy:
                         if (busy.IsBusy) text.AppendLine("(busy) " + busy.Title);

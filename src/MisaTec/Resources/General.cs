@@ -1001,7 +1001,7 @@ namespace MisaTec.Resources
 
             if (UsersInputfields.InputFields.CollLivingCosts[0].Amount < 6000)
             {
-                ShowErrorDialog(context, v, "De berekende resulaten zijn onrealistisch omdat de vastgestelde Levensonderhoudkosten op jaarbasis lager zijn dan 6000 Euro (zie het Plannings-overzicht).", "U dient de ingevoerde gegevens aan te passen zoals het verhogen van het arbeidsinkomen bij Stap 3 of het verlagen van de huidige huurlasten bij Stap 4 of het verlagen van het spaarbedrag bij Stap 4.");
+                context.RunOnUiThread(() => ShowErrorDialog(context, v, "De berekende resulaten zijn onrealistisch omdat de vastgestelde Levensonderhoudkosten op jaarbasis lager zijn dan 6000 Euro (zie het Plannings-overzicht).", "U dient de ingevoerde gegevens aan te passen zoals het verhogen van het arbeidsinkomen bij Stap 3 of het verlagen van de huidige huurlasten bij Stap 4 of het verlagen van het spaarbedrag bij Stap 4."));
             }
 
             UsersInputfields.InputFields.CollLivingCosts[2].Amount = UsersInputfields.InputFields.CollLivingCosts[0].Amount;

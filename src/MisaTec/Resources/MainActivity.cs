@@ -439,7 +439,7 @@ namespace MisaTec.Resources
             BusyIndicator.TextColor = General.GetAndroidGraphicsColor(viewpager.GetChildAt(4).Context, Resource.Color.colorAccent);
             BusyIndicator.SetBackgroundColor(General.GetAndroidGraphicsColor(viewpager.GetChildAt(4).Context, Resource.Color.transparent));
 
-            LinearLayout LayOut = viewpager.GetChildAt(4).FindViewById<LinearLayout>(Resource.Id.lloutputslggnoeigendwoning);
+            LinearLayout LayOut = viewpager.GetChildAt(4).FindViewById<LinearLayout>(Resource.Id.scrollViewLayout);
             // The layout is emptied so the indicator is the only thing shown until SetLayout
             // replaces it with the results.
             LayOut.RemoveAllViews();

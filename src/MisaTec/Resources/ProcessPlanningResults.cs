@@ -121,7 +121,7 @@ namespace MisaTec.Resources
         internal static bool PlanningResultsAreRealistic = true;
         internal static int SelectedPlanningYear = DateTime.Now.Year;
         internal static int PlanningStartYear = DateTime.Now.Year;
-        internal static int SelectedResultsMenuItemId = Resource.Id.ResultPlanningFigures;
+        internal static int SelectedResultsMenuItemId = Resource.Id.table;
         internal static DataTable CostsOverview = new DataTable();
 
         #endregion

@@ -64,6 +64,7 @@ namespace MisaTec.Resources
 
             switch (SelectedResultsMenuItemId)
              {
+                case Resource.Id.table:
                 case Resource.Id.action_costs:
                     otl = DynamicLayouts.CostDetails(v);
                     lLayout.AddView(otl);
@@ -86,6 +87,7 @@ namespace MisaTec.Resources
                     oll2 = DynamicLayouts.TaxOverview(v);
                     lLayout.AddView(oll2);
                     break;
+                case Resource.Id.graphic:
                 case Resource.Id.action_income_expenses_rent:
                     oln = DynamicLayouts.ChartOverview(v,
                                                        enmPlanningType.RentingHouse,

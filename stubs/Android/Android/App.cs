@@ -2,6 +2,7 @@
 // with the lifecycle calls Android makes, dialogs that stay on screen until dismissed.
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using Android.Content;
 using Android.OS;
 using Android.Views;
@@ -43,6 +44,16 @@ namespace Android.App
             if (activity.OnCreateOptionsMenu(menu)) activity.OptionsMenu = menu;
         }
 
+        /// <summary>The UI thread's queue: an activity is made on the UI thread.</summary>
+        readonly SynchronizationContext uiThread = SynchronizationContext.Current;
+
+        /// <summary>Runs the action now on the UI thread, else queues it for the UI thread.</summary>
+        public void RunOnUiThread(Action action)
+        {
+            if (SynchronizationContext.Current == uiThread) action();
+            else uiThread.Post(_ => action(), null);
+        }
+
         public View ContentView { get; private set; }
         public bool IsFinishing { get; private set; }
         public IMenu OptionsMenu { get; private set; }
@@ -77,7 +88,12 @@ namespace Android.App
         /// <summary>The dialogs on screen, the top one last.</summary>
         public static readonly List<Dialog> Showing = new List<Dialog>();
 
-        public Dialog(Context context) { Context = context; }
+        public Dialog(Context context)
+        {
+            // A dialog makes a Handler, which needs a thread with a Looper: only the UI thread has one.
+            if (SynchronizationContext.Current == null) throw new Java.Lang.RuntimeException("Can't create handler inside thread that has not called Looper.prepare()");
+            Context = context;
+        }
         public Context Context { get; }
         public View ContentView { get; set; }
         public Window Window { get; } = new Window();

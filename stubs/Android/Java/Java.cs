@@ -12,6 +12,11 @@ namespace Java.Lang
 
     public interface ICharSequence { }
 
+    public class RuntimeException : Exception
+    {
+        public RuntimeException(string message) : base(message) { }
+    }
+
     public sealed class String : Object, ICharSequence
     {
         readonly string value;
