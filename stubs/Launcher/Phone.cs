@@ -335,6 +335,9 @@ namespace Launcher
                             text.AppendLine("  " + series.Label + ": " + string.Join(", ", (series.ItemsSource ?? new object[0]).Cast<object>()
                                 .Select(point => Bound(point, series.XBindingPath) + " " + Bound(point, series.YBindingPath))));
                         break;
+                    case Syncfusion.SfPdfViewer.Android.SfPdfViewer viewer:
+                        text.AppendLine("pdf: " + viewer.PageCount + " pages");
+                        break;
                     case Com.Syncfusion.Sfbusyindicator.SfBusyIndicator busy:
                         if (busy.IsBusy) text.AppendLine("(busy) " + busy.Title);
                         break;

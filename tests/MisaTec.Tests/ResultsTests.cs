@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Launcher;
+using MisaTec.Resources;
 using Xunit;
 using static MisaTec.Tests.StartTests;
 
@@ -116,6 +119,58 @@ namespace MisaTec.Tests
             Do(phone, "tap fab_menu", "menu graphic");
             Assert.Contains("chart: Huurwoning", phone.Screen());
             Assert.Equal(48000 + 36000, Series(phone, "Inkomsten")[StartYear]);
+        }
+
+        static string ReportFile(Phone phone) => Path.Combine(phone.DataFolder, "external", "HypotheekOfHuur", "Rapport.pdf");
+
+        /// <summary>The report chosen by a Pro user (only this call sets Pro; the next start resets it).</summary>
+        static void ChooseReportAsPro(Phone phone)
+        {
+            General.AppType = General.enmAppType.ProVersion;
+            try { Do(phone, "tap fab_menu", "menu report"); }
+            finally { General.AppType = General.enmAppType.BasicVersion; }
+        }
+
+        [Fact]
+        public void Report_ShownInTheViewer_HoldsTheTitleTheCostsOverviewAndTheTaxFigures()
+        {
+            Phone phone = OnPage5();
+            var Rows = Grid(phone);
+            ChooseReportAsPro(phone);
+            Assert.Contains("pdf: 19 pages", phone.Screen());
+            Assert.Contains("[fab_print]", phone.Screen());
+
+            using var Report = UglyToad.PdfPig.PdfDocument.Open(ReportFile(phone));
+            string Text(int Page) => string.Join(" ", Report.GetPage(Page).GetWords().Select(Word => Word.Text));
+            Assert.Equal("RAPPORT HYPOTHEEK of HUUR versie 2021.1", Text(1));
+            // The costs overview: each row's year and amounts (a wide amount wraps under its "EUR").
+            string Amounts = " " + Text(2).Replace("EUR ", "") + " ";
+            Assert.All(Rows, Cells => Assert.Contains(" " + string.Join(" ", Cells).Replace("€ ", "") + " ", Amounts));
+            Assert.Equal(1, Report.GetPage(3).GetImages().Count());
+            // Buying, the start year's tax figures: the two persons deduct the year's mortgage interest between them.
+            string Tax = Text(15);
+            Assert.StartsWith("Koopwoning - Fiscaal-overzicht in het jaar " + StartYear + " PERSOON Inkomen uit dienstverband: EUR 48.000", Tax);
+            Near(-Interest(0), Regex.Matches(Tax, "Hypotheekrente: EUR (-[0-9.]+)").Sum(Match => long.Parse(Match.Groups[1].Value.Replace(".", ""))));
+        }
+
+        [Fact]
+        public void Print_LeavesThePrintedFileEqualToTheReport()
+        {
+            Phone phone = OnPage5();
+            ChooseReportAsPro(phone);
+            Do(phone, "tap fab_print");
+            Assert.Equal(File.ReadAllBytes(ReportFile(phone)), File.ReadAllBytes(Path.Combine(phone.DataFolder, "print", "Rapport.pdf")));
+        }
+
+        [Fact]
+        public void ReportForABasicUser_IsRefused_AndPage5ShowsTheTableAgain()
+        {
+            Phone phone = OnPage5();
+            Do(phone, "tap fab_menu", "menu report");
+            Assert.Contains("alleen beschikbaar voor de Pro versie", phone.Screen());
+            Do(phone, "tap bt_YES", "swipe 4", "swipe 5");
+            Assert.Contains("grid: Jaar | Huurlasten", phone.Screen());
+            Assert.False(File.Exists(ReportFile(phone)));
         }
 
         [Fact]

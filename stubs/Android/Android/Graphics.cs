@@ -1,5 +1,6 @@
 // Stand-in for Mono.Android's Android.Graphics (the Android platform can't be had here): colours
-// and sizes are kept, nothing is drawn.
+// and sizes are kept, nothing is drawn: a bitmap compresses to a blank white JPEG of its size
+// (through SkiaSharp).
 using System.IO;
 
 namespace Android.Graphics
@@ -54,8 +55,13 @@ namespace Android.Graphics
 
         public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height);
 
-        /// <summary>No pixels are drawn here, so there is nothing to compress.</summary>
-        public bool Compress(CompressFormat format, int quality, Stream stream) => false;
+        /// <summary>No pixels are drawn here, so the JPEG written is blank (white) at the bitmap's size.</summary>
+        public bool Compress(CompressFormat format, int quality, Stream stream)
+        {
+            using var blank = new SkiaSharp.SKBitmap(Width, Height);
+            blank.Erase(SkiaSharp.SKColors.White);
+            return blank.Encode(stream, SkiaSharp.SKEncodedImageFormat.Jpeg, quality);
+        }
 
         public sealed class Config : Java.Lang.Object
         {

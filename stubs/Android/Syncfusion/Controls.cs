@@ -1,6 +1,7 @@
 // Stand-in for Syncfusion's Xamarin.Android controls (SfDataGrid, SfChart, SfBusyIndicator,
 // SfPdfViewer) and Syncfusion.Licensing: they need a paid licence key and can't be had here. The
-// controls are renderers; these keep what they are given and draw nothing.
+// controls are renderers; these keep what they are given and draw nothing (the PDF viewer reads
+// the document it loads).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -103,8 +104,17 @@ namespace Syncfusion.SfPdfViewer.Android
     public class SfPdfViewer : FrameLayout
     {
         public SfPdfViewer(Context context) : base(context) { }
-        public Stream Document { get; private set; }
-        public void LoadDocument(Stream stream) => Document = stream;
+        /// <summary>The pages of the loaded document; nothing is drawn.</summary>
+        public int PageCount { get; private set; }
+
+        /// <summary>Reads the whole document from the stream (through PdfPig); throws on one that isn't a PDF.</summary>
+        public void LoadDocument(Stream stream)
+        {
+            using var copy = new MemoryStream();
+            stream.CopyTo(copy);
+            using var document = UglyToad.PdfPig.PdfDocument.Open(copy.ToArray());
+            PageCount = document.NumberOfPages;
+        }
     }
 }
 
