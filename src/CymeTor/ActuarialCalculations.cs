@@ -253,13 +253,14 @@ namespace CymeTor
 				// The joint Dxy takes the first life's Dx and scales it by the second life's
 				// survivors at the matching age, divided by 100000. Nxy then sums it from the top,
 				// just as for single lives.
-				sngDxManMan[intEenhedenLoop] = sngDxMan[intEenhedenLoop] * lngLivingMales[intEenhedenLoop - intLeeftijdClientNaCorrectie + intLeeftijdPartnerNaCorrectie] / 100000f;
+				int intPartnerIndex = intEenhedenLoop - intLeeftijdClientNaCorrectie + intLeeftijdPartnerNaCorrectie;
+				sngDxManMan[intEenhedenLoop] = sngDxMan[intEenhedenLoop] * (intPartnerIndex > 110 ? 0 : lngLivingMales[intPartnerIndex]) / 100000f;
 				sngNxManMan[intEenhedenLoop] = sngNxManMan[intEenhedenLoop + 1] + sngDxManMan[intEenhedenLoop];
-				sngDxManVrouw[intEenhedenLoop] = sngDxMan[intEenhedenLoop] * lngLivingFemales[intEenhedenLoop - intLeeftijdClientNaCorrectie + intLeeftijdPartnerNaCorrectie] / 100000f;
+				sngDxManVrouw[intEenhedenLoop] = sngDxMan[intEenhedenLoop] * (intPartnerIndex > 110 ? 0 : lngLivingFemales[intPartnerIndex]) / 100000f;
 				sngNxManVrouw[intEenhedenLoop] = sngNxManVrouw[intEenhedenLoop + 1] + sngDxManVrouw[intEenhedenLoop];
-				sngDxVrouwMan[intEenhedenLoop] = sngDxVrouw[intEenhedenLoop] * lngLivingMales[intEenhedenLoop - intLeeftijdClientNaCorrectie + intLeeftijdPartnerNaCorrectie] / 100000f;
+				sngDxVrouwMan[intEenhedenLoop] = sngDxVrouw[intEenhedenLoop] * (intPartnerIndex > 110 ? 0 : lngLivingMales[intPartnerIndex]) / 100000f;
 				sngNxVrouwMan[intEenhedenLoop] = sngNxVrouwMan[intEenhedenLoop + 1] + sngDxVrouwMan[intEenhedenLoop];
-				sngDxVrouwVrouw[intEenhedenLoop] = sngDxVrouw[intEenhedenLoop] * lngLivingFemales[intEenhedenLoop - intLeeftijdClientNaCorrectie + intLeeftijdPartnerNaCorrectie] / 100000f;
+				sngDxVrouwVrouw[intEenhedenLoop] = sngDxVrouw[intEenhedenLoop] * (intPartnerIndex > 110 ? 0 : lngLivingFemales[intPartnerIndex]) / 100000f;
 				sngNxVrouwVrouw[intEenhedenLoop] = sngNxVrouwVrouw[intEenhedenLoop + 1] + sngDxVrouwVrouw[intEenhedenLoop];
 				intEenhedenLoop--;
 			}
