@@ -211,7 +211,7 @@ namespace CymeTor
 								{
 									s = 0L;
 								}
-								else
+								else if (PersonIsDeceased)
 								{
 									skipPremiums = true;
 								}
