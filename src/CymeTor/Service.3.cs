@@ -424,6 +424,7 @@ namespace CymeTor {
             foreach (clsInputDefinitions.clsMortgage entry in objInputFields.CollMortgages) {
                 entry.AnnuitySumOfRedemptions = 0;
                 entry.LineairSumOfRedemptions = 0;
+                entry.LoanIsRedeemed = false;
                 entry.AnnualValues.Clear();
             }
             foreach (clsInputDefinitions.clsMortgage entry in objInputFields.CollMortgages) {
