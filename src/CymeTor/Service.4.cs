@@ -37,6 +37,7 @@ namespace CymeTor
             {
                 xConsumerLoan = item;
                 xConsumerLoan.AnnuitySumOfRedemptions = 0;
+                xConsumerLoan.LoanIsRedeemed = false;
                 xConsumerLoan.AnnualValues.Clear();
             }
             // wealth parts are part of planning ?
@@ -332,13 +333,14 @@ namespace CymeTor
         /// </summary>
         private void TaxFreeBalancingItems(Boolean PartnerInCalculation)
         {
-            if (objInputFields.CollTaxFreeBalancingItems == null) return;
+            if (objInputFields.CollTaxFreeBalancingItems == null && objInputFields.CollWorkIncome == null) return;
             Int32 xCalculationYear, i;
             Boolean xWealthPartIsPartOfPlanning = false;
             Boolean xIsNotDisabled = false;
             Boolean xIsNotDeceased = false;
             long xTransferValue = 0;
             clsInputDefinitions.clsTaxFreeBalancingItem xTaxFreeBalancingItem = new clsInputDefinitions.clsTaxFreeBalancingItem();
+            if (objInputFields.CollTaxFreeBalancingItems != null)
             foreach (clsInputDefinitions.clsTaxFreeBalancingItem item in objInputFields.CollTaxFreeBalancingItems)
             {
                 xTaxFreeBalancingItem = item;
