@@ -589,7 +589,7 @@ namespace CymeTor
                     // In the saving phase, from StartYear up to but not including
                     // BenefitStartYear, the owner's death turns the account into a survivor
                     // annuity. The annuity is paid to the other partner.
-                    if (intLocalCalculationYear >= objInvestment.StartYear & intLocalCalculationYear < objInvestment.BenefitStartYear)
+                    if (intLocalCalculationYear >= objInvestment.StartYear & (intLocalCalculationYear < objInvestment.BenefitStartYear | objInvestment.AccountAlreadyExpiredDueDeath == true))
                     {
                         // The survivor payout is computed only when the partner is in the
                         // calculation, since there must be someone to receive it.
