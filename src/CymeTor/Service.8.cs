@@ -403,7 +403,10 @@ namespace CymeTor
                         // moving into real terms. The investments deflated when they start are
                         // then deflated again in the following years, by one inflation step per
                         // year.
-                        objInvestment.AccountBalanceInPlanningYear = (long)(objInvestment.AccountBalanceInPlanningYear / (1 + objInputFields.PlanningProperties.InflationRate / 100f));
+                        if (objInvestment.StartYear != intPlanningYear)
+                        {
+                            objInvestment.AccountBalanceInPlanningYear = (long)(objInvestment.AccountBalanceInPlanningYear / (1 + objInputFields.PlanningProperties.InflationRate / 100f));
+                        }
                     }
                     lngTempPersonalLoanRemainingDebt = (long)(lngTempPersonalLoanRemainingDebt / (1 + objInputFields.PlanningProperties.InflationRate / 100f));
                     // lngSurplusOrDeficit still holds last year's value here. It is only
