@@ -346,8 +346,8 @@ namespace CymeTor
 		objFiscaleCijfersWerknemersverzekeringen.ZvwMaximumbijdrageInkomen = 58_311;
 		objFiscaleCijfersWerknemersverzekeringen.ZvwEigenBijdragePercentage = 5.75F;
 		objFiscaleCijfersWerknemersverzekeringen.ZvwAanslaggrens = 0;
-		// Set to 0 in this year. Any deduction that depends on it adds nothing for 2021.
-		objFiscaleCijfersZelfstandige.ZelfstandigenAftrek = 0;
+		// Lowered from the 2020 amount in this year. The starter's deduction still adds to it for 2021.
+		objFiscaleCijfersZelfstandige.ZelfstandigenAftrek = 6_670;
 		objFiscaleCijfersZelfstandige.StartersAftrek = 2_123;
 		objFiscaleCijfersZelfstandige.OudedagsreserveDotatiePercentage = 9.44F;
 		objFiscaleCijfersZelfstandige.OudedagsreserveDotatieMaximum = 9_395;
