@@ -403,7 +403,7 @@ namespace CymeTor
                     {
                         OudererenkortingLocal = objFiscaleCijfersInkomstenbelasting.OuderenkortingBedragVoorSchijf1;
                     }
-                    else if (Verzamelinkomen > objFiscaleCijfersInkomstenbelasting.OuderenkortingBedragVoorSchijf2)
+                    else if ((long)(objFiscaleCijfersInkomstenbelasting.OuderenkortingSchijf2Percentage / 100.0f * (Verzamelinkomen - objFiscaleCijfersInkomstenbelasting.OuderenkortingSchijf1)) > objFiscaleCijfersInkomstenbelasting.OuderenkortingBedragVoorSchijf1)
                     {
                         OudererenkortingLocal = 0;
                     }
