@@ -51,9 +51,10 @@ namespace CymeTor
 			{
 				BelastbaarInkomenPartner = PersoonlijkeBelastingresultaten(PartnerPersoon).Inkomstenbelasting.BelastbaarInkomenUitWerkEnWoning + PersoonlijkeBelastingresultaten(PartnerPersoon).Inkomstenbelasting.BelastbaarInkomenUitAanmerkelijkBelang;
 				// Only the higher earner of an active couple receives the budget, so the pair is
-				// not counted twice. When both incomes are equal, the customer and partner each
-				// pass this check.
+				// not counted twice. When both incomes are equal, only the customer passes this
+				// check.
 				if (BelastbaarInkomen < BelastbaarInkomenPartner) { return 0; }
+				if (BelastbaarInkomen == BelastbaarInkomenPartner && Persoon.Owner != Service.enmOwnerType.Customer) { return 0; }
 			}
 			// The income limit depends on the number of children. Three or more share one limit,
 			// and it is tested on the combined income of the person and an active partner.
