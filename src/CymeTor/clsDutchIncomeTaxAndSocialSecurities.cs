@@ -189,7 +189,7 @@ namespace CymeTor
             objFiscaleCijfersInkomstenbelasting.Schijf4TariefsaanpassingAftrekEigenWoning = (float)0.5;
 
             objFiscaleCijfersInkomstenbelasting.AlgemeneHeffingskorting = 2203;
-            objFiscaleCijfersInkomstenbelasting.AlgemeneHeffingskortingSchijf2 = 19822;
+            objFiscaleCijfersInkomstenbelasting.AlgemeneHeffingskortingSchijf1 = 19822;
             objFiscaleCijfersInkomstenbelasting.AlgemeneHeffingskortingSchijf2 = 56935;
             // Past the phase-out start, the general credit falls by this percentage of the income
             // above that start, but never below AlgemeneHeffingskortingMinimum. For example, 10000
