@@ -433,9 +433,9 @@ namespace CymeTor
             else
             {
                 // Index i holds the value at the start of year StartYear + i, so this reads the
-                // capital at the end of the year before death. DeceaseYear must be greater than
-                // StartYear and no later than EndYear + 1.
-                lngBenefitAtDeath = AnnualInsuranceValues[DeceaseYear - LifeInsurance.StartYear - 1].AnnualValue;
+                // capital at the end of the year before death. DeceaseYear must be no earlier than
+                // StartYear and no later than EndYear.
+                lngBenefitAtDeath = AnnualInsuranceValues[DeceaseYear - LifeInsurance.StartYear].AnnualValue;
             }
 
             switch (LifeInsuranceType)
