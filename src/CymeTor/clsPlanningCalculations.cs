@@ -541,13 +541,13 @@ namespace CymeTor
             // fresh object created above and are never written back.
             FixedPersonalWorkIncomeResults.FixedWorkIncome += WorkIncomeAmount;
             FixedPersonalWorkIncomeResults.FixedParttimeRate += ParttimeRate;
-            FixedPersonalWorkIncomeResults.FixedParttimeRate = Math.Max(FixedPersonalWorkIncomeResults.FixedParttimeRate, 100);
+            FixedPersonalWorkIncomeResults.FixedParttimeRate = Math.Min(FixedPersonalWorkIncomeResults.FixedParttimeRate, 100);
 
             // Amounts are cast to long after the percentage is applied, so fractions are
             // truncated. Example: 1999 × 50 / 100 = 999.5, which becomes 999.
             FixedPersonalWorkIncomeResults.FixedWorkIncomeAfterDisabilityWaitingPeriod += (long)(WorkIncomeAmount * DisabilityReductionRate / 100);
             FixedPersonalWorkIncomeResults.FixedParttimeRateAfterDisabilityWaitingPeriod += (ParttimeRate * DisabilityReductionRate / 100);
-            FixedPersonalWorkIncomeResults.FixedParttimeRateAfterDisabilityWaitingPeriod = Math.Max(FixedPersonalWorkIncomeResults.FixedParttimeRateAfterDisabilityWaitingPeriod, 100);
+            FixedPersonalWorkIncomeResults.FixedParttimeRateAfterDisabilityWaitingPeriod = Math.Min(FixedPersonalWorkIncomeResults.FixedParttimeRateAfterDisabilityWaitingPeriod, 100);
 
             switch (Owner)
             {
@@ -672,7 +672,7 @@ namespace CymeTor
 
             Employment.WorkIncome += WorkIncomeAmount;
             Employment.ParttimeRate += ParttimeRate;
-            Employment.ParttimeRate = Math.Max(Employment.ParttimeRate, 100);
+            Employment.ParttimeRate = Math.Min(Employment.ParttimeRate, 100);
 
             switch (Owner)
             {
@@ -1311,7 +1311,7 @@ namespace CymeTor
         internal int AgeAtCertainDate(ref DateTime DateOfBirth, DateTime CertainDate)
         {
             var Age = 0;
-            var BirthDateAtCertainYear = new DateTime(CertainDate.Year, DateOfBirth.Month, DateOfBirth.Day);
+            var BirthDateAtCertainYear = new DateTime(CertainDate.Year, DateOfBirth.Month, Math.Min(DateOfBirth.Day, DateTime.DaysInMonth(CertainDate.Year, DateOfBirth.Month)));
             Age = CertainDate.Year - DateOfBirth.Year;
             if (BirthDateAtCertainYear > CertainDate)
             {
@@ -2057,10 +2057,10 @@ namespace CymeTor
                 ProvisionAfterDeceaseOfOwner = CalculationMethods.CalculateOldAgePension(PensionCustomerAge, PensionPartnerAge, Customer.Gender, Partner.Gender, PensionAgeCustomer, PensionStartRestYearsToLive, 0, InsuredPerson, PensionPercentageCustomer, PensionPercentagePartner, LinkedEnterpriseProvision.BenefitPayment, LinkedEnterpriseProvision.InterestRate, LinkedEnterpriseProvision.CostRate, LinkedEnterpriseProvision.MortalityTable, 1, LinkedEnterpriseProvision.InterestRate, (int)LinkedEnterpriseProvision.MaleAgeReduction, (int)LinkedEnterpriseProvision.FemaleAgeReduction, 1000000, false);
 
                 // The calls appear to value 1,000,000 of pension, so 1000000 / value gives a rate
-                // per unit of pension. This is long integer division and truncates. Example:
-                // 1000000 / 83333 = 12. The deferred part subtracts the value of the period before
-                // payment starts.
-                ActuarialCommercialValueIncreament = (long)1000000 / CalculatedPension * ProportionalAccruedPension - (long)1000000 / ProvisionAfterDeceaseOfOwner * ProportionalAccruedPension;
+                // per unit of pension. The rate keeps its fraction and only the result is truncated.
+                // Example: 1000000 / 83333 = 12.00005. The deferred part subtracts the value of the
+                // period before payment starts.
+                ActuarialCommercialValueIncreament = (long)(PerUnitPensionRate(CalculatedPension) * ProportionalAccruedPension - PerUnitPensionRate(ProvisionAfterDeceaseOfOwner) * ProportionalAccruedPension);
 
                 return ActuarialCommercialValueIncreament;
             }
@@ -2081,7 +2081,7 @@ namespace CymeTor
             //Future Pension                    Numerator:                                                           Denominator:
             CalculatedPension = CalculationMethods.CalculateOldAgePension(PensionCustomerAge, PensionPartnerAge, Customer.Gender, Partner.Gender, PensionAgeCustomer, PensionDuration, 0, InsuredPerson, PensionPercentageCustomer, PensionPercentagePartner, LinkedEnterpriseProvision.BenefitPayment, LinkedEnterpriseProvision.InterestRate, LinkedEnterpriseProvision.CostRate, LinkedEnterpriseProvision.MortalityTable, 1, LinkedEnterpriseProvision.InterestRate, (int)LinkedEnterpriseProvision.MaleAgeReduction, (int)LinkedEnterpriseProvision.FemaleAgeReduction, 1000000, false);
 
-            ActuarialCommercialValueIncreament = (long)1000000 / CalculatedPension * ProportionalAccruedPension - ProportionalAccruedPension;
+            ActuarialCommercialValueIncreament = (long)(PerUnitPensionRate(CalculatedPension) * ProportionalAccruedPension) - ProportionalAccruedPension;
 
             return ActuarialCommercialValueIncreament;
         }
@@ -2231,9 +2231,9 @@ namespace CymeTor
                 CalculatedPension = CalculationMethods.CalculateOldAgePension(PensionCustomerAge, PensionPartnerAge, Customer.Gender, Partner.Gender, PensionAgeCustomer, PensionDuration, 0, InsuredPerson, PensionPercentageCustomer, PensionPercentagePartner, LinkedEnterpriseProvision.BenefitPayment, 4, 0, LinkedEnterpriseProvision.MortalityTable, 1, 4, 0, 0, 1000000, false);
                 ProvisionAfterDeceaseOfOwner = CalculationMethods.CalculateOldAgePension(PensionCustomerAge, PensionPartnerAge, Customer.Gender, Partner.Gender, PensionAgeCustomer, PensionStartRestYearsToLive, 0, InsuredPerson, PensionPercentageCustomer, PensionPercentagePartner, LinkedEnterpriseProvision.BenefitPayment, 4, 0, LinkedEnterpriseProvision.MortalityTable, 1, 4, 0, 0, 1000000, false);
 
-                // Same integer-division scheme as the commercial value. Truncation applies to the
-                // per-unit rate before it is multiplied by the pension.
-                ActuarialBookValue = (long)1000000 / CalculatedPension * ProportionalAccruedPension - (long)1000000 / ProvisionAfterDeceaseOfOwner * ProportionalAccruedPension;
+                // Same per-unit scheme as the commercial value. Truncation applies only after the
+                // per-unit rate is multiplied by the pension.
+                ActuarialBookValue = (long)(PerUnitPensionRate(CalculatedPension) * ProportionalAccruedPension - PerUnitPensionRate(ProvisionAfterDeceaseOfOwner) * ProportionalAccruedPension);
 
                 return ActuarialBookValue;
             }
@@ -2253,7 +2253,7 @@ namespace CymeTor
             //Future Pension                    Numerator:                                                   Denominator:
             CalculatedPension = CalculationMethods.CalculateOldAgePension(PensionCustomerAge, PensionPartnerAge, Customer.Gender, Partner.Gender, PensionAgeCustomer, PensionDuration, 0, InsuredPerson, PensionPercentageCustomer, PensionPercentagePartner, LinkedEnterpriseProvision.BenefitPayment, 4, 0, LinkedEnterpriseProvision.MortalityTable, 1, 4, 0, 0, 1000000, false);
 
-            ActuarialBookValue = (long)1000000 / CalculatedPension * ProportionalAccruedPension - ProportionalAccruedPension;
+            ActuarialBookValue = (long)(PerUnitPensionRate(CalculatedPension) * ProportionalAccruedPension) - ProportionalAccruedPension;
 
             return ActuarialBookValue;
         }
@@ -2634,6 +2634,19 @@ namespace CymeTor
             var NumberOfDaysInStartYear = 0;
             NumberOfDaysInStartYear = NumberOfDaysInYear(EmploymentStartDate.Year);
             return (1 - (EmploymentStartDate.DayOfYear - 1) / (float)NumberOfDaysInStartYear);
+        }
+
+        /// <summary>
+        /// Rate per unit of pension for an actuarial value of 1,000,000 of pension. A value of 0
+        /// gives 0.
+        /// </summary>
+        private double PerUnitPensionRate(long ActuarialValue)
+        {
+            if (ActuarialValue == 0)
+            {
+                return 0;
+            }
+            return 1000000d / ActuarialValue;
         }
 
         /// <summary>
@@ -3450,6 +3463,7 @@ namespace CymeTor
                 InputInvestment = InputInvestment_loopVariable;
                 if (InputInvestment.PartOfPlanning
                     && InputInvestment.InvestmentAddedBySystem == false
+                    && InputInvestment.StartYear <= CalculationYear
                     && InputInvestment.EndYear >= CalculationYear
                     && InputInvestment.ID == ReinvestmentID)
                 {
@@ -4458,8 +4472,9 @@ namespace CymeTor
         }
 
         /// <summary>
-        /// Caps each account at its limit, then puts the removed excess into the room of the same
-        /// group. The part that does not fit is left for the caller to pass on.
+        /// Caps each account at its limit, then puts AmounOfLimitsExceeding, which holds the removed
+        /// excess and any amount carried over, into the room of the same group. The part that does
+        /// not fit is left for the caller to pass on.
         /// </summary>
         internal clsInputDefinitions.clsCollInvestments InvestmentsAfterProcessingLimitsExceeding(long MaxAmountForReinvestment, long AmounOfLimitsExceeding, clsInputDefinitions.clsCollInvestments CollInvestmentsWithSamePriority)
         {
@@ -4479,7 +4494,7 @@ namespace CymeTor
                     InputInvestment.AccountBalanceInPlanningYear = InputInvestment.AccountBalanceLimit;
                 }
             }
-            CollInvestmentsWithSamePriority = InvestmentsAfterProcessingAmountForSurplusOrDeficit(MaxAmountForReinvestment, AmountOfSurplusOrDeficitDueToSpecificInvestent, CollInvestmentsWithSamePriority, true);
+            CollInvestmentsWithSamePriority = InvestmentsAfterProcessingAmountForSurplusOrDeficit(MaxAmountForReinvestment, AmounOfLimitsExceeding, CollInvestmentsWithSamePriority, true);
             return CollInvestmentsWithSamePriority;
         }
 
