@@ -57,9 +57,11 @@ namespace MisaTec.Resources
                 if (et.Text.Length == 0)
                     et.Text = "0";
 
-                // The text goes through Convert.ToInt32 to normalise it, for example "007" becomes
-                // "7". Text that is not an integer, or is out of Int32 range, throws here.
-                EditTextDialogClosed(this, new DialogEventArgs { ReturnValue = Convert.ToInt32(et.Text).ToString() });
+                // The text is parsed as an integer to normalise it, for example "007" becomes "7".
+                // Text that is not an integer, or is out of Int32 range, leaves the dialog open.
+                if (!int.TryParse(et.Text, out int value))
+                    return;
+                EditTextDialogClosed(this, new DialogEventArgs { ReturnValue = value.ToString() });
             }
             OnDismiss(Dialog);
         }
