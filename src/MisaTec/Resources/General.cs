@@ -913,7 +913,7 @@ namespace MisaTec.Resources
             Investment2.GrowthRate = 5f;
             Investment2.DividendRate = 2f;
             Investment2.StartYear = UsersInputfields.InputFields.PlanningProperties.PlanningStartYear;
-            Investment2.EndYear = UsersInputfields.InputFields.PlanningProperties.PlanningStartYear + 20;
+            Investment2.EndYear = UsersInputfields.InputFields.PlanningProperties.PlanningEndYear + 20;
             Investment2.BenefitStartYear = Math.Max(UsersInputfields.InputFields.Customer.DateOfBirth.Year + 67, UsersInputfields.InputFields.PlanningProperties.PlanningStartYear + 10);
             Investment2.BenefitDuration = 10;
             Investment2.AccountBalanceAtPlanningStartYear = UsersInputfields.ConvertStringToLong(viewTab4.FindViewById<TextView>(Resource.Id.tvSavingAccountBalanceChoise).Text) - UsersInputfields.ConvertStringToLong(viewTab4.FindViewById<TextView>(Resource.Id.tvOwnResourcesChoise).Text);
