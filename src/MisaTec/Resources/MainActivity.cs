@@ -43,6 +43,7 @@ namespace MisaTec.Resources
     {
         private ViewPager viewpager;
         private string DataFile; //This is the data file generated once this app is installed
+        private readonly object calculationLock = new object();
         Google.Android.Material.FloatingActionButton.FloatingActionButton fabResultMenu;
         Google.Android.Material.FloatingActionButton.FloatingActionButton fabHelp;
         Google.Android.Material.FloatingActionButton.FloatingActionButton fabPrint;
@@ -448,7 +449,7 @@ namespace MisaTec.Resources
             if (IncludeNewCalculation)
             {
                 // 1st: perform the calculations
-                await Task.Run(() => DoCalculations());
+                await Task.Run(() => { lock (calculationLock) { DoCalculations(); } });
             }
             else if (ProcessPlanningResults.SelectedResultsMenuItemId != Resource.Id.report)
             {
