@@ -1822,11 +1822,10 @@ namespace MisaTec.Resources
             // table is drawn, so both plannings are assumed to span the same number of years.
             int NumberOfColumnsOnHmtlTable = PlanningResultsCurrent.Customer.Count;
             int NumberOfColumnsOnPDF = 20;
-            // Pages are counted as if each page held 19 year columns, and each loop pass draws two
-            // 9-year halves, i.e. 18 years per page; the count is taken before
-            // NumberOfColumnsOnPDF is reset to 10 below. Example: 40 years gives ceiling(40 / 19)
-            // = 3 pages.
-            double NumberAnnualResults = Math.Ceiling((double)NumberOfColumnsOnHmtlTable / (NumberOfColumnsOnPDF - 1));
+            // Pages are counted at 18 year columns each, matching the two 9-year halves each loop
+            // pass draws; the count is taken before NumberOfColumnsOnPDF is reset to 10 below.
+            // Example: 40 years gives ceiling(40 / 18) = 3 pages.
+            double NumberAnnualResults = Math.Ceiling((double)NumberOfColumnsOnHmtlTable / (NumberOfColumnsOnPDF - 2));
             NumberOfColumnsOnPDF = 10;
             DataTable DataTablePlanningFigures = new DataTable();
 
