@@ -327,7 +327,7 @@ internal partial class UsersInputfields
         }
         else
         {
-            return Convert.ToSingle(fromText);
+            return Convert.ToSingle(fromText, german.NumberFormat);
 
         }
     }
