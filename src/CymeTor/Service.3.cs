@@ -280,8 +280,8 @@ namespace CymeTor {
                                 OwnerIsDeceased = objPlanningCalculations.OwnerIsDeceased(Insurance.Owner, PlanningYear, objInputFields.PlanningProperties.CustomerDeceaseYear, objInputFields.PlanningProperties.PartnerDeceaseYear, objInputFields.PlanningProperties.PlanningType);
                                 PartnerOfOwnerIsDeceased = objPlanningCalculations.PartnerOfOwnerIsDeceased(Insurance.Owner, PlanningYear, objInputFields.PlanningProperties.CustomerDeceaseYear, objInputFields.PlanningProperties.PartnerDeceaseYear, objInputFields.PlanningProperties.PlanningType);
                                 // A death within the term of the insured person ends the premiums
-                                // and values. The death of the non-insured person moves the policy
-                                // to the other person. A death outside the term also zeroes them.
+                                // and values. The owner's death, when someone else is insured, moves
+                                // the policy to the other person. A death outside the term also zeroes them.
                                 if (OwnerIsDeceased || PartnerOfOwnerIsDeceased) {
                                     DeceasedPerson = objPlanningCalculations.DeceasedPerson(Insurance.Owner, OwnerIsDeceased, PartnerOfOwnerIsDeceased);
                                     if (objPlanningCalculations.DeceaseDuringInsurancePeriod(DeceasedPerson, Insurance.StartYear, Insurance.EndYear, objInputFields.PlanningProperties.CustomerDeceaseYear, objInputFields.PlanningProperties.PartnerDeceaseYear)) {
@@ -291,7 +291,7 @@ namespace CymeTor {
                                             Premium = 0;
                                             LifeInsuranceValue = 0;
                                             LifeInsuranceTradeValue = 0;
-                                        } else {
+                                        } else if (OwnerIsDeceased) {
                                             TransferToPartner = true;
                                         }
                                     } else {
