@@ -51,7 +51,10 @@ namespace MisaTec.Tests
         {
             Phone phone = Started(NewDataFolder());
             Do(phone, "tap tvCivilStatusChoise", "pick Getrouwd", "tap bt_YES", "swipe 2");
-            Do(phone, "tap tvRealEstatePurchasePriceChoise", "type et1 350000", "tap bt_YES");
+            // A number too large for the amount dialog leaves it open for another.
+            Do(phone, "tap tvRealEstatePurchasePriceChoise", "type et1 99999999999", "tap bt_YES");
+            Assert.Contains("et1: 99999999999", phone.Screen());
+            Do(phone, "type et1 350000", "tap bt_YES");
             Do(phone, "tap tvRealEstatePurchaseCostRateChoise", "slide 6", "tap bt_YES");
             Do(phone, "tap tvRealEstateIndexationRateChoise", "pick 2%", "tap bt_YES");
             Do(phone, "tap tvLivingCostIndexationRateChoise", "pick 1%", "tap bt_YES");

@@ -17,9 +17,10 @@ namespace MisaTec.Tests
     {
         static readonly int StartYear = DateTime.Now.Year;
 
-        static Phone OnPage5(long AnnualRent = 14400)
+        static Phone OnPage5(long AnnualRent = 14400, string CustomerBirthday = null)
         {
             Phone phone = Started(NewDataFolder());
+            if (CustomerBirthday != null) Do(phone, "tap tvCustomerBirthdayChoise", "date " + CustomerBirthday);
             Do(phone, "tap tvCivilStatusChoise", "pick Samenwonend", "tap bt_YES");
             Do(phone, "swipe 2", "tap tvRealEstatePurchasePriceChoise", "type et1 350000", "tap bt_YES");
             Do(phone, "swipe 3", "tap tvCustomerCurrentWorkIncomeChoise", "type et1 48000", "tap bt_YES");
@@ -151,6 +152,20 @@ namespace MisaTec.Tests
             string Tax = Text(15);
             Assert.StartsWith("Koopwoning - Fiscaal-overzicht in het jaar " + StartYear + " PERSOON Inkomen uit dienstverband: EUR 48.000", Tax);
             Near(-Interest(0), Regex.Matches(Tax, "Hypotheekrente: EUR (-[0-9.]+)").Sum(Match => long.Parse(Match.Groups[1].Value.Replace(".", ""))));
+        }
+
+        [Fact]
+        public void Report_PlanningOverviewsHoldEveryYear_OfA38YearPlanToo()
+        {
+            Phone phone = OnPage5(CustomerBirthday: "01-01-1983");
+            ChooseReportAsPro(phone);
+
+            using var Report = UglyToad.PdfPig.PdfDocument.Open(ReportFile(phone));
+            foreach (string House in new[] { "Huurwoning", "Koopwoning" })
+            {
+                var Words = Report.GetPages().Where(Page => Page.Text.StartsWith(House + " - Planning-overzicht")).SelectMany(Page => Page.GetWords()).Select(Word => Word.Text).ToHashSet();
+                Assert.All(Enumerable.Range(StartYear, 1983 + 80 - StartYear + 1), Year => Assert.Contains(Year.ToString(), Words));
+            }
         }
 
         [Fact]
