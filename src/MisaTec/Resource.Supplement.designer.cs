@@ -3,7 +3,7 @@
 // The resources the app's code names that the two designer files lack (hand-kept like them):
 // one constant a name, numbered as aapt numbers them (0x7f TT NNNN, one type byte a class). Colours
 // and ids are in ordinal order of their names; the colour 0x7f050009 (black) and the style
-// 0x7f0e0006 (DialogAnimation) are the ones TabFragment4.cs names by number.
+// 0x7f0e0006 (DialogAnimation) keep the numbers that TabFragment4.cs was given them by.
 namespace MisaTec
 {
 	public partial class Resource

@@ -533,12 +533,12 @@ namespace MisaTec.Resources
       // Must be set before Show; the closed handler uses it to decide which label gets the result.
       SelectedComponent = enmSelectedComponent.CurrentRentingCosts;
 
-      General.SetTextViewColors(tvCurrentRentingCosts, 2131034121, TextColorLightGray);
-      General.SetTextViewColors(tvCurrentRentingCostsChoise, 2131034121, TextColorLightGray);
+      General.SetTextViewColors(tvCurrentRentingCosts, Resource.Color.black, TextColorLightGray);
+      General.SetTextViewColors(tvCurrentRentingCostsChoise, Resource.Color.black, TextColorLightGray);
 
       // The dialog starts from the current amount with its currency formatting stripped, so the
       // user edits a plain number.
-      EditTextFragment oEditTextFragment = new EditTextFragment(General.ConvertCurrencyStringToString(tvCurrentRentingCostsChoise.Text), 2131623942);
+      EditTextFragment oEditTextFragment = new EditTextFragment(General.ConvertCurrencyStringToString(tvCurrentRentingCostsChoise.Text), Resource.Style.DialogAnimation);
 
       // Handlers are attached to each new dialog instance, so one dialog's result never reaches
       // another instance.
@@ -553,13 +553,13 @@ namespace MisaTec.Resources
     {
       SelectedComponent = enmSelectedComponent.CurrentRentingCostsIndexationRate;
 
-      General.SetTextViewColors(tvCurrentRentingCostsIndexationRate, 2131034121, TextColorLightGray);
-      General.SetTextViewColors(tvCurrentRentingCostsIndexationRateChoise, 2131034121, TextColorLightGray);
+      General.SetTextViewColors(tvCurrentRentingCostsIndexationRate, Resource.Color.black, TextColorLightGray);
+      General.SetTextViewColors(tvCurrentRentingCostsIndexationRateChoise, Resource.Color.black, TextColorLightGray);
       
       // The list is preselected with the current whole-percent value taken from the label text.
       // This is why the values are capped at 3 when they load.
       ListViewFragment oListViewFragment = new ListViewFragment(General.IndexChoiseDataString(3, 0, "%"), 
-        UsersInputfields.ConvertStringToInteger(tvCurrentRentingCostsIndexationRateChoise.Text), 2131623942);
+        UsersInputfields.ConvertStringToInteger(tvCurrentRentingCostsIndexationRateChoise.Text), Resource.Style.DialogAnimation);
 
       oListViewFragment.ListViewDialogClosed += OnListViewDialogClosed;
       oListViewFragment.ListViewDialogCancel += OnListViewDialogCancel;
@@ -572,10 +572,10 @@ namespace MisaTec.Resources
     {
       SelectedComponent = enmSelectedComponent.SavingAccountBalance;
 
-      General.SetTextViewColors(tvSavingAccountBalance, 2131034121, TextColorLightGray);
-      General.SetTextViewColors(tvSavingAccountBalanceChoise, 2131034121, TextColorLightGray);
+      General.SetTextViewColors(tvSavingAccountBalance, Resource.Color.black, TextColorLightGray);
+      General.SetTextViewColors(tvSavingAccountBalanceChoise, Resource.Color.black, TextColorLightGray);
 
-      EditTextFragment oEditTextFragment = new EditTextFragment(General.ConvertCurrencyStringToString(tvSavingAccountBalanceChoise.Text), 2131623942);
+      EditTextFragment oEditTextFragment = new EditTextFragment(General.ConvertCurrencyStringToString(tvSavingAccountBalanceChoise.Text), Resource.Style.DialogAnimation);
 
       oEditTextFragment.EditTextDialogClosed += OnEditTextDialogClosed;
       oEditTextFragment.EditTextDialogCancel += OnEditTextDialogCancel;
@@ -588,13 +588,13 @@ namespace MisaTec.Resources
     {
       SelectedComponent = enmSelectedComponent.SavingAccountInterestRate;
 
-      General.SetTextViewColors(tvSavingAccountInterestRate, 2131034121, TextColorLightGray);
-      General.SetTextViewColors(tvSavingAccountInterestRateChoise, 2131034121, TextColorLightGray);
+      General.SetTextViewColors(tvSavingAccountInterestRate, Resource.Color.black, TextColorLightGray);
+      General.SetTextViewColors(tvSavingAccountInterestRateChoise, Resource.Color.black, TextColorLightGray);
 
       // The slider starts at the current rate, parsed back from the comma-formatted label text.
       SliderFragment oSliderFragment = new SliderFragment(UsersInputfields.ConvertStringToSingle(tvSavingAccountInterestRateChoise.Text, true),
         15, 1, false, "%",
-        2131623942);
+        Resource.Style.DialogAnimation);
 
       oSliderFragment.SliderDialogClosed += OnSliderDialogClosed;
       oSliderFragment.SliderDialogCancel += OnSliderDialogCancel;
@@ -607,12 +607,12 @@ namespace MisaTec.Resources
     {
       SelectedComponent = enmSelectedComponent.MortgageInterestRate;
 
-      General.SetTextViewColors(tvMortgageInterestRate, 2131034121, TextColorLightGray);
-      General.SetTextViewColors(tvMortgageInterestRateChoise, 2131034121, TextColorLightGray);
+      General.SetTextViewColors(tvMortgageInterestRate, Resource.Color.black, TextColorLightGray);
+      General.SetTextViewColors(tvMortgageInterestRateChoise, Resource.Color.black, TextColorLightGray);
 
       SliderFragment oSliderFragment = new SliderFragment(UsersInputfields.ConvertStringToSingle(tvMortgageInterestRateChoise.Text, true),
         12, 1, false, "%",
-        2131623942);
+        Resource.Style.DialogAnimation);
 
       oSliderFragment.SliderDialogClosed += OnSliderDialogClosed;
       oSliderFragment.SliderDialogCancel += OnSliderDialogCancel;
@@ -625,10 +625,10 @@ namespace MisaTec.Resources
     {
       SelectedComponent = enmSelectedComponent.AnnualSavingAmount;
 
-      General.SetTextViewColors(tvAnnualSavingAmount, 2131034121, TextColorLightGray);
-      General.SetTextViewColors(tvAnnualSavingAmountChoise, 2131034121, TextColorLightGray);
+      General.SetTextViewColors(tvAnnualSavingAmount, Resource.Color.black, TextColorLightGray);
+      General.SetTextViewColors(tvAnnualSavingAmountChoise, Resource.Color.black, TextColorLightGray);
 
-      EditTextFragment oEditTextFragment = new EditTextFragment(General.ConvertCurrencyStringToString(tvAnnualSavingAmountChoise.Text), 2131623942);
+      EditTextFragment oEditTextFragment = new EditTextFragment(General.ConvertCurrencyStringToString(tvAnnualSavingAmountChoise.Text), Resource.Style.DialogAnimation);
 
       oEditTextFragment.EditTextDialogClosed += OnEditTextDialogClosed;
       oEditTextFragment.EditTextDialogCancel += OnEditTextDialogCancel;
@@ -641,10 +641,10 @@ namespace MisaTec.Resources
     {
       SelectedComponent = enmSelectedComponent.RealEstateAdditionalCosts;
 
-      General.SetTextViewColors(tvRealEstateAdditionalCosts, 2131034121, TextColorLightGray);
-      General.SetTextViewColors(tvRealEstateAdditionalCostsChoise, 2131034121, TextColorLightGray);
+      General.SetTextViewColors(tvRealEstateAdditionalCosts, Resource.Color.black, TextColorLightGray);
+      General.SetTextViewColors(tvRealEstateAdditionalCostsChoise, Resource.Color.black, TextColorLightGray);
 
-      EditTextFragment oEditTextFragment = new EditTextFragment(General.ConvertCurrencyStringToString(tvRealEstateAdditionalCostsChoise.Text), 2131623942);
+      EditTextFragment oEditTextFragment = new EditTextFragment(General.ConvertCurrencyStringToString(tvRealEstateAdditionalCostsChoise.Text), Resource.Style.DialogAnimation);
 
       oEditTextFragment.EditTextDialogClosed += OnEditTextDialogClosed;
       oEditTextFragment.EditTextDialogCancel += OnEditTextDialogCancel;
@@ -657,10 +657,10 @@ namespace MisaTec.Resources
     {
       SelectedComponent = enmSelectedComponent.OwnResources;
 
-      General.SetTextViewColors(tvOwnResources, 2131034121, TextColorLightGray);
-      General.SetTextViewColors(tvOwnResourcesChoise, 2131034121, TextColorLightGray);
+      General.SetTextViewColors(tvOwnResources, Resource.Color.black, TextColorLightGray);
+      General.SetTextViewColors(tvOwnResourcesChoise, Resource.Color.black, TextColorLightGray);
 
-      EditTextFragment oEditTextFragment = new EditTextFragment(General.ConvertCurrencyStringToString(tvOwnResourcesChoise.Text), 2131623942);
+      EditTextFragment oEditTextFragment = new EditTextFragment(General.ConvertCurrencyStringToString(tvOwnResourcesChoise.Text), Resource.Style.DialogAnimation);
 
       oEditTextFragment.EditTextDialogClosed += OnEditTextDialogClosed;
       oEditTextFragment.EditTextDialogCancel += OnEditTextDialogCancel;
@@ -673,13 +673,13 @@ namespace MisaTec.Resources
     {
       SelectedComponent = enmSelectedComponent.MortgageFixedInterestRatePeriod;
 
-      General.SetTextViewColors(tvMortgageFixedInterestRatePeriod, 2131034121, TextColorLightGray);
-      tuMortgageFixedInterestRatePeriodChoise.SetTextViewColors(2131034121, TextColorLightGray);
-      trMortgageFixedInterestRatePeriod.SetBackgroundResource(2131034121);
+      General.SetTextViewColors(tvMortgageFixedInterestRatePeriod, Resource.Color.black, TextColorLightGray);
+      tuMortgageFixedInterestRatePeriodChoise.SetTextViewColors(Resource.Color.black, TextColorLightGray);
+      trMortgageFixedInterestRatePeriod.SetBackgroundResource(Resource.Color.black);
 
       // TextValue holds only the number, without " jaar", so it converts straight to a float.
       SliderFragment oSliderFragment = new SliderFragment(Convert.ToSingle(tuMortgageFixedInterestRatePeriodChoise.TextValue),
-          30, 1, true, " jaar", 2131623942);
+          30, 1, true, " jaar", Resource.Style.DialogAnimation);
 
       oSliderFragment.SliderDialogClosed += OnSliderDialogClosed;
       oSliderFragment.SliderDialogCancel += OnSliderDialogCancel;
@@ -692,12 +692,12 @@ namespace MisaTec.Resources
     {
       SelectedComponent = enmSelectedComponent.MortgageInterestTaxDeductionYears;
 
-      General.SetTextViewColors(tvMortgageInterestTaxDeductionYears, 2131034121, TextColorLightGray);
-      tuMortgageInterestTaxDeductionYearsChoise.SetTextViewColors(2131034121, TextColorLightGray);
-      trMortgageInterestTaxDeductionYears.SetBackgroundResource(2131034121);
+      General.SetTextViewColors(tvMortgageInterestTaxDeductionYears, Resource.Color.black, TextColorLightGray);
+      tuMortgageInterestTaxDeductionYearsChoise.SetTextViewColors(Resource.Color.black, TextColorLightGray);
+      trMortgageInterestTaxDeductionYears.SetBackgroundResource(Resource.Color.black);
 
       SliderFragment oSliderFragment = new SliderFragment(Convert.ToSingle(tuMortgageInterestTaxDeductionYearsChoise.TextValue),
-          30, 0, true, " jaar", 2131623942);
+          30, 0, true, " jaar", Resource.Style.DialogAnimation);
 
       oSliderFragment.SliderDialogClosed += OnSliderDialogClosed;
       oSliderFragment.SliderDialogCancel += OnSliderDialogCancel;
@@ -710,12 +710,12 @@ namespace MisaTec.Resources
     {
       SelectedComponent = enmSelectedComponent.MortgageDuration;
 
-      General.SetTextViewColors(tvMortgageDuration, 2131034121, TextColorLightGray);
-      tuMortgageDurationChoise.SetTextViewColors(2131034121, TextColorLightGray);
-      trMortgageDuration.SetBackgroundResource(2131034121);
+      General.SetTextViewColors(tvMortgageDuration, Resource.Color.black, TextColorLightGray);
+      tuMortgageDurationChoise.SetTextViewColors(Resource.Color.black, TextColorLightGray);
+      trMortgageDuration.SetBackgroundResource(Resource.Color.black);
       
       SliderFragment oSliderFragment = new SliderFragment(Convert.ToSingle(tuMortgageDurationChoise.TextValue), 
-          30, 10, true, " jaar", 2131623942);
+          30, 10, true, " jaar", Resource.Style.DialogAnimation);
 
       oSliderFragment.SliderDialogClosed += OnSliderDialogClosed;
       oSliderFragment.SliderDialogCancel += OnSliderDialogCancel;
@@ -728,11 +728,11 @@ namespace MisaTec.Resources
     {
       SelectedComponent = enmSelectedComponent.RealEstateAdditionalCostsIndexationRate;
 
-      General.SetTextViewColors(tvRealEstateAdditionalCostsIndexationRate, 2131034121, TextColorLightGray);
-      General.SetTextViewColors(tvRealEstateAdditionalCostsIndexationRateChoise, 2131034121, TextColorLightGray);
+      General.SetTextViewColors(tvRealEstateAdditionalCostsIndexationRate, Resource.Color.black, TextColorLightGray);
+      General.SetTextViewColors(tvRealEstateAdditionalCostsIndexationRateChoise, Resource.Color.black, TextColorLightGray);
 
       ListViewFragment oListViewFragment = new ListViewFragment(General.IndexChoiseDataString(3, 0, "%"),
-        UsersInputfields.ConvertStringToInteger(tvRealEstateAdditionalCostsIndexationRateChoise.Text), 2131623942);
+        UsersInputfields.ConvertStringToInteger(tvRealEstateAdditionalCostsIndexationRateChoise.Text), Resource.Style.DialogAnimation);
 
       oListViewFragment.ListViewDialogClosed += OnListViewDialogClosed;
       oListViewFragment.ListViewDialogCancel += OnListViewDialogCancel;
@@ -745,13 +745,13 @@ namespace MisaTec.Resources
     {
       SelectedComponent = enmSelectedComponent.MortgageInterestTaxDeductible;
 
-      General.SetTextViewColors(tvMortgageInterestTaxDeductible, 2131034121, TextColorLightGray);
-      General.SetTextViewColors(tvMortgageInterestTaxDeductibleChoise, 2131034121, TextColorLightGray);
+      General.SetTextViewColors(tvMortgageInterestTaxDeductible, Resource.Color.black, TextColorLightGray);
+      General.SetTextViewColors(tvMortgageInterestTaxDeductibleChoise, Resource.Color.black, TextColorLightGray);
 
       // The list is preselected from the current Ja/Nee text through GetYesNoIndex, which matches
       // what GetYesNoText produced.
       ListViewFragment oListViewFragment = new ListViewFragment(General.YesNoChoiseDataString(), General.GetYesNoIndex(tvMortgageInterestTaxDeductibleChoise.Text),
-        2131623942);
+        Resource.Style.DialogAnimation);
 
       oListViewFragment.ListViewDialogClosed += OnListViewDialogClosed;
       oListViewFragment.ListViewDialogCancel += OnListViewDialogCancel;
