@@ -173,20 +173,20 @@ namespace CymeTor
             objFiscaleCijfersInkomstenbelasting.Schijf1VanafAow = 0;
             // These rates apply below state pension age, while the VanafAow rates further down
             // apply from that age on.
-            objFiscaleCijfersInkomstenbelasting.Schijf1TotAowTariefpercentage = (float)36.50;
-            objFiscaleCijfersInkomstenbelasting.Schijf2TotAowTariefpercentage = (float)42.00;
-            objFiscaleCijfersInkomstenbelasting.Schijf3TotAowTariefpercentage = (float)42.00;
-            objFiscaleCijfersInkomstenbelasting.Schijf4TotAowTariefpercentage = (float)52.00;
-            objFiscaleCijfersInkomstenbelasting.Schijf1VanafAowTariefpercentage = (float)18.6;
-            objFiscaleCijfersInkomstenbelasting.Schijf2VanafAowTariefpercentage = (float)24.1;
-            objFiscaleCijfersInkomstenbelasting.Schijf3VanafAowTariefpercentage = (float)42.0;
-            objFiscaleCijfersInkomstenbelasting.Schijf4VanafAowTariefpercentage = (float)52;
+            objFiscaleCijfersInkomstenbelasting.Schijf1TotAowTariefpercentage = 36.50F;
+            objFiscaleCijfersInkomstenbelasting.Schijf2TotAowTariefpercentage = 42.00F;
+            objFiscaleCijfersInkomstenbelasting.Schijf3TotAowTariefpercentage = 42.00F;
+            objFiscaleCijfersInkomstenbelasting.Schijf4TotAowTariefpercentage = 52.00F;
+            objFiscaleCijfersInkomstenbelasting.Schijf1VanafAowTariefpercentage = 18.6F;
+            objFiscaleCijfersInkomstenbelasting.Schijf2VanafAowTariefpercentage = 24.1F;
+            objFiscaleCijfersInkomstenbelasting.Schijf3VanafAowTariefpercentage = 42.0F;
+            objFiscaleCijfersInkomstenbelasting.Schijf4VanafAowTariefpercentage = 52;
             // Deductions taxed in the top bracket are credited at no more than this rate after the
             // adjustment. With a top rate of 52, each deducted euro then yields at most 0.38 euro
             // instead of 0.52.
-            objFiscaleCijfersInkomstenbelasting.Schijf4MinimumPercentageNaTariefsaanpassing = (float)38;
-            objFiscaleCijfersInkomstenbelasting.Schijf4TariefsaanpassingAftrekEigenWoningCorrectie = (float)0;
-            objFiscaleCijfersInkomstenbelasting.Schijf4TariefsaanpassingAftrekEigenWoning = (float)0.5;
+            objFiscaleCijfersInkomstenbelasting.Schijf4MinimumPercentageNaTariefsaanpassing = 38;
+            objFiscaleCijfersInkomstenbelasting.Schijf4TariefsaanpassingAftrekEigenWoningCorrectie = 0;
+            objFiscaleCijfersInkomstenbelasting.Schijf4TariefsaanpassingAftrekEigenWoning = 0.5F;
 
             objFiscaleCijfersInkomstenbelasting.AlgemeneHeffingskorting = 2203;
             objFiscaleCijfersInkomstenbelasting.AlgemeneHeffingskortingSchijf1 = 19822;
@@ -194,16 +194,16 @@ namespace CymeTor
             // Past the phase-out start, the general credit falls by this percentage of the income
             // above that start, but never below AlgemeneHeffingskortingMinimum. For example, 10000
             // euro above the start takes off 232 euro.
-            objFiscaleCijfersInkomstenbelasting.AlgemeneHeffingskortingAfbouwPercentage = (float)2.32;
+            objFiscaleCijfersInkomstenbelasting.AlgemeneHeffingskortingAfbouwPercentage = 2.32F;
             objFiscaleCijfersInkomstenbelasting.AlgemeneHeffingskortingMinimum = 1342;
             objFiscaleCijfersInkomstenbelasting.AlgemeneHeffingskortingVanafAow = 1132;
-            objFiscaleCijfersInkomstenbelasting.AlgemeneHeffingskortingVanafAowAfbouwPercentage = (float)1.183;
+            objFiscaleCijfersInkomstenbelasting.AlgemeneHeffingskortingVanafAowAfbouwPercentage = 1.183F;
             objFiscaleCijfersInkomstenbelasting.AlgemeneHeffingskortingVanafAowMinimum = 685;
             // Together with the reduction percentages below, this birth year controls how far the
             // minimum general credit shrinks for the person's birth cohort.
             objFiscaleCijfersInkomstenbelasting.AlgemeneHeffingskortingAfbouwGeboortejaar = 1962;
-            objFiscaleCijfersInkomstenbelasting.AlgemeneHeffingskortingVerlagingsPercentage = (float)6.0;
-            objFiscaleCijfersInkomstenbelasting.AlgemeneHeffingskortingVerlagingsStartPercentage = (float)60;
+            objFiscaleCijfersInkomstenbelasting.AlgemeneHeffingskortingVerlagingsPercentage = 6.0F;
+            objFiscaleCijfersInkomstenbelasting.AlgemeneHeffingskortingVerlagingsStartPercentage = 60;
 
             // The labour credit is built up per bracket: a percentage of income up to Schijf1,
             // then a base amount plus a percentage up to Schijf2, then a fixed amount. Above
@@ -212,23 +212,23 @@ namespace CymeTor
             objFiscaleCijfersInkomstenbelasting.ArbeidskortingSchijf2 = 19463;
             objFiscaleCijfersInkomstenbelasting.ArbeidskortingSchijf3 = 49770;
             objFiscaleCijfersInkomstenbelasting.ArbeidskortingSchijf4 = 100670;
-            objFiscaleCijfersInkomstenbelasting.ArbeidskortingSchijf1Percentage = (float)1.81;
-            objFiscaleCijfersInkomstenbelasting.ArbeidskortingSchijf2Percentage = (float)19.679;
+            objFiscaleCijfersInkomstenbelasting.ArbeidskortingSchijf1Percentage = 1.81F;
+            objFiscaleCijfersInkomstenbelasting.ArbeidskortingSchijf2Percentage = 19.679F;
             objFiscaleCijfersInkomstenbelasting.ArbeidskortingSchijf2BasisBedrag = 163;
-            objFiscaleCijfersInkomstenbelasting.ArbeidskortingSchijf3Percentage = (float)0;
+            objFiscaleCijfersInkomstenbelasting.ArbeidskortingSchijf3Percentage = 0;
             objFiscaleCijfersInkomstenbelasting.ArbeidskortingSchijf3BasisBedrag = 0;
             objFiscaleCijfersInkomstenbelasting.ArbeidskortingSchijf3Bedrag = 2220;
             objFiscaleCijfersInkomstenbelasting.ArbeidskortingSchijf4BasisBedrag = 0;
-            objFiscaleCijfersInkomstenbelasting.ArbeidskortingSchijf4KortingsPercentage = (float)4;
+            objFiscaleCijfersInkomstenbelasting.ArbeidskortingSchijf4KortingsPercentage = 4;
             objFiscaleCijfersInkomstenbelasting.ArbeidskortingSchijf5Bedrag = 184;
-            objFiscaleCijfersInkomstenbelasting.ArbeidskortingVanafAowSchijf1Percentage = (float)0.922;
-            objFiscaleCijfersInkomstenbelasting.ArbeidskortingVanafAowSchijf2Percentage = (float)10.028;
+            objFiscaleCijfersInkomstenbelasting.ArbeidskortingVanafAowSchijf1Percentage = 0.922F;
+            objFiscaleCijfersInkomstenbelasting.ArbeidskortingVanafAowSchijf2Percentage = 10.028F;
             objFiscaleCijfersInkomstenbelasting.ArbeidskortingVanafAowSchijf2BasisBedrag = 84;
-            objFiscaleCijfersInkomstenbelasting.ArbeidskortingVanafAowSchijf3Percentage = (float)0;
+            objFiscaleCijfersInkomstenbelasting.ArbeidskortingVanafAowSchijf3Percentage = 0;
             objFiscaleCijfersInkomstenbelasting.ArbeidskortingVanafAowSchijf3BasisBedrag = 0;
             objFiscaleCijfersInkomstenbelasting.ArbeidskortingVanafAowSchijf3Bedrag = 1132;
             objFiscaleCijfersInkomstenbelasting.ArbeidskortingVanafAowSchijf4BasisBedrag = 0;
-            objFiscaleCijfersInkomstenbelasting.ArbeidskortingVanafAowSchijf4KortingsPercentage = (float)2.038;
+            objFiscaleCijfersInkomstenbelasting.ArbeidskortingVanafAowSchijf4KortingsPercentage = 2.038F;
             objFiscaleCijfersInkomstenbelasting.ArbeidskortingVanafAowSchijf5Bedrag = 94;
 
 
@@ -238,31 +238,31 @@ namespace CymeTor
             objFiscaleCijfersInkomstenbelasting.WerkbonusSchijf2 = 19252;
             objFiscaleCijfersInkomstenbelasting.WerkbonusSchijf3 = 23104;
             objFiscaleCijfersInkomstenbelasting.WerkbonusSchijf4 = 33694;
-            objFiscaleCijfersInkomstenbelasting.WerkbonusSchijf2Percentage = (float)58.1;
+            objFiscaleCijfersInkomstenbelasting.WerkbonusSchijf2Percentage = 58.1F;
             objFiscaleCijfersInkomstenbelasting.WerkbonusBedragVoorSchijf3 = 1119;
-            objFiscaleCijfersInkomstenbelasting.WerkbonusSchijf4KortingsPercentage = (float)10.567;
+            objFiscaleCijfersInkomstenbelasting.WerkbonusSchijf4KortingsPercentage = 10.567F;
 
             // The combination credit gives a base amount once income exceeds Schijf1, and that
             // amount grows by Schijf2Percentage of the income above it up to the maximum amount.
             objFiscaleCijfersInkomstenbelasting.CombinatiekortingSchijf1 = 4857;
             objFiscaleCijfersInkomstenbelasting.CombinatiekortingSchijf2 = 32832;
             objFiscaleCijfersInkomstenbelasting.CombinatiekortingBedragVoorSchijf1 = 1033;
-            objFiscaleCijfersInkomstenbelasting.CombinatiekortingSchijf2Percentage = (float)4;
+            objFiscaleCijfersInkomstenbelasting.CombinatiekortingSchijf2Percentage = 4;
             objFiscaleCijfersInkomstenbelasting.CombinatiekortingBedragVoorSchijf3 = 2152;
             objFiscaleCijfersInkomstenbelasting.CombinatiekortingVanafAowBedragVoorSchijf1 = 528;
-            objFiscaleCijfersInkomstenbelasting.CombinatiekortingVanafAowSchijf2Percentage = (float)2.038;
+            objFiscaleCijfersInkomstenbelasting.CombinatiekortingVanafAowSchijf2Percentage = 2.038F;
             objFiscaleCijfersInkomstenbelasting.CombinatiekortingVanafAowBedragVoorSchijf3 = 1098;
 
             // Above OuderenkortingSchijf1 the elderly credit drops to the lower amount. The
             // Schijf2 figures give the upper limit and the rate.
             objFiscaleCijfersInkomstenbelasting.OuderenkortingSchijf1 = 35770;
             objFiscaleCijfersInkomstenbelasting.OuderenkortingSchijf2 = 47423;
-            objFiscaleCijfersInkomstenbelasting.OuderenkortingSchijf2Percentage = (float)15;
+            objFiscaleCijfersInkomstenbelasting.OuderenkortingSchijf2Percentage = 15;
             objFiscaleCijfersInkomstenbelasting.OuderenkortingBedragVoorSchijf1 = 1042;
             objFiscaleCijfersInkomstenbelasting.OuderenkortingBedragVoorSchijf2 = 152;
             objFiscaleCijfersInkomstenbelasting.AlleenstaandeOuderenkorting = 433;
 
-            objFiscaleCijfersInkomstenbelasting.Box2Belastingpercentage = (float)25;
+            objFiscaleCijfersInkomstenbelasting.Box2Belastingpercentage = 25;
             objFiscaleCijfersInkomstenbelasting.Levensloopverlofkorting = 207;
 
             // The limits and percentages are paired by number, and the percentage applies to
@@ -273,14 +273,14 @@ namespace CymeTor
             objFiscaleCijfersInkomstenbelasting.EigenWoningForfaitGrens3 = 50000;
             objFiscaleCijfersInkomstenbelasting.EigenWoningForfaitGrens4 = 75000;
             objFiscaleCijfersInkomstenbelasting.EigenWoningForfaitGrens5 = 1050000;
-            objFiscaleCijfersInkomstenbelasting.EigenWoningForfaitPercentage1 = (float)0.30;
-            objFiscaleCijfersInkomstenbelasting.EigenWoningForfaitPercentage2 = (float)0.45;
-            objFiscaleCijfersInkomstenbelasting.EigenWoningForfaitPercentage3 = (float)0.60;
-            objFiscaleCijfersInkomstenbelasting.EigenWoningForfaitPercentage4 = (float)0.75;
+            objFiscaleCijfersInkomstenbelasting.EigenWoningForfaitPercentage1 = 0.30F;
+            objFiscaleCijfersInkomstenbelasting.EigenWoningForfaitPercentage2 = 0.45F;
+            objFiscaleCijfersInkomstenbelasting.EigenWoningForfaitPercentage3 = 0.60F;
+            objFiscaleCijfersInkomstenbelasting.EigenWoningForfaitPercentage4 = 0.75F;
             // This last percentage is higher than the others and applies to the part above Grens5.
-            objFiscaleCijfersInkomstenbelasting.EigenWoningForfaitPercentage5 = (float)2.05;
-            objFiscaleCijfersInkomstenbelasting.GroeneBeleggingenKortingspercentage = (float)0.7;
-            objFiscaleCijfersInkomstenbelasting.Terbeschikkingstellingsvrijstelling = (float)12;
+            objFiscaleCijfersInkomstenbelasting.EigenWoningForfaitPercentage5 = 2.05F;
+            objFiscaleCijfersInkomstenbelasting.GroeneBeleggingenKortingspercentage = 0.7F;
+            objFiscaleCijfersInkomstenbelasting.Terbeschikkingstellingsvrijstelling = 12;
 
             //Rekenregels Toeslagen 2015
             objFiscaleCijfersToeslagen.ZvwZorgtoeslagMaximumToetsinkomenAlleenstaande = 26316;
@@ -301,9 +301,9 @@ namespace CymeTor
             objFiscaleCijfersToeslagen.KindgebondenBudgetMaximumToetsinkomenMet2Kinderen = 46114;
             objFiscaleCijfersToeslagen.KindgebondenBudgetMaximumToetsinkomenVanaf3Kinderen = 48825;
             objFiscaleCijfersToeslagen.KindgebondenBudgetVerhogingVoorKinderen12Tm15 = 231;
-            objFiscaleCijfersToeslagen.KindgebondenBudgetVerlagingspercentageVoorKinderen12Tm15 = (float)6.75;
+            objFiscaleCijfersToeslagen.KindgebondenBudgetVerlagingspercentageVoorKinderen12Tm15 = 6.75F;
             objFiscaleCijfersToeslagen.KindgebondenBudgetVerhogingVoorKinderen16En17 = 412;
-            objFiscaleCijfersToeslagen.KindgebondenBudgetVerlagingspercentageVoorKinderen16En17 = (float)6.75;
+            objFiscaleCijfersToeslagen.KindgebondenBudgetVerlagingspercentageVoorKinderen16En17 = 6.75F;
             objFiscaleCijfersToeslagen.KindgebondenBudgetVerhogingAlleenstaandeOuder = 2800;
 
             //Rekenregels Vennootschapsbelasting 2015
@@ -311,13 +311,13 @@ namespace CymeTor
             // Profit up to Schijf1 is taxed at the first rate, and the rest at the second. For
             // example, 300000 gives 200000 × 20% + 100000 × 25% = 65000.
             objFiscaleCijfersVennootschapsbelasting.Schijf1Belastingpercentage = 20;
-            objFiscaleCijfersVennootschapsbelasting.Schijf2Belastingpercentage = (float)25;
+            objFiscaleCijfersVennootschapsbelasting.Schijf2Belastingpercentage = 25;
 
             //Rekenregels Vermogensrendement 2015
-            objFiscaleCijfersVermogensrendement.Belastingpercentage = (float)30;
+            objFiscaleCijfersVermogensrendement.Belastingpercentage = 30;
             // Wealth yield is a fixed notional return on the taxable base, which is then taxed.
             // For example, 100000 above the exemption gives 4000 of yield and 1200 of tax.
-            objFiscaleCijfersVermogensrendement.GrondslagSparenEnBeleggenRendementspercentage = (float)4;
+            objFiscaleCijfersVermogensrendement.GrondslagSparenEnBeleggenRendementspercentage = 4;
             objFiscaleCijfersVermogensrendement.HeffingvrijVermogenPerPersoon = 21330;
             objFiscaleCijfersVermogensrendement.VrijstellingGroeneBeleggingen = 56928;
             // Debts count only above this threshold.
@@ -332,7 +332,7 @@ namespace CymeTor
             objFiscaleCijfersWerknemersverzekeringen.ZvwMaximumbijdrageInkomen = 51976;
             // The income-related contribution is charged only on income up to the maximum. For
             // example, an income of 60000 is charged on 51976, which at 4.85% comes to about 2521.
-            objFiscaleCijfersWerknemersverzekeringen.ZvwEigenBijdragePercentage = (float)4.85;
+            objFiscaleCijfersWerknemersverzekeringen.ZvwEigenBijdragePercentage = 4.85F;
             // Contribution amounts below this limit are not assessed.
             objFiscaleCijfersWerknemersverzekeringen.ZvwAanslaggrens = 45;
 
@@ -341,9 +341,9 @@ namespace CymeTor
             objFiscaleCijfersZelfstandige.StartersAftrek = 2123;
             // The old-age reserve addition is this percentage of profit, capped at the maximum
             // amount.
-            objFiscaleCijfersZelfstandige.OudedagsreserveDotatiePercentage = (float)9.8;
+            objFiscaleCijfersZelfstandige.OudedagsreserveDotatiePercentage = 9.8F;
             objFiscaleCijfersZelfstandige.OudedagsreserveDotatieMaximum = 8631;
-            objFiscaleCijfersZelfstandige.MkbWinstvrijstellingPercentage = (float)14;
+            objFiscaleCijfersZelfstandige.MkbWinstvrijstellingPercentage = 14;
             // The three limits grow as the conversion date comes closer to state pension age and
             // are chosen by the years left until that age.
             objFiscaleCijfersZelfstandige.StamrechtOmzettingMaximumEerderDan15JaarVoorAow = 111771;
@@ -357,7 +357,7 @@ namespace CymeTor
             objFiscaleCijfersSocialeVerzekering.AnwUitkering = 14859;
             objFiscaleCijfersSocialeVerzekering.MinimumLoonVanaf23 = 19463;
             objFiscaleCijfersSocialeVerzekering.WiaUitkeringsDagloon = 51978;
-            objFiscaleCijfersSocialeVerzekering.IvaUitkeringspercentage = (float)75;
+            objFiscaleCijfersSocialeVerzekering.IvaUitkeringspercentage = 75;
 
         }
         #endregion

@@ -1015,17 +1015,17 @@ namespace CymeTor
             switch (DisabilityWaitingPeriod)
             {
                 case Service.enmDisabilityWaitingPeriodType.Fortnight:
-                    DisabilityWaitingPeriodInYears = (float)0.0389; break;
+                    DisabilityWaitingPeriodInYears = 0.0389F; break;
                 case Service.enmDisabilityWaitingPeriodType.Month:
-                    DisabilityWaitingPeriodInYears = (float)0.0833; break;
+                    DisabilityWaitingPeriodInYears = 0.0833F; break;
                 case Service.enmDisabilityWaitingPeriodType.Quarter:
-                    DisabilityWaitingPeriodInYears = (float)0.25; break;
+                    DisabilityWaitingPeriodInYears = 0.25F; break;
                 case Service.enmDisabilityWaitingPeriodType.HalfYear:
-                    DisabilityWaitingPeriodInYears = (float)0.5; break;
+                    DisabilityWaitingPeriodInYears = 0.5F; break;
                 case Service.enmDisabilityWaitingPeriodType.Year:
-                    DisabilityWaitingPeriodInYears = (float)1; break;
+                    DisabilityWaitingPeriodInYears = 1; break;
                 case Service.enmDisabilityWaitingPeriodType.YearAndHalf:
-                    DisabilityWaitingPeriodInYears = (float)1.5; break;
+                    DisabilityWaitingPeriodInYears = 1.5F; break;
                 case Service.enmDisabilityWaitingPeriodType.TwoYears:
                     DisabilityWaitingPeriodInYears = 2; break;
             }
@@ -1085,17 +1085,17 @@ namespace CymeTor
             switch (DisabilityWaitingPeriod)
             {
                 case Service.enmDisabilityWaitingPeriodType.Fortnight:
-                    DisabilityWaitingPeriodInYears = (float)0.0389; break;
+                    DisabilityWaitingPeriodInYears = 0.0389F; break;
                 case Service.enmDisabilityWaitingPeriodType.Month:
-                    DisabilityWaitingPeriodInYears = (float)0.0833; break;
+                    DisabilityWaitingPeriodInYears = 0.0833F; break;
                 case Service.enmDisabilityWaitingPeriodType.Quarter:
-                    DisabilityWaitingPeriodInYears = (float)0.25; break;
+                    DisabilityWaitingPeriodInYears = 0.25F; break;
                 case Service.enmDisabilityWaitingPeriodType.HalfYear:
-                    DisabilityWaitingPeriodInYears = (float)0.5; break;
+                    DisabilityWaitingPeriodInYears = 0.5F; break;
                 case Service.enmDisabilityWaitingPeriodType.Year:
-                    DisabilityWaitingPeriodInYears = (float)1; break;
+                    DisabilityWaitingPeriodInYears = 1; break;
                 case Service.enmDisabilityWaitingPeriodType.YearAndHalf:
-                    DisabilityWaitingPeriodInYears = (float)1.5; break;
+                    DisabilityWaitingPeriodInYears = 1.5F; break;
                 case Service.enmDisabilityWaitingPeriodType.TwoYears:
                     DisabilityWaitingPeriodInYears = 2; break;
             }
@@ -1199,17 +1199,17 @@ namespace CymeTor
             switch (DisabilityWaitingPeriod)
             {
                 case Service.enmDisabilityWaitingPeriodType.Fortnight:
-                    DisabilityWaitingPeriodInYears = (float)0.0389; break;
+                    DisabilityWaitingPeriodInYears = 0.0389F; break;
                 case Service.enmDisabilityWaitingPeriodType.Month:
-                    DisabilityWaitingPeriodInYears = (float)0.0833; break;
+                    DisabilityWaitingPeriodInYears = 0.0833F; break;
                 case Service.enmDisabilityWaitingPeriodType.Quarter:
-                    DisabilityWaitingPeriodInYears = (float)0.25; break;
+                    DisabilityWaitingPeriodInYears = 0.25F; break;
                 case Service.enmDisabilityWaitingPeriodType.HalfYear:
-                    DisabilityWaitingPeriodInYears = (float)0.5; break;
+                    DisabilityWaitingPeriodInYears = 0.5F; break;
                 case Service.enmDisabilityWaitingPeriodType.Year:
-                    DisabilityWaitingPeriodInYears = (float)1; break;
+                    DisabilityWaitingPeriodInYears = 1; break;
                 case Service.enmDisabilityWaitingPeriodType.YearAndHalf:
-                    DisabilityWaitingPeriodInYears = (float)1.5; break;
+                    DisabilityWaitingPeriodInYears = 1.5F; break;
                 case Service.enmDisabilityWaitingPeriodType.TwoYears:
                     DisabilityWaitingPeriodInYears = 2; break;
             }
@@ -1740,7 +1740,7 @@ namespace CymeTor
                     case 3:
                     case 4:
                     case 5:
-                        AgeCorrection = (float)0.7;
+                        AgeCorrection = 0.7F;
                         break;
                     case 6:
                     case 7:
@@ -1748,7 +1748,7 @@ namespace CymeTor
                     case 9:
                     case 10:
                     case 11:
-                        AgeCorrection = (float)0.85;
+                        AgeCorrection = 0.85F;
                         break;
                     case 12:
                     case 13:
@@ -1756,7 +1756,7 @@ namespace CymeTor
                     case 15:
                     case 16:
                     case 17:
-                        AgeCorrection = (float)1;
+                        AgeCorrection = 1;
                         break;
                 }
             }
@@ -1766,22 +1766,22 @@ namespace CymeTor
                 switch (NumberOfChildren)
                 {
                     case 1:
-                        CorrectionDueNumberOfChildren = (float)1;
+                        CorrectionDueNumberOfChildren = 1;
                         break;
                     case 2:
-                        CorrectionDueNumberOfChildren = (float)1.1296;
+                        CorrectionDueNumberOfChildren = 1.1296F;
                         break;
                     case 3:
-                        CorrectionDueNumberOfChildren = (float)1.1728;
+                        CorrectionDueNumberOfChildren = 1.1728F;
                         break;
                     case 4:
-                        CorrectionDueNumberOfChildren = (float)1.2677;
+                        CorrectionDueNumberOfChildren = 1.2677F;
                         break;
                     case 5:
-                        CorrectionDueNumberOfChildren = (float)1.3247;
+                        CorrectionDueNumberOfChildren = 1.3247F;
                         break;
                     default:
-                        CorrectionDueNumberOfChildren = (float)1.3627;
+                        CorrectionDueNumberOfChildren = 1.3627F;
                         break;
                 }
 

@@ -18,7 +18,7 @@ namespace MisaTec.Resources
         TextView tv;
         Button btOK;
         private int WindowAnimationId = 0;
-        private float DevidingFactor = (float)1.0;
+        private float DevidingFactor = 1.0F;
         private float MaximumValue;
         private float MinimumValue;
         private float StartValue;
@@ -35,7 +35,7 @@ namespace MisaTec.Resources
             MinimumValue = MinValue;
             WindowAnimationId = AnimationId;
             if (ValueIsInteger == false)
-                DevidingFactor = (float)10.0;
+                DevidingFactor = 10.0F;
             SignToShow = ShowSign;
         }
 
