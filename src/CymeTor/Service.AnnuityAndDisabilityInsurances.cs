@@ -8,7 +8,7 @@ namespace CymeTor
 		{
 			int i = 0;
 			int y = 0;
-			long s = 0;
+			long Amount = 0;
 			bool InsuredSumFound = false;
 			bool PersonIsDisabled = false;
 			bool PersonIsDeceased = false;
@@ -66,8 +66,8 @@ namespace CymeTor
 							// The premium is indexed twice. First it gets the tariff rate with
 							// inflation, then the premium-and-benefit rate with inflation 0, so
 							// inflation is applied only once.
-							s = this.objPlanningCalculations.ValueAfterIndexationAndInflation(catDisabilityInsurance.StartYear, y, this.objInputFields.PlanningProperties.PlanningStartYear, catDisabilityInsurance.Premium, catDisabilityInsurance.TariffIndexationRate, true, this.objInputFields.PlanningProperties.InflationRate, false);
-							s = this.objPlanningCalculations.ValueAfterIndexationAndInflation(catDisabilityInsurance.StartYear, y, this.objInputFields.PlanningProperties.PlanningStartYear, s, catDisabilityInsurance.PremiumAndBenefitIndexationRate, true, 0f, false);
+							Amount = this.objPlanningCalculations.ValueAfterIndexationAndInflation(catDisabilityInsurance.StartYear, y, this.objInputFields.PlanningProperties.PlanningStartYear, catDisabilityInsurance.Premium, catDisabilityInsurance.TariffIndexationRate, true, this.objInputFields.PlanningProperties.InflationRate, false);
+							Amount = this.objPlanningCalculations.ValueAfterIndexationAndInflation(catDisabilityInsurance.StartYear, y, this.objInputFields.PlanningProperties.PlanningStartYear, Amount, catDisabilityInsurance.PremiumAndBenefitIndexationRate, true, 0f, false);
 							// If no disability starts within the insurance period, the flag is
 							// forced true. That books the full premium and records no benefit.
 							if (!this.objPlanningCalculations.DisabilityDuringInsurancePeriod(catDisabilityInsurance.Owner, catDisabilityInsurance.StartYear, catDisabilityInsurance.EndYear, this.objInputFields.PlanningProperties.CustomerDisabilityStartYear, this.objInputFields.PlanningProperties.PartnerDisabilityStartYear))
@@ -78,36 +78,36 @@ namespace CymeTor
 							{
 								// Only here, with the flag false, is the premium adjusted for the
 								// release rate and the waiting period.
-								s = this.objPlanningCalculations.DisabilityInsurancePremiumDuringBenefits(s, (int)catDisabilityInsurance.DisabilityReleaseRate, catDisabilityInsurance.DisabilityWaitingPeriod, y, this.objPlanningCalculations.SelectedPersonDisabilityStartYear(catDisabilityInsurance.Owner, this.objInputFields.PlanningProperties.CustomerDisabilityStartYear, this.objInputFields.PlanningProperties.PartnerDisabilityStartYear), catDisabilityInsurance.BenefitDuration, catDisabilityInsurance.EndYear);
+								Amount = this.objPlanningCalculations.DisabilityInsurancePremiumDuringBenefits(Amount, (int)catDisabilityInsurance.DisabilityReleaseRate, catDisabilityInsurance.DisabilityWaitingPeriod, y, this.objPlanningCalculations.SelectedPersonDisabilityStartYear(catDisabilityInsurance.Owner, this.objInputFields.PlanningProperties.CustomerDisabilityStartYear, this.objInputFields.PlanningProperties.PartnerDisabilityStartYear), catDisabilityInsurance.BenefitDuration, catDisabilityInsurance.EndYear);
 							}
 							if (catDisabilityInsurance.Owner == Service.enmOwnerType.Customer)
 							{
-								this.objPlanningResults.Customer[i].DisabilityInsurancePremiums += s;
+								this.objPlanningResults.Customer[i].DisabilityInsurancePremiums += Amount;
 							}
 							else
 							{
-								this.objPlanningResults.Partner[i].DisabilityInsurancePremiums += s;
+								this.objPlanningResults.Partner[i].DisabilityInsurancePremiums += Amount;
 							}
 							if (!PersonIsDisabled)
 							{
 								// The benefit is indexed from StartYear with the
 								// premium-and-benefit rate and inflation. It is then limited by
 								// the waiting period, the benefit duration and EndYear.
-								s = this.objPlanningCalculations.ValueAfterIndexationAndInflation(catDisabilityInsurance.StartYear, y, this.objInputFields.PlanningProperties.PlanningStartYear, catDisabilityInsurance.Benefit, catDisabilityInsurance.PremiumAndBenefitIndexationRate, true, this.objInputFields.PlanningProperties.InflationRate, false);
-								s = this.objPlanningCalculations.BenefitFromDisabilityInsurance(s, (int)catDisabilityInsurance.DisabilityReleaseRate, catDisabilityInsurance.DisabilityWaitingPeriod, y, this.objPlanningCalculations.SelectedPersonDisabilityStartYear(catDisabilityInsurance.Owner, this.objInputFields.PlanningProperties.CustomerDisabilityStartYear, this.objInputFields.PlanningProperties.PartnerDisabilityStartYear), catDisabilityInsurance.BenefitDuration, false, catDisabilityInsurance.EndYear);
+								Amount = this.objPlanningCalculations.ValueAfterIndexationAndInflation(catDisabilityInsurance.StartYear, y, this.objInputFields.PlanningProperties.PlanningStartYear, catDisabilityInsurance.Benefit, catDisabilityInsurance.PremiumAndBenefitIndexationRate, true, this.objInputFields.PlanningProperties.InflationRate, false);
+								Amount = this.objPlanningCalculations.BenefitFromDisabilityInsurance(Amount, (int)catDisabilityInsurance.DisabilityReleaseRate, catDisabilityInsurance.DisabilityWaitingPeriod, y, this.objPlanningCalculations.SelectedPersonDisabilityStartYear(catDisabilityInsurance.Owner, this.objInputFields.PlanningProperties.CustomerDisabilityStartYear, this.objInputFields.PlanningProperties.PartnerDisabilityStartYear), catDisabilityInsurance.BenefitDuration, false, catDisabilityInsurance.EndYear);
 								clsInputDefinitions.clsAnnualBenefit AnnualBenefit = new clsInputDefinitions.clsAnnualBenefit
 								{
 									PlanningYear = y
 								};
 								if (catDisabilityInsurance.Owner == Service.enmOwnerType.Customer)
 								{
-									this.objPlanningResults.Customer[i].DisabilityInsuranceBenefits += s;
-									AnnualBenefit.CustomerBenefit = s;
+									this.objPlanningResults.Customer[i].DisabilityInsuranceBenefits += Amount;
+									AnnualBenefit.CustomerBenefit = Amount;
 								}
 								else
 								{
-									this.objPlanningResults.Partner[i].DisabilityInsuranceBenefits += s;
-									AnnualBenefit.PartnerBenefit = s;
+									this.objPlanningResults.Partner[i].DisabilityInsuranceBenefits += Amount;
+									AnnualBenefit.PartnerBenefit = Amount;
 								}
 								// One entry is added per year that produced a benefit. The list
 								// was cleared at the start, so it matches this run only.
@@ -133,7 +133,7 @@ namespace CymeTor
 
 			int i = 0;
 			int y = 0;
-			long s = 0;
+			long Amount = 0;
 			bool skipPremiums = false;
 			bool InsuredSumFound = false;
 			bool PersonIsDeceased = false;
@@ -177,20 +177,20 @@ namespace CymeTor
 						// year.
 						if (catAnnuityInsurance.PremiumPayment == enmPremiumPaymentType.RecurringPremiums)
 						{
-							s = this.objPlanningCalculations.PremiumDurationAdjustment(catAnnuityInsurance.StartYear, y, catAnnuityInsurance.PremiumDuration, catAnnuityInsurance.Premium);
-							s = this.objPlanningCalculations.ValueAfterIndexationAndInflation(catAnnuityInsurance.StartYear, y, this.objInputFields.PlanningProperties.PlanningStartYear, s, catAnnuityInsurance.PremiumIndexationRate, true, this.objInputFields.PlanningProperties.InflationRate, false);
+							Amount = this.objPlanningCalculations.PremiumDurationAdjustment(catAnnuityInsurance.StartYear, y, catAnnuityInsurance.PremiumDuration, catAnnuityInsurance.Premium);
+							Amount = this.objPlanningCalculations.ValueAfterIndexationAndInflation(catAnnuityInsurance.StartYear, y, this.objInputFields.PlanningProperties.PlanningStartYear, Amount, catAnnuityInsurance.PremiumIndexationRate, true, this.objInputFields.PlanningProperties.InflationRate, false);
 							// Recurring premiums are raised by the disability coverage rate, given
 							// in percent. For example, 1200 at a rate of 10 becomes 1200 × 1.10 =
 							// 1320. The cast to long cuts off any fraction.
-							s = (long)((float)s * (1f + catAnnuityInsurance.DisabilityCoverageRate / 100f));
+							Amount = (long)((float)Amount * (1f + catAnnuityInsurance.DisabilityCoverageRate / 100f));
 						}
 						else if (y == catAnnuityInsurance.StartYear)
 						{
-							s = catAnnuityInsurance.Premium;
+							Amount = catAnnuityInsurance.Premium;
 						}
 						else
 						{
-							s = 0L;
+							Amount = 0L;
 						}
 						// Reset for each record and year so that routing from an earlier record
 						// does not carry over.
@@ -209,7 +209,7 @@ namespace CymeTor
 								// sends the premium to the surviving person further down.
 								if (this.objPlanningCalculations.PersonIsInsured(typeOfDeceasedPerson, catAnnuityInsurance.InsuredPerson))
 								{
-									s = 0L;
+									Amount = 0L;
 								}
 								else if (PersonIsDeceased)
 								{
@@ -220,7 +220,7 @@ namespace CymeTor
 							{
 								// If the death falls outside StartYear..EndYear, no premium is
 								// booked for this year.
-								s = 0L;
+								Amount = 0L;
 							}
 						}
 						if (catAnnuityInsurance.PremiumPayment == enmPremiumPaymentType.RecurringPremiums)
@@ -243,7 +243,7 @@ namespace CymeTor
 							{
 								// typeOfDisabledPerson is set on the same path that sets the flag,
 								// so its value here belongs to the current record and year.
-								s = this.objPlanningCalculations.PremiumDuringDisability(s, (int)catAnnuityInsurance.DisabilityReleaseRate, catAnnuityInsurance.DisabilityWaitingPeriod, y, this.objPlanningCalculations.SelectedPersonDisabilityStartYear(typeOfDisabledPerson, this.objInputFields.PlanningProperties.CustomerDisabilityStartYear, this.objInputFields.PlanningProperties.PartnerDisabilityStartYear));
+								Amount = this.objPlanningCalculations.PremiumDuringDisability(Amount, (int)catAnnuityInsurance.DisabilityReleaseRate, catAnnuityInsurance.DisabilityWaitingPeriod, y, this.objPlanningCalculations.SelectedPersonDisabilityStartYear(typeOfDisabledPerson, this.objInputFields.PlanningProperties.CustomerDisabilityStartYear, this.objInputFields.PlanningProperties.PartnerDisabilityStartYear));
 							}
 						}
 						clsInputDefinitions.clsAnnualContribution AnnualContribution = new clsInputDefinitions.clsAnnualContribution
@@ -256,24 +256,24 @@ namespace CymeTor
 						{
 							if (catAnnuityInsurance.Owner == Service.enmOwnerType.Customer)
 							{
-								this.objPlanningResults.Customer[i].AnnuityInsurancePremiums += s;
-								AnnualContribution.CustomerContribution = s;
+								this.objPlanningResults.Customer[i].AnnuityInsurancePremiums += Amount;
+								AnnualContribution.CustomerContribution = Amount;
 							}
 							else
 							{
-								this.objPlanningResults.Partner[i].AnnuityInsurancePremiums += s;
-								AnnualContribution.PartnerContribution = s;
+								this.objPlanningResults.Partner[i].AnnuityInsurancePremiums += Amount;
+								AnnualContribution.PartnerContribution = Amount;
 							}
 						}
 						else if (catAnnuityInsurance.Owner == Service.enmOwnerType.Customer)
 						{
-							this.objPlanningResults.Partner[i].AnnuityInsurancePremiums += s;
-							AnnualContribution.PartnerContribution = s;
+							this.objPlanningResults.Partner[i].AnnuityInsurancePremiums += Amount;
+							AnnualContribution.PartnerContribution = Amount;
 						}
 						else
 						{
-							this.objPlanningResults.Customer[i].AnnuityInsurancePremiums += s;
-							AnnualContribution.CustomerContribution = s;
+							this.objPlanningResults.Customer[i].AnnuityInsurancePremiums += Amount;
+							AnnualContribution.CustomerContribution = Amount;
 						}
 						// One contribution entry is added per record and year inside the period,
 						// even when the amount is zero.
@@ -407,7 +407,7 @@ namespace CymeTor
 			}
 			int i = 0;
 			int y = 0;
-			long s = 0;
+			long Amount = 0;
 			int deceasedPersonYear = 0;
 			bool skipBenefits = false;
 			bool InsuredSumFound = false;
@@ -492,23 +492,23 @@ namespace CymeTor
 										// computed once through the general life-insurance form.
 										// Marking the record as expired stops the maturity branch
 										// below for all later years.
-										s = objLifeInsuranceCalculations.AvailableSumInsuredOnDeath(this.ConvertAnnuityInsuranceToLifeInsuranceGeneral(catAnnuityInsurance), clsLifeInsuranceCalculations.enmLifeInsuranceClauseType.AnnuityClause, deceasedPersonYear);
+										Amount = objLifeInsuranceCalculations.AvailableSumInsuredOnDeath(this.ConvertAnnuityInsuranceToLifeInsuranceGeneral(catAnnuityInsurance), clsLifeInsuranceCalculations.enmLifeInsuranceClauseType.AnnuityClause, deceasedPersonYear);
 										catAnnuityInsurance.PolicyAlreadyExpiredDueDeath = true;
 										// Sums of 100 or less produce no survivor pension.
 										// SurvivorRecurringBenefit stays at the 0 it was reset to.
-										if (s > 100L)
+										if (Amount > 100L)
 										{
 											// The pension is stored on the record because later
 											// years read it back instead of recalculating it.
-											catAnnuityInsurance.SurvivorRecurringBenefit = objActuarialCalculations.CalculateOldAgePension(this.objFixedResults.Customer.StartAge, this.objFixedResults.Partner.StartAge, this.objInputFields.Customer.Gender, this.objInputFields.Partner.Gender, this.objPlanningCalculations.SurvivingPersonStartAge(typeOfDeceasedPerson, this.objInputFields.Customer.DateOfBirth, this.objInputFields.Partner.DateOfBirth, this.objInputFields.PlanningProperties.CustomerDeceaseYear, this.objInputFields.PlanningProperties.PartnerDeceaseYear), catAnnuityInsurance.ActuarialFoundation.EarlyExpirationBenefitDuration, catAnnuityInsurance.ActuarialFoundation.BenefitIndexationRate, this.objPlanningCalculations.SurvivingInsuredPerson(typeOfDeceasedPerson), catAnnuityInsurance.ActuarialFoundation.CustomerTransitionRate, catAnnuityInsurance.ActuarialFoundation.PartnerTransitionRate, catAnnuityInsurance.ActuarialFoundation.BenefitPayment, catAnnuityInsurance.ActuarialFoundation.InterestRate, catAnnuityInsurance.ActuarialFoundation.CostRate, catAnnuityInsurance.ActuarialFoundation.MortalityTable, catAnnuityInsurance.ActuarialFoundation.ReinvestmentExpiredDuration, catAnnuityInsurance.ActuarialFoundation.ReinvestmentInterestRate, catAnnuityInsurance.ActuarialFoundation.MaleAgeReduction, catAnnuityInsurance.ActuarialFoundation.FemaleAgeReduction, s, false);
+											catAnnuityInsurance.SurvivorRecurringBenefit = objActuarialCalculations.CalculateOldAgePension(this.objFixedResults.Customer.StartAge, this.objFixedResults.Partner.StartAge, this.objInputFields.Customer.Gender, this.objInputFields.Partner.Gender, this.objPlanningCalculations.SurvivingPersonStartAge(typeOfDeceasedPerson, this.objInputFields.Customer.DateOfBirth, this.objInputFields.Partner.DateOfBirth, this.objInputFields.PlanningProperties.CustomerDeceaseYear, this.objInputFields.PlanningProperties.PartnerDeceaseYear), catAnnuityInsurance.ActuarialFoundation.EarlyExpirationBenefitDuration, catAnnuityInsurance.ActuarialFoundation.BenefitIndexationRate, this.objPlanningCalculations.SurvivingInsuredPerson(typeOfDeceasedPerson), catAnnuityInsurance.ActuarialFoundation.CustomerTransitionRate, catAnnuityInsurance.ActuarialFoundation.PartnerTransitionRate, catAnnuityInsurance.ActuarialFoundation.BenefitPayment, catAnnuityInsurance.ActuarialFoundation.InterestRate, catAnnuityInsurance.ActuarialFoundation.CostRate, catAnnuityInsurance.ActuarialFoundation.MortalityTable, catAnnuityInsurance.ActuarialFoundation.ReinvestmentExpiredDuration, catAnnuityInsurance.ActuarialFoundation.ReinvestmentInterestRate, catAnnuityInsurance.ActuarialFoundation.MaleAgeReduction, catAnnuityInsurance.ActuarialFoundation.FemaleAgeReduction, Amount, false);
 										}
 									}
 									if (y >= deceasedPersonYear)
 									{
-										s = this.objPlanningCalculations.SurvivorRecurringBenefit(catAnnuityInsurance.SurvivorRecurringBenefit, typeOfDeceasedPerson, y, deceasedPersonYear, catAnnuityInsurance.ActuarialFoundation.EarlyExpirationBenefitDuration, catAnnuityInsurance.ActuarialFoundation.InsuredPerson, catAnnuityInsurance.ActuarialFoundation.CustomerTransitionRate, catAnnuityInsurance.ActuarialFoundation.PartnerTransitionRate, false);
+										Amount = this.objPlanningCalculations.SurvivorRecurringBenefit(catAnnuityInsurance.SurvivorRecurringBenefit, typeOfDeceasedPerson, y, deceasedPersonYear, catAnnuityInsurance.ActuarialFoundation.EarlyExpirationBenefitDuration, catAnnuityInsurance.ActuarialFoundation.InsuredPerson, catAnnuityInsurance.ActuarialFoundation.CustomerTransitionRate, catAnnuityInsurance.ActuarialFoundation.PartnerTransitionRate, false);
 										// Survivor benefits are indexed from the year of death,
 										// not from StartYear.
-										s = this.objPlanningCalculations.ValueAfterIndexationAndInflation(deceasedPersonYear, y, this.objInputFields.PlanningProperties.PlanningStartYear, s, catAnnuityInsurance.ActuarialFoundation.BenefitIndexationRate, true, this.objInputFields.PlanningProperties.InflationRate, false);
+										Amount = this.objPlanningCalculations.ValueAfterIndexationAndInflation(deceasedPersonYear, y, this.objInputFields.PlanningProperties.PlanningStartYear, Amount, catAnnuityInsurance.ActuarialFoundation.BenefitIndexationRate, true, this.objInputFields.PlanningProperties.InflationRate, false);
 										clsInputDefinitions.clsAnnualBenefit AnnualBenefit = new clsInputDefinitions.clsAnnualBenefit
 										{
 											PlanningYear = y
@@ -517,24 +517,24 @@ namespace CymeTor
 										{
 											if (catAnnuityInsurance.Owner == Service.enmOwnerType.Customer)
 											{
-												this.objPlanningResults.Customer[i].AnnuityInsuranceBenefits += s;
-												AnnualBenefit.CustomerBenefit = s;
+												this.objPlanningResults.Customer[i].AnnuityInsuranceBenefits += Amount;
+												AnnualBenefit.CustomerBenefit = Amount;
 											}
 											else
 											{
-												this.objPlanningResults.Partner[i].AnnuityInsuranceBenefits += s;
-												AnnualBenefit.PartnerBenefit = s;
+												this.objPlanningResults.Partner[i].AnnuityInsuranceBenefits += Amount;
+												AnnualBenefit.PartnerBenefit = Amount;
 											}
 										}
 										else if (catAnnuityInsurance.Owner == Service.enmOwnerType.Customer)
 										{
-											this.objPlanningResults.Partner[i].AnnuityInsuranceBenefits += s;
-											AnnualBenefit.PartnerBenefit = s;
+											this.objPlanningResults.Partner[i].AnnuityInsuranceBenefits += Amount;
+											AnnualBenefit.PartnerBenefit = Amount;
 										}
 										else
 										{
-											this.objPlanningResults.Customer[i].AnnuityInsuranceBenefits += s;
-											AnnualBenefit.CustomerBenefit = s;
+											this.objPlanningResults.Customer[i].AnnuityInsuranceBenefits += Amount;
+											AnnualBenefit.CustomerBenefit = Amount;
 										}
 										catAnnuityInsurance.GermanLocalization.JaerlicheLeistungen.Add(AnnualBenefit);
 										if (y == deceasedPersonYear)
@@ -547,7 +547,7 @@ namespace CymeTor
 										{
 											// The amount of the year after death is kept as the
 											// first full year's pension.
-											catAnnuityInsurance.GermanLocalization.RentenEinnahmeInErsteVolleJahr = s;
+											catAnnuityInsurance.GermanLocalization.RentenEinnahmeInErsteVolleJahr = Amount;
 										}
 									}
 								}
@@ -558,7 +558,7 @@ namespace CymeTor
 						// the policy, including a death recorded earlier in this same year.
 						if (y >= catAnnuityInsurance.EndYear && !catAnnuityInsurance.PolicyAlreadyExpiredDueDeath)
 						{
-							s = this.objPlanningCalculations.DurationAdjustmentForRecurringBenefit(catAnnuityInsurance.Benefit, y, catAnnuityInsurance.EndYear, catAnnuityInsurance.ActuarialFoundation.MaturityExpirationBenefitDuration);
+							Amount = this.objPlanningCalculations.DurationAdjustmentForRecurringBenefit(catAnnuityInsurance.Benefit, y, catAnnuityInsurance.EndYear, catAnnuityInsurance.ActuarialFoundation.MaturityExpirationBenefitDuration);
 							skipBenefits = false;
 							PolicyAlreadyExpiredDueDisabilityCalc = false;
 							if (PartnerInCalculation)
@@ -589,11 +589,11 @@ namespace CymeTor
 								}
 								if (PolicyAlreadyExpiredDueDisabilityCalc)
 								{
-									s = this.objPlanningCalculations.SurvivorRecurringBenefit(catAnnuityInsurance.Benefit, typeOfDeceasedPerson, y, catAnnuityInsurance.EndYear, catAnnuityInsurance.ActuarialFoundation.MaturityExpirationBenefitDuration, catAnnuityInsurance.ActuarialFoundation.InsuredPerson, catAnnuityInsurance.ActuarialFoundation.CustomerTransitionRate, catAnnuityInsurance.ActuarialFoundation.PartnerTransitionRate, true);
+									Amount = this.objPlanningCalculations.SurvivorRecurringBenefit(catAnnuityInsurance.Benefit, typeOfDeceasedPerson, y, catAnnuityInsurance.EndYear, catAnnuityInsurance.ActuarialFoundation.MaturityExpirationBenefitDuration, catAnnuityInsurance.ActuarialFoundation.InsuredPerson, catAnnuityInsurance.ActuarialFoundation.CustomerTransitionRate, catAnnuityInsurance.ActuarialFoundation.PartnerTransitionRate, true);
 								}
 							}
 							// Maturity benefits are indexed from EndYear.
-							s = this.objPlanningCalculations.ValueAfterIndexationAndInflation(catAnnuityInsurance.EndYear, y, this.objInputFields.PlanningProperties.PlanningStartYear, s, catAnnuityInsurance.ActuarialFoundation.BenefitIndexationRate, true, this.objInputFields.PlanningProperties.InflationRate, false);
+							Amount = this.objPlanningCalculations.ValueAfterIndexationAndInflation(catAnnuityInsurance.EndYear, y, this.objInputFields.PlanningProperties.PlanningStartYear, Amount, catAnnuityInsurance.ActuarialFoundation.BenefitIndexationRate, true, this.objInputFields.PlanningProperties.InflationRate, false);
 							clsInputDefinitions.clsAnnualBenefit AnnualBenefit = new clsInputDefinitions.clsAnnualBenefit
 							{
 								PlanningYear = y
@@ -602,24 +602,24 @@ namespace CymeTor
 							{
 								if (catAnnuityInsurance.Owner == Service.enmOwnerType.Customer)
 								{
-									this.objPlanningResults.Customer[i].AnnuityInsuranceBenefits += s;
-									AnnualBenefit.CustomerBenefit = s;
+									this.objPlanningResults.Customer[i].AnnuityInsuranceBenefits += Amount;
+									AnnualBenefit.CustomerBenefit = Amount;
 								}
 								else
 								{
-									this.objPlanningResults.Partner[i].AnnuityInsuranceBenefits += s;
-									AnnualBenefit.PartnerBenefit = s;
+									this.objPlanningResults.Partner[i].AnnuityInsuranceBenefits += Amount;
+									AnnualBenefit.PartnerBenefit = Amount;
 								}
 							}
 							else if (catAnnuityInsurance.Owner == Service.enmOwnerType.Customer)
 							{
-								this.objPlanningResults.Partner[i].AnnuityInsuranceBenefits += s;
-								AnnualBenefit.PartnerBenefit = s;
+								this.objPlanningResults.Partner[i].AnnuityInsuranceBenefits += Amount;
+								AnnualBenefit.PartnerBenefit = Amount;
 							}
 							else
 							{
-								this.objPlanningResults.Customer[i].AnnuityInsuranceBenefits += s;
-								AnnualBenefit.CustomerBenefit = s;
+								this.objPlanningResults.Customer[i].AnnuityInsuranceBenefits += Amount;
+								AnnualBenefit.CustomerBenefit = Amount;
 							}
 							catAnnuityInsurance.GermanLocalization.JaerlicheLeistungen.Add(AnnualBenefit);
 							// EndYear is recorded as the start year of the pension, and the amount
@@ -630,7 +630,7 @@ namespace CymeTor
 							}
 							if (y == catAnnuityInsurance.EndYear + 1)
 							{
-								catAnnuityInsurance.GermanLocalization.RentenEinnahmeInErsteVolleJahr = s;
+								catAnnuityInsurance.GermanLocalization.RentenEinnahmeInErsteVolleJahr = Amount;
 							}
 						}
 					}
