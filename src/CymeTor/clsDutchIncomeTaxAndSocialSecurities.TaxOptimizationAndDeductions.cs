@@ -273,9 +273,9 @@ namespace CymeTor
             // integer arithmetic, then capped at 100. Example: 1, 2, 3 years past give 3, 6, 10
             // percent, so a deduction of 1000 becomes 970, 940, 900. Once the cap is reached, it
             // becomes 0.
-            if (this.PlanningsJaar >= 0x7e3)
+            if (this.PlanningsJaar >= 2019)
             {
-                float PercentageAftrekGeringeEigenwoningschuld = ((10 * (this.PlanningsJaar - 0x7e2)) / 3);
+                float PercentageAftrekGeringeEigenwoningschuld = ((10 * (this.PlanningsJaar - 2018)) / 3);
                 PercentageAftrekGeringeEigenwoningschuld = Math.Min(PercentageAftrekGeringeEigenwoningschuld, 100f);
                 AftrekGeringeEigenwoningschuld = (long)((AftrekGeringeEigenwoningschuld * (100f - PercentageAftrekGeringeEigenwoningschuld)) / 100f);
             }
@@ -297,69 +297,69 @@ namespace CymeTor
             // Pension start age depends on the year the person reaches the base age. Each branch
             // sets whole years plus extra months. Any year after the last listed one falls through
             // to the final else.
-            if ((Persoon.DateOfBirth.Year + 0x41) < 0x7dd)
+            if ((Persoon.DateOfBirth.Year + 65) < 2013)
             {
-                AowIngangJaar = 0x41;
+                AowIngangJaar = 65;
                 AowIngangMaanden = 0;
             }
-            else if ((Persoon.DateOfBirth.Year + 0x41) == 0x7dd)
+            else if ((Persoon.DateOfBirth.Year + 65) == 2013)
             {
-                AowIngangJaar = 0x41;
+                AowIngangJaar = 65;
                 AowIngangMaanden = 1;
             }
-            else if ((Persoon.DateOfBirth.Year + 0x41) == 0x7de)
+            else if ((Persoon.DateOfBirth.Year + 65) == 2014)
             {
-                AowIngangJaar = 0x41;
+                AowIngangJaar = 65;
                 AowIngangMaanden = 2;
             }
-            else if ((Persoon.DateOfBirth.Year + 0x41) == 0x7df)
+            else if ((Persoon.DateOfBirth.Year + 65) == 2015)
             {
-                AowIngangJaar = 0x41;
+                AowIngangJaar = 65;
                 AowIngangMaanden = 3;
             }
-            else if ((Persoon.DateOfBirth.Year + 0x41) == 0x7e0)
+            else if ((Persoon.DateOfBirth.Year + 65) == 2016)
             {
-                AowIngangJaar = 0x41;
+                AowIngangJaar = 65;
                 AowIngangMaanden = 6;
             }
-            else if ((Persoon.DateOfBirth.Year + 0x41) == 0x7e1)
+            else if ((Persoon.DateOfBirth.Year + 65) == 2017)
             {
-                AowIngangJaar = 0x41;
+                AowIngangJaar = 65;
                 AowIngangMaanden = 9;
             }
-            else if ((Persoon.DateOfBirth.Year + 0x41) == 0x7e2)
+            else if ((Persoon.DateOfBirth.Year + 65) == 2018)
             {
-                AowIngangJaar = 0x42;
+                AowIngangJaar = 66;
                 AowIngangMaanden = 0;
             }
-            else if ((Persoon.DateOfBirth.Year + 0x41) == 0x7e3)
+            else if ((Persoon.DateOfBirth.Year + 65) == 2019)
             {
-                AowIngangJaar = 0x42;
+                AowIngangJaar = 66;
                 AowIngangMaanden = 4;
             }
-            else if ((Persoon.DateOfBirth.Year + 0x41) == 0x7e4)
+            else if ((Persoon.DateOfBirth.Year + 65) == 2020)
             {
-                AowIngangJaar = 0x42;
+                AowIngangJaar = 66;
                 AowIngangMaanden = 4;
             }
-            else if ((Persoon.DateOfBirth.Year + 0x41) == 0x7e5)
+            else if ((Persoon.DateOfBirth.Year + 65) == 2021)
             {
-                AowIngangJaar = 0x42;
+                AowIngangJaar = 66;
                 AowIngangMaanden = 4;
             }
-            else if ((Persoon.DateOfBirth.Year + 0x41) == 0x7e6)
+            else if ((Persoon.DateOfBirth.Year + 65) == 2022)
             {
-                AowIngangJaar = 0x42;
+                AowIngangJaar = 66;
                 AowIngangMaanden = 7;
             }
-            else if ((Persoon.DateOfBirth.Year + 0x41) == 0x7e7)
+            else if ((Persoon.DateOfBirth.Year + 65) == 2023)
             {
-                AowIngangJaar = 0x42;
+                AowIngangJaar = 66;
                 AowIngangMaanden = 10;
             }
             else
             {
-                AowIngangJaar = 0x43;
+                AowIngangJaar = 67;
                 AowIngangMaanden = 0;
             }
             // Adds the years first, then the months, from the date part of the birth date. For a
@@ -483,7 +483,7 @@ namespace CymeTor
             long ZelfstandigenAftrek = 0L;
             // Years before the first table entry use the loaded fiscal figure. Listed years use
             // fixed amounts, and any later year uses the last amount.
-            if (this.PlanningsJaar < 0x7e5)
+            if (this.PlanningsJaar < 2021)
             {
                 ZelfstandigenAftrek = this.objFiscaleCijfersZelfstandige.ZelfstandigenAftrek;
             }
@@ -491,77 +491,77 @@ namespace CymeTor
             {
                 switch (this.PlanningsJaar)
                 {
-                    case 0x7e5:
+                    case 2021:
                         {
                             ZelfstandigenAftrek = 6670L;
                             break;
                         }
-                    case 0x7e6:
+                    case 2022:
                         {
                             ZelfstandigenAftrek = 6310L;
                             break;
                         }
-                    case 0x7e7:
+                    case 2023:
                         {
                             ZelfstandigenAftrek = 5950L;
                             break;
                         }
-                    case 0x7e8:
+                    case 2024:
                         {
                             ZelfstandigenAftrek = 5590L;
                             break;
                         }
-                    case 0x7e9:
+                    case 2025:
                         {
                             ZelfstandigenAftrek = 5230L;
                             break;
                         }
-                    case 0x7ea:
+                    case 2026:
                         {
                             ZelfstandigenAftrek = 4870L;
                             break;
                         }
-                    case 0x7eb:
+                    case 2027:
                         {
                             ZelfstandigenAftrek = 4510L;
                             break;
                         }
-                    case 0x7ec:
+                    case 2028:
                         {
                             ZelfstandigenAftrek = 4120L;
                             break;
                         }
-                    case 0x7ed:
+                    case 2029:
                         {
                             ZelfstandigenAftrek = 4010L;
                             break;
                         }
-                    case 0x7ee:
+                    case 2030:
                         {
                             ZelfstandigenAftrek = 3900L;
                             break;
                         }
-                    case 0x7ef:
+                    case 2031:
                         {
                             ZelfstandigenAftrek = 3790L;
                             break;
                         }
-                    case 0x7f0:
+                    case 2032:
                         {
                             ZelfstandigenAftrek = 3680L;
                             break;
                         }
-                    case 0x7f1:
+                    case 2033:
                         {
                             ZelfstandigenAftrek = 3570L;
                             break;
                         }
-                    case 0x7f2:
+                    case 2034:
                         {
                             ZelfstandigenAftrek = 3460L;
                             break;
                         }
-                    case 0x7f3:
+                    case 2035:
                         {
                             ZelfstandigenAftrek = 3350L;
                             break;
