@@ -659,7 +659,7 @@ namespace CymeTor
 
         /// <summary>
         /// Health-care allowance for a household. With a partner, only the higher-income partner
-        /// receives it; on equal incomes, both pass this test. Returns 0 when the income or net
+        /// receives it; on equal incomes, the customer. Returns 0 when the income or net
         /// assets exceed the limits.
         /// </summary>
         private long Zorgtoeslag(clsPerson Persoon, clsInputFields InputFields)
@@ -684,7 +684,12 @@ namespace CymeTor
                 ToetsingsinkomenPartnerVanPersoon = PersoonlijkeBelastingresultaten(PartnerVanPersoon).Inkomstenbelasting.BelastbaarInkomenUitWerkEnWoning +
                                                     PersoonlijkeBelastingresultaten(PartnerVanPersoon).Inkomstenbelasting.BelastbaarInkomenUitAanmerkelijkBelang;
                 // The lower earner gets 0 so that the allowance is counted once per household.
+                // When both incomes are equal, only the customer passes this check.
                 if (ToetsingsinkomenPersoon < ToetsingsinkomenPartnerVanPersoon)
+                {
+                    return 0;
+                }
+                else if (ToetsingsinkomenPersoon == ToetsingsinkomenPartnerVanPersoon && Persoon.Owner != Service.enmOwnerType.Customer)
                 {
                     return 0;
                 }

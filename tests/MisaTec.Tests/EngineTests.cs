@@ -56,15 +56,17 @@ namespace MisaTec.Tests
         }
 
         [Fact]
-        public void ChildBudget_OfACoupleWithEqualIncomes_GoesToTheCustomerOnly()
+        public void ChildBudgetAndHealthCareAllowance_OfACoupleWithEqualIncomes_GoToTheCustomerOnly()
         {
             var Inputs = AppInputs.Couple(1985, 1987, 2090);
-            foreach (clsInputDefinitions.clsWorkIncome Income in Inputs.CollWorkIncome) Income.Amount = 15000;
+            foreach (clsInputDefinitions.clsWorkIncome Income in Inputs.CollWorkIncome) Income.Amount = 10000;
             Inputs.CollChildren.Add(new clsInputDefinitions.clsPerson { DateOfBirth = new DateTime(2020, 5, 9), LivingWithParentEndDate = new DateTime(2038, 5, 9) });
             var Results = Plan(Inputs, enmPlanningSituationType.CurrentSituation);
 
             Assert.True(Results.Customer[0].DutchIncomeTax.KindgebondenBudget > 0);
             Assert.Equal(0, Results.Partner[0].DutchIncomeTax.KindgebondenBudget);
+            Assert.True(Results.Customer[0].DutchIncomeTax.Zorgtoeslag > 0);
+            Assert.Equal(0, Results.Partner[0].DutchIncomeTax.Zorgtoeslag);
         }
 
         [Fact]
