@@ -292,12 +292,12 @@ namespace CymeTor
             long lngAnnualDecrease = 0;
 
 
-            // For a policy from 2020 to 2031 this gives 10 steps. The division on the next line
-            // needs EndYear - StartYear - 1 to be non-zero.
+            // For a policy from 2020 to 2031 this gives 10 steps. A policy that ends the year
+            // after its start has one step.
             intDuration = LifeInsurance.EndYear - LifeInsurance.StartYear - 1;
             // Integer division truncates. For example, 100000 / 10 = 10000, and 100000 / 7 =
             // 14285, which leaves a remainder of 5.
-            lngAnnualDecrease = LifeInsurance.BenefitAtDeath / intDuration;
+            lngAnnualDecrease = LifeInsurance.BenefitAtDeath / Math.Max(intDuration, 1);
             // With StartYear 2020 and a death in 2025, the benefit is 100000 - 5 * 10000 = 50000.
             // The result is not clamped, so a DeceaseYear past the last step gives a negative
             // amount.

@@ -70,6 +70,13 @@ namespace MisaTec.Tests
         }
 
         [Fact]
+        public void LinearlyDecreasingDeathBenefit_OfAOneYearPolicy_IsTheInsuredSum()
+        {
+            var Insurance = new clsInputDefinitions.clsLifeInsuranceGeneral { LifeInsuranceType = enmLifeInsuranceType.LineairyDecreasingDeathCapital, StartYear = 2030, EndYear = 2031, BenefitAtDeath = 100000 };
+            Assert.Equal(100000, new clsLifeInsuranceCalculations().AvailableSumInsuredOnDeath(Insurance, clsLifeInsuranceCalculations.enmLifeInsuranceClauseType.NoClause, 2030));
+        }
+
+        [Fact]
         public void PartTimeRate_StaysAsGiven()
         {
             var Inputs = AppInputs.Couple(1980, 1982, 2090);
