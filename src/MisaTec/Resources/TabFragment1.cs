@@ -291,8 +291,8 @@ namespace MisaTec.Resources
 
         private void OnListViewDialogClosed(object sender, ListViewFragment.DialogEventArgs e)
         {
-            // Colors and visibility are restored before the new text is set, so the partner and
-            // children rows follow the value shown before this selection, not the one just picked.
+            // Colors and visibility are restored before the new text is set; the cancel event
+            // that every close raises next makes the partner and children rows follow the new one.
             PageControlsCorrections();
 
             // SelectedComponent is set by the click handler that opened the dialog, so only one
